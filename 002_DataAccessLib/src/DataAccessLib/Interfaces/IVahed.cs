@@ -1,0 +1,11 @@
+using System;
+
+namespace DataAccessLib.Interfaces
+{
+    public interface IVahed
+    {
+        Guid _identifier { get; set; }
+
+        string Name { get; set; }
+    } 
+}

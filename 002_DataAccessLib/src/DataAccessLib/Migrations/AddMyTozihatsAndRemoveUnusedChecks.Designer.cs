@@ -1,0 +1,23 @@
+namespace DataAccessLib.Migrations {
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class AddMyTozihatsAndRemoveUnusedChecks : IMigrationMetadata {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(AddMyTozihatsAndRemoveUnusedChecks));
+        
+        string IMigrationMetadata.Id {
+            get { return "202102130814372_AddMyTozihatsAndRemoveUnusedChecks"; }
+        }
+        
+        string IMigrationMetadata.Source {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

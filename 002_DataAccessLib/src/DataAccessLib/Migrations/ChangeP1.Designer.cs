@@ -1,0 +1,27 @@
+using DataAccessLib;
+using System.Data.Entity;
+using System.Data.Entity.Migrations.Infrastructure;
+using System.Resources;
+
+namespace DataAccessLib.Migrations
+{
+    public sealed partial class ChangeP1 : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(ChangeP1));
+
+        string IMigrationMetadata.Id
+        {
+            get { return "20221013142132_ChangeP1"; }
+        }
+
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

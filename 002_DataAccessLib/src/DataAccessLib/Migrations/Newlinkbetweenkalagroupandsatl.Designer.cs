@@ -1,0 +1,28 @@
+namespace DataAccessLib.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class Newlinkbetweenkalagroupandsatl : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(Newlinkbetweenkalagroupandsatl));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201912101415323_1"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace DataAccessLib.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.2.0-61023")]
+    public sealed partial class RepaireMojudiAvalDorehKalaFeeAnbarGardani : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(RepaireMojudiAvalDorehKalaFeeAnbarGardani));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "202501091854304_RepaireMojudiAvalDorehKalaFeeAnbarGardani"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace LorviTra.Attributes {
+    /// <summary>
+    /// Holds one header text per use; AllowMultiple permits several on one property.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property, Inherited = false, AllowMultiple = true)]
+    public class HeaderBandValueAttribute : Attribute {
+        string _Value;
+        public string Value {
+            get { return _Value; }
+            set { _Value = value; }
+        }
+
+        public HeaderBandValueAttribute(string _Value) {
+            this.Value = _Value;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace LorviTra.BLL.CommonFactor
+{
+	public partial class Helper : IDisposable
+	{
+	}
+}

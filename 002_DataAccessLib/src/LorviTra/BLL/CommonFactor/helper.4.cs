@@ -1,0 +1,17 @@
+using System;
+using DataAccessLib.Models;
+using DataAccessLib;
+
+namespace LorviTra.BLL.CommonFactor
+{
+    public partial class Helper : IDisposable
+    {
+        private DataContext db;
+        public void Dispose()
+        {
+            // Null when no context was created; disposing again repeats db.Dispose().
+            if (db != null)
+                db.Dispose();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace LorviTra.Helpers
+{
+    public partial class FactorHelper
+    {
+    }
+}

@@ -1,0 +1,382 @@
+using LorviTra.Attributes;
+
+namespace LorviTra.Models.ReportModels
+{
+    public partial class GozareshKala_RPT_M : Base_RPT_M
+    {
+		/// <summary>
+		/// The header band shows the amount carried in from before this group: the running sum up
+		/// to and including the group, minus the group's own sum. For example, a running sum of 150
+		/// and a group sum of 40 print 110 in the header. The footer prints the full running sum,
+		/// 150. Both format with "f" plus the largest Precision in the group, so a group whose rows
+		/// have precision 0 and 2 prints "110.00" and "150.00". The same two expressions repeat for
+		/// every column below; only the field name changes.
+		/// </summary>
+		[ShowIndex(124)]
+		[Title("بیشترین", GroupIndex = 110)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyBishtarinMasraf)-cSum({0}, Data.QtyBishtarinMasraf)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(50)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinMasraf)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyBishtarinMasraf { get { return vyuiAsvKM7; } set { vyuiAsvKM7 = value; } }
+
+
+
+		/// <summary>
+		/// The average column is summed by cSum and cSumRunning like every other column, so its
+		/// header and footer are sums of per-row averages, not an average over the group.
+		/// </summary>
+		[ShowIndex(124)]
+		[Title("میانگین", GroupIndex = 110)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyMianginMasraf)-cSum({0}, Data.QtyMianginMasraf)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(51)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginMasraf)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyMianginMasraf { get { return pB5igUYnh4; } set { pB5igUYnh4 = value; } }
+
+
+
+		/// <summary>
+		/// GroupHeaderName appears only on the first column of each GroupIndex. The columns that
+		/// follow with the same GroupIndex (111 here) sit under that caption. A new GroupIndex
+		/// without a GroupHeaderName gets no caption from this file.
+		/// </summary>
+		[ShowIndex(125)]
+		[Title("کل", GroupIndex = 111, GroupHeaderName = "مقدار تولید در کارگاه")]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyTolid)-cSum({0}, Data.QtyTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(52)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyTolid { get { return rmiiLoeRqE; } set { rmiiLoeRqE = value; } }
+
+
+
+		/// <summary>
+		/// Columns in one group share a single ShowIndex (125 here). Their left-to-right order
+		/// inside the group is therefore not set by ShowIndex, while the Filterable numbers still
+		/// rise by one per column.
+		/// </summary>
+		[ShowIndex(125)]
+		[Title("اولین", GroupIndex = 111)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAvalinTolid)-cSum({0}, Data.QtyAvalinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(53)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAvalinTolid { get { return J2Rifmk0Qj; } set { J2Rifmk0Qj = value; } }
+
+
+
+		[ShowIndex(125)]
+		[Title("آخرین", GroupIndex = 111)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAkharinTolid)-cSum({0}, Data.QtyAkharinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(54)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAkharinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAkharinTolid { get { return hgXiK7cRV8; } set { hgXiK7cRV8 = value; } }
+
+
+
+		/// <summary>
+		/// The minimum column is also totalled by running sums, so its footer is a sum of per-row
+		/// minimums rather than the smallest value.
+		/// </summary>
+		[ShowIndex(125)]
+		[Title("کمترین", GroupIndex = 111)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyKamtarinTolid)-cSum({0}, Data.QtyKamtarinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(55)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyKamtarinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyKamtarinTolid { get { return wGriJob1Fx; } set { wGriJob1Fx = value; } }
+
+
+
+		/// <summary>
+		/// The maximum column's header and footer are likewise sums of per-row maximums.
+		/// </summary>
+		[ShowIndex(125)]
+		[Title("بیشترین", GroupIndex = 111)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyBishtarinTolid)-cSum({0}, Data.QtyBishtarinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(56)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyBishtarinTolid { get { return nBKikfNYZP; } set { nBKikfNYZP = value; } }
+
+
+
+		/// <summary>
+		/// Precistion(false, 0, "Precision") ties the displayed decimals to each row's Precision
+		/// field. The "Max({0},Data.Precision)" in the band strings keeps the totals at least as
+		/// precise as the most precise row in the group.
+		/// </summary>
+		[ShowIndex(125)]
+		[Title("میانگین", GroupIndex = 111)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyMianginTolid)-cSum({0}, Data.QtyMianginTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(57)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyMianginTolid { get { return k7siZZeyWX; } set { k7siZZeyWX = value; } }
+
+
+
+		/// <summary>
+		/// This group counts quantity leaving this warehouse for other warehouses (the "AzAnbar"
+		/// fields), under the caption for transfers to other warehouses. The inbound group further
+		/// down uses the "BeAnbar" fields.
+		/// </summary>
+		[ShowIndex(126)]
+		[Title("کل", GroupIndex = 112, GroupHeaderName = "مقدار انتقال به سایر انبارها")]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyEnteghalAzAnbar)-cSum({0}, Data.QtyEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(58)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyEnteghalAzAnbar { get { return fHtiWUgw9F; } set { fHtiWUgw9F = value; } }
+
+
+
+		[ShowIndex(126)]
+		[Title("اولین", GroupIndex = 112)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAvalinEnteghalAzAnbar)-cSum({0}, Data.QtyAvalinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(59)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAvalinEnteghalAzAnbar { get { return psni934aj2; } set { psni934aj2 = value; } }
+
+
+
+		[ShowIndex(126)]
+		[Title("آخرین", GroupIndex = 112)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAkharinEnteghalAzAnbar)-cSum({0}, Data.QtyAkharinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(60)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAkharinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAkharinEnteghalAzAnbar { get { return MduiQxNYxo; } set { MduiQxNYxo = value; } }
+
+
+
+		[ShowIndex(126)]
+		[Title("کمترین", GroupIndex = 112)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyKamtarinEnteghalAzAnbar)-cSum({0}, Data.QtyKamtarinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(61)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyKamtarinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyKamtarinEnteghalAzAnbar { get { return XHEi6jTSt5; } set { XHEi6jTSt5 = value; } }
+
+
+
+		/// <summary>
+		/// Every column here uses DefaultWidth(70), so a group of six columns starts at 420 wide. A
+		/// wider caption in GroupHeaderName is not covered by that width.
+		/// </summary>
+		[ShowIndex(126)]
+		[Title("بیشترین", GroupIndex = 112)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyBishtarinEnteghalAzAnbar)-cSum({0}, Data.QtyBishtarinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(62)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyBishtarinEnteghalAzAnbar { get { return HPIiB4Gyg5; } set { HPIiB4Gyg5 = value; } }
+
+
+
+		[ShowIndex(126)]
+		[Title("میانگین", GroupIndex = 112)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyMianginEnteghalAzAnbar)-cSum({0}, Data.QtyMianginEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(63)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyMianginEnteghalAzAnbar { get { return n8EiNqABhZ; } set { n8EiNqABhZ = value; } }
+
+
+
+		/// <summary>
+		/// This group holds transfers from other warehouses into this one, with GroupIndex 113 and
+		/// ShowIndex 127. It must keep a GroupIndex distinct from the outbound group's 112, or the
+		/// two sets of six columns would merge under one caption.
+		/// </summary>
+		[ShowIndex(127)]
+		[Title("کل", GroupIndex = 113, GroupHeaderName = "مقدار انتقال از سایر انبارها")]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyEnteghalBeAnbar)-cSum({0}, Data.QtyEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(64)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyEnteghalBeAnbar { get { return OJiixTUnYD; } set { OJiixTUnYD = value; } }
+
+
+
+		[ShowIndex(127)]
+		[Title("اولین", GroupIndex = 113)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAvalinEnteghalBeAnbar)-cSum({0}, Data.QtyAvalinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(65)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAvalinEnteghalBeAnbar { get { return SpJiy3wZyC; } set { SpJiy3wZyC = value; } }
+
+
+
+		[ShowIndex(127)]
+		[Title("آخرین", GroupIndex = 113)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAkharinEnteghalBeAnbar)-cSum({0}, Data.QtyAkharinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(66)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAkharinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAkharinEnteghalBeAnbar { get { return rXmil66MqM; } set { rXmil66MqM = value; } }
+
+
+
+		[ShowIndex(127)]
+		[Title("کمترین", GroupIndex = 113)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyKamtarinEnteghalBeAnbar)-cSum({0}, Data.QtyKamtarinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(67)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyKamtarinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyKamtarinEnteghalBeAnbar { get { return NBmisug8sX; } set { NBmisug8sX = value; } }
+
+
+
+		[ShowIndex(127)]
+		[Title("بیشترین", GroupIndex = 113)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyBishtarinEnteghalBeAnbar)-cSum({0}, Data.QtyBishtarinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(68)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyBishtarinEnteghalBeAnbar { get { return tobiVINri0; } set { tobiVINri0 = value; } }
+
+
+
+		/// <summary>
+		/// A change to a band expression must be made in both the header and the footer string. The
+		/// header's subtraction of cSum only matches the footer when both name the same Data field.
+		/// </summary>
+		[ShowIndex(127)]
+		[Title("میانگین", GroupIndex = 113)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyMianginEnteghalBeAnbar)-cSum({0}, Data.QtyMianginEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(69)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyMianginEnteghalBeAnbar { get { return Vm5iaJUAm8; } set { Vm5iaJUAm8 = value; } }
+
+
+
+		/// <summary>
+		/// The sales pro-forma groups switch to the 2xx GroupIndex range (214, 215) and to
+		/// ShowIndex 119. They are placed before the consumption, production and transfer groups
+		/// (124 to 127) even though they come later in this file. Their Filterable numbers restart
+		/// at 16.
+		/// </summary>
+		[ShowIndex(119)]
+		[Title("کل", GroupIndex = 214, GroupHeaderName = "مقدار پیش فاکتور فروش[کل]")]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyPishFactorForush)-cSum({0}, Data.QtyPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(16)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyPishFactorForush { get { return WGLizJ9FaD; } set { WGLizJ9FaD = value; } }
+
+
+
+		[ShowIndex(119)]
+		[Title("اولین", GroupIndex = 214)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAvalinPishFactorForush)-cSum({0}, Data.QtyAvalinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(17)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAvalinPishFactorForush { get { return ioErjaw6Iq; } set { ioErjaw6Iq = value; } }
+
+
+
+		[ShowIndex(119)]
+		[Title("آخرین", GroupIndex = 214)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAkharinPishFactorForush)-cSum({0}, Data.QtyAkharinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(18)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAkharinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAkharinPishFactorForush { get { return YFOrcLjKvB; } set { YFOrcLjKvB = value; } }
+
+
+
+		[ShowIndex(119)]
+		[Title("کمترین", GroupIndex = 214)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyKamtarinPishFactorForush)-cSum({0}, Data.QtyKamtarinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(19)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyKamtarinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyKamtarinPishFactorForush { get { return XEmrvvEDM2; } set { XEmrvvEDM2 = value; } }
+
+
+
+		[ShowIndex(119)]
+		[Title("بیشترین", GroupIndex = 214)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyBishtarinPishFactorForush)-cSum({0}, Data.QtyBishtarinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(20)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyBishtarinPishFactorForush { get { return GJur17l3so; } set { GJur17l3so = value; } }
+
+
+
+		[ShowIndex(119)]
+		[Title("میانگین", GroupIndex = 214)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyMianginPishFactorForush)-cSum({0}, Data.QtyMianginPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(21)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyMianginPishFactorForush { get { return Pu5rqVV6w1; } set { Pu5rqVV6w1 = value; } }
+
+
+
+		/// <summary>
+		/// The archived pro-forma group reuses ShowIndex 119 and the Filterable numbers 16 and 17
+		/// of the live pro-forma group. Any lookup keyed only on those numbers will see two columns
+		/// for each value. Only the total and first columns of this group appear in this file.
+		/// </summary>
+		[ShowIndex(119)]
+		[Title("کل", GroupIndex = 215, GroupHeaderName = "مقدار پیش فاکتور فروش[بایگانی]")]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyPishFactorForush_Baygani)-cSum({0}, Data.QtyPishFactorForush_Baygani)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(16)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyPishFactorForush_Baygani)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyPishFactorForush_Baygani { get { return HfYrFEK4u1; } set { HfYrFEK4u1 = value; } }
+
+
+
+		/// <summary>
+		/// This column shares Filterable(17) with QtyAvalinPishFactorForush, the same way the total
+		/// column above shares 16.
+		/// </summary>
+		[ShowIndex(119)]
+		[Title("اولین", GroupIndex = 215)]
+		[HeaderBandValue("(cSumRunning({0}, Data.QtyAvalinPishFactorForush_Baygani)-cSum({0}, Data.QtyAvalinPishFactorForush_Baygani)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Filterable(17)]
+		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinPishFactorForush_Baygani)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
+		[Precistion(false, 0, "Precision")]
+		[DefaultWidth(70)]
+		public decimal QtyAvalinPishFactorForush_Baygani { get { return Mb8rSrafoG; } set { Mb8rSrafoG = value; } }
+
+
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using LorviTra.Models;
+using LorviTra.CustomControls;
+using DataAccessLib;
+
+namespace LorviTra
+{
+    public static partial class PublicMethods
+    {
+        /// <summary>
+        /// Replaces {0}, {1} and so on in the formula with the tags in order; currentRow and item
+        /// are not used.
+        /// </summary>
+        public static string ReplaceDynamicTags(DynamicHesabRowM currentRow, List<string> dynamicTags,object item=null,string formulMohasebeh=null)
+        {
+            int index = 0;
+            dynamicTags.ForEach(d => formulMohasebeh = formulMohasebeh.Replace("{" + index++ + "}", d));
+
+            return formulMohasebeh;
+        }
+        public static string ReplaceDynamicTags(DynamicHesabRowM currentRow, Dictionary<DataAccessLib.Models.PropertyTypeEnum, int> dynamicTags)
+        {
+            object DynamicItem;
+            // A non-null FormulMohasebehDynamicHesabball takes precedence over
+            // FormulMohasebehDynamicHesab.
+            string formulMohasebeh = currentRow.FormulMohasebehDynamicHesabball ?? currentRow.FormulMohasebehDynamicHesab;
+            int index = 0;
+            // The Dictionary's enumeration order decides which value goes to {0}, {1} and so on. A
+            // missing member or a null value yields an empty string, so its placeholder is still
+            // consumed and later values keep their positions.
+            dynamicTags.Select(item =>
+            {
+                string replaceValue;
+                if (item.Key == DataAccessLib.Models.PropertyTypeEnum.ListOfNumbers || item.Key == DataAccessLib.Models.PropertyTypeEnum.ListOfStrings)
+                {
+                    if (!currentRow.TryGetMember($@"Property{item.Value}", out DynamicItem))
+                        return string.Empty;
+                    replaceValue = (DynamicItem as DataAccessLib.Models.HesabListPropertyItemM).Value;
+                }
+                else if (item.Key == DataAccessLib.Models.PropertyTypeEnum.Number || item.Key == DataAccessLib.Models.PropertyTypeEnum.String)
+
+                {
+                    if (!currentRow.TryGetMember($@"Property{item.Value}", out DynamicItem))
+                        return string.Empty;
+                    replaceValue = DynamicItem?.ToString();
+                    if (replaceValue == null)
+                        return string.Empty;
+                }
+                else
+                    replaceValue = string.Empty;
+
+                return replaceValue;
+            }).ToList().ForEach(replaceValue => formulMohasebeh = formulMohasebeh.Replace("{" + index++ + "}", replaceValue));
+
+            return formulMohasebeh;
+        }
+
+    }
+
+
+}
