@@ -1,6 +1,3 @@
-using DataAccessLib;
-using DataAccessLib.Models;
-
 namespace CommonLib.Enums
 {
     /// <summary>
