@@ -14,7 +14,7 @@ namespace SolriVel
         public bool ConfigureLib(int Model, int Version1)
         {
             bool bln = false;            
-            if (Model > 0  && Version > 0)
+            if (Model > 0  && Version1 > 0)
             {
                 #region switch
                 // Each case sets MemoryCapacity, ModelName and isNewProtocol. The block after the
