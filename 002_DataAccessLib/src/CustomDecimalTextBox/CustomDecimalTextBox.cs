@@ -211,7 +211,7 @@ namespace CustomDecimalTextBox
       this.Value = this.Text.Length == 0 ? Decimal.Zero : (Decimal.TryParse(this.Text.Replace(this.SeparatorChar(global::CustomDecimalTextBox.Separator.Slash), this.SeparatorChar(global::CustomDecimalTextBox.Separator.Dot)), out num) ? Decimal.Round(num, this.Precision) : this.Value);
       int num1 = this.Text.IndexOf(this.SeparatorChar(this.Separator));
       string str = this.WithThousandSeparator ? "#,##0" : "0";
-      string format = num1 != -1 ? str + Math.Min(this.Text.Substring(num1 + 1).Length, this.Precision).ToString() : str + (this.Value.ToString().IndexOf(".") >= 0 ? Math.Min(this.Value.ToString().Substring(this.Value.ToString().IndexOf(".") + 1).Length, this.Precision).ToString() : "");
+      string format = num1 != -1 ? str + "." + new string('0', Math.Min(this.Text.Substring(num1 + 1).Length, this.Precision)) : str + (this.Value.ToString().IndexOf(".") >= 0 ? "." + new string('0', Math.Min(this.Value.ToString().Substring(this.Value.ToString().IndexOf(".") + 1).Length, this.Precision)) : "");
       // An empty box with a zero Value stays empty instead of showing "0". Either decimal mark in
       // the formatted text is replaced by the chosen Separator.
       this.Text = this.Text.Length == 0 && this.Value == Decimal.Zero ? this.Text : this.Value.ToString(format).Replace(this.SeparatorChar(global::CustomDecimalTextBox.Separator.Dot), this.SeparatorChar(this.Separator)).Replace(this.SeparatorChar(global::CustomDecimalTextBox.Separator.Slash), this.SeparatorChar(this.Separator));
@@ -281,9 +281,9 @@ namespace CustomDecimalTextBox
           // At most one decimal mark; none at all when Precision is 0.
           if (num1 > 1 || num1 == 1 && this.Precision == 0)
             return false;
-          if (newText.Contains(this.SeparatorChar(global::CustomDecimalTextBox.Separator.Dot)))
+          if (newText.Contains('-'))
           {
-            if (this.JustPositivDecimalInput || newText.IndexOf(this.SeparatorChar(global::CustomDecimalTextBox.Separator.Dot).ToString(), StringComparison.Ordinal) > 0 || ((IEnumerable<char>) newText.ToCharArray()).Where<char>((Func<char, bool>) (x => x == '-')).Count<char>() > 1)
+            if (this.JustPositivDecimalInput || newText.IndexOf("-", StringComparison.Ordinal) > 0 || ((IEnumerable<char>) newText.ToCharArray()).Where<char>((Func<char, bool>) (x => x == '-')).Count<char>() > 1)
               return false;
             if (newText.Length == 1)
               return true;
