@@ -228,8 +228,9 @@ namespace CommonLib
                  e.Result = new object[] { true, "", ((object[])e.Argument)[1] };
              };
             // The caller's handler gets a final progress of -1 with { ok, message }. An
-            // exception's message takes precedence over the result message.
-            bgWorker.RunWorkerCompleted += (sender, e) => { NetworkSettings.IsRunning = false; progressChangedEventHandler((null), new ProgressChangedEventArgs(-1, new object[] { e.Error == null && (bool)(e.Result as object[])[0], e.Error?.Message ?? (e.Result as object[])[1].ToString()})); if ((bool)(e.Result as object[])[2]) { StartReadingWeight(); } };
+            // exception's message takes precedence over the result message; after an exception
+            // there is no result, and the restart flag is taken from the argument.
+            bgWorker.RunWorkerCompleted += (sender, e) => { NetworkSettings.IsRunning = false; progressChangedEventHandler((null), new ProgressChangedEventArgs(-1, new object[] { e.Error == null && (bool)(e.Result as object[])[0], e.Error?.Message ?? (e.Result as object[])[1].ToString()})); if (e.Error == null ? (bool)(e.Result as object[])[2] : backgroundWorkerIsNotNull) { StartReadingWeight(); } };
             bgWorker.RunWorkerAsync(new object[] { items, backgroundWorkerIsNotNull });
         }
 
