@@ -28,7 +28,7 @@ namespace PosTerminal
         private int _count;
 
         public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
-        public int Cancelled;
+        public int Requests, Cancelled;
 
         /// <param name="port">0 takes a free port</param>
         public Terminal(int port, decimal approveUpTo, int delay)
@@ -63,6 +63,7 @@ namespace PosTerminal
                 var request = reader.ReadLine()?.Split(' ');
                 if (request == null || request[0] != "PAY")
                     return;
+                Interlocked.Increment(ref Requests);
                 // waiting for the card: anything readable now is the PC closing the connection
                 if (client.Client.Poll(_delay * 1000, SelectMode.SelectRead))
                 {

@@ -64,7 +64,8 @@ namespace Tests.Pos
             using (var terminal = new Terminal(0, 100000, 5000))
             {
                 var p = new Payment(PosProviderEnum.PardakhtElectornicSamanKish, terminal, 25000);
-                Thread.Sleep(500);
+                for (var i = 0; i < 50 && terminal.Requests == 0; i++)
+                    Thread.Sleep(100);
                 p.Pos.Cancel();
                 for (var i = 0; i < 50 && terminal.Cancelled == 0; i++)
                     Thread.Sleep(100);
