@@ -14,7 +14,6 @@ namespace DataAccessLib
     using System.Data.Entity.Migrations.Sql;
     using System.Data.Common;
     using System.Linq;
-    using System.Web;
     using System.Runtime.CompilerServices;
     using System.Data.SqlClient;
 

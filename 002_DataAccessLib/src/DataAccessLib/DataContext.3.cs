@@ -32,7 +32,7 @@ namespace DataAccessLib
         {
             // Captured before saving, because once the save succeeds the deleted entries are
             // detached and their original SanadID values can no longer be read.
-            bool SanadID_WasNotNull = ChangeTracker.Entries<SanadDetailM>().Any(s1 => s1.State == EntityState.Deleted && s1.OriginalValues.GetValue<long?>(nameof(SanadDetailM.SanadID)).HasValue) || ChangeTracker.Entries<SanadM>().Any(s1 => s1.State == EntityState.Deleted);
+            bool SanadID_WasNotNull = ChangeTracker.Entries<SanadDetailM>().Any(s1 => s1.State == EntityState.Deleted && s1.OriginalValues.GetValue<long?>(nameof(SanadDetailM.SanadTitleID)).HasValue) || ChangeTracker.Entries<SanadM>().Any(s1 => s1.State == EntityState.Deleted);
             // A UserID of zero skips the audit stamps entirely, so the save still happens but with
             // no user recorded.
             if (UserID != 0)

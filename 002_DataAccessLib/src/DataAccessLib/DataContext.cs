@@ -117,58 +117,6 @@ namespace DataAccessLib
         public DbSet<GroupKalaM> GroupKalas { get; set; }
         public DbSet<HesabM> Hesabs { get; set; }
         public DbSet<KalaM> Kalas { get; set; }
-        /// <summary>
-        /// Sets from here on are virtual so they can be overridden, for example by test doubles;
-        /// the sets above cannot.
-        /// </summary>
-        public virtual DbSet<KalaBarcodeM> KalaBarcodes { get; set; }
-
-        public virtual DbSet<SanadDetailM> SanadDetails { get; set; }
-        public virtual DbSet<CheckHistoryM> CheckHistories { get; set; }
-        public virtual DbSet<SanadM> Sanads { get; set; }
-        public virtual DbSet<VahedM> Vaheds { get; set; }
-        public virtual DbSet<VahedTarkibiM> VahedTarkibis { get; set; }
-        public virtual DbSet<CheckM> Checks { get; set; }
-        public virtual DbSet<BankM> Banks { get; set; }
-        public virtual DbSet<HesabBankiM> HesabBankis { get; set; }
-        public virtual DbSet<TolidTitleM> TolidTitles { get; set; }
-        public virtual DbSet<TolidDetailM> TolidDetails { get; set; }
-        public virtual DbSet<JabejaiTitleM> JabejaiTitles { get; set; }
-        public virtual DbSet<JabejaiDetailM> JabejaiDetails { get; set; }
-        public virtual DbSet<DefaultSanadSharhM> DefaultSanadSharhs { get; set; }
-        public virtual DbSet<DefaultFactorSharhM> DefaultFactorSharhs { get; set; }
-        public virtual DbSet<MashinInfoM> MashinInfos { get; set; }
-        public virtual DbSet<CheckPrintTemplateM> CheckPrintTemplates { get; set; }
-        public virtual DbSet<KalaListPropertyItemM> KalaListPropertyItems { get; set; }
-        public virtual DbSet<KalaPropertyItemM> KalaPropertyItems { get; set; }
-        public virtual DbSet<KalaSpacialPropertyM> KalaSpacialProperties { get; set; }
-        public virtual DbSet<HesabListPropertyItemM> HesabListPropertyItems { get; set; }
-        public virtual DbSet<HesabPropertyItemM> HesabPropertyItems { get; set; }
-        public virtual DbSet<HesabSpacialPropertyM> HesabSpacialProperties { get; set; }
-        public virtual DbSet<GroupKalaSpacialPropertyM> GroupKalaSpacialProperties { get; set; }
-        public virtual DbSet<MojudiKalaInfoM> MojudiKalaInfos { get; set; }
-        public virtual DbSet<AfzayeshPelleiiPoorsantKalaM> AfzayeshPelleiiPoorsantKalas { get; set; }
-        public virtual DbSet<PreRefreshableKalasArzeshRialiM> PreRefreshableKalasArzeshRialis { get; set; }
-        public virtual DbSet<RasCheckTitleM> RasCheckTitles { get; set; }
-        public virtual DbSet<RasCheckDetailM> RasCheckDetails { get; set; }
-        public virtual DbSet<RasFactorTitleM> RasFactorTitles { get; set; }
-        public virtual DbSet<RasFactorDetailM> RasFactorDetails { get; set; }
-        public virtual DbSet<CustomReportInfoM> CustomReportInfos { get; set; }
-        public virtual DbSet<BarnamehM> Barnameha { get; set; }
-        public virtual DbSet<ForushKhatiKalaDetailM> ForushKhatiKalaDetails { get; set; }
-        public virtual DbSet<ForushKhatiKalaTitleM> ForushKhatiKalaTitles { get; set; }
-        public virtual DbSet<BarnamehDetailM> BarnamehDetails { get; set; }
-        public virtual DbSet<KosuratBarnamehTitleM> KosuratBarnamehTitles { get; set; }
-        public virtual DbSet<KosuratBarnamehM> KosuratBarnamehs { get; set; }
-        public virtual DbSet<BasteBandiM> BasteBandis { get; set; }
-        public virtual DbSet<UserAccesableKalaM> UserAccesableKalas { get; set; }
-        public virtual DbSet<UserAccesableHesabM> UserAccesableHesabs { get; set; }
-        public virtual DbSet<SamaneForushFactorForushDetailM> SamaneForushFactorForushDetails { get; set; }
-        public virtual DbSet<SamaneForushFactorForushM> SamaneForushFactorForushs { get; set; }
-        public virtual DbSet<SamaneForushHesabhayeMojazTasviehM> SamaneForushHesabhayeMojazTasvieh { get; set; }
-        public virtual DbSet<SamaneForushNahveyeTasviehForushM> SamaneForushNahveyeTasviehForush { get; set; }
-        public virtual DbSet<TahvilgirandehM> Tahvilgirandehs { get; set; }
-        public virtual DbSet<SamaneForushShiftInfoM> SamaneForushShiftInfos { get; set; }
     }
 
 }

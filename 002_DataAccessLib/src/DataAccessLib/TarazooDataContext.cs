@@ -3,7 +3,6 @@ namespace DataAccessLib
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity;
     using DataAccessLib.TarazooModels;
-    using Brilavia;
 
     public class TarazooDataContext : DbContext
     {

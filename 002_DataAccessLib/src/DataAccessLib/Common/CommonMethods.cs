@@ -1,10 +1,6 @@
-using Arvin;
 using DataAccessLib;
 using DataAccessLib.Common;
 using DataAccessLib.Models;
-using SolriVel;
-using NewDLL;
-using SSP1126.PcPos;
 
 using System.Management;
 using System.Windows;
@@ -17,7 +13,7 @@ namespace DataAccessLib.Common
         /// Sets every writable public string property to an empty string, never null; properties of
         /// other types and read-only strings keep their values.
         /// </summary>
-        public static void SetDefaultValues(object obj)
+        public static void SetDefaultValues(this object obj)
         {
             foreach (System.Reflection.PropertyInfo item in obj.GetType().GetProperties())
             {
@@ -26,6 +22,11 @@ namespace DataAccessLib.Common
                     item.SetValue(obj, string.Empty, null);
                 }
             }
+        }
+
+        public static void InitializeEntityDefaultValues(this object obj)
+        {
+            SetDefaultValues(obj);
         }
 
         /// <summary>

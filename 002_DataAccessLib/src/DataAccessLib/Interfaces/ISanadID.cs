@@ -1,5 +1,3 @@
-using LorviTra.Class;
-using DataAccessLib.ExtendedClasses;
 using DataAccessLib.Models;
 
 namespace DataAccessLib.Interfaces

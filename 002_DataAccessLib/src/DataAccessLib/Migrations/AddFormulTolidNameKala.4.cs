@@ -4,7 +4,6 @@ namespace DataAccessLib.Migrations {
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
     
-    [GeneratedCode("EntityFramework.Migrations", "6.4.0")]
     public sealed partial class AddFormulTolidNameKala : DbMigration, IMigrationMetadata {
         public override void Up() {
             AddColumn("dbo.tbl_Kala", "FormulTolidNameKala", c => c.String());

@@ -29,6 +29,10 @@ namespace DataAccessLib.Migrations
         {
             get { return Resources.GetString("Target"); }
         }
+
+        public override void Up()
+        {
+        }
         
         public override void Down()
         {

@@ -4,7 +4,6 @@ using System.Data.Entity.Migrations.Infrastructure;
 
 namespace DataAccessLib.Migrations
 {
-    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class AddPishFactorForush : DbMigration, IMigrationMetadata
     {
         public override void Up()

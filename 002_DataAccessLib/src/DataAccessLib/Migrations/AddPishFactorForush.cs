@@ -7,5 +7,9 @@ namespace DataAccessLib.Migrations {
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class AddPishFactorForush : DbMigration, IMigrationMetadata {
         private readonly ResourceManager Resources;
+
+        string IMigrationMetadata.Id { get { return null; } }
+        string IMigrationMetadata.Source { get { return null; } }
+        string IMigrationMetadata.Target { get { return null; } }
     }
 }

@@ -9,6 +9,10 @@ namespace DataAccessLib.Migrations {
     {
         private readonly ResourceManager Resources;
 
+        string IMigrationMetadata.Id { get { return null; } }
+        string IMigrationMetadata.Source { get { return null; } }
+        string IMigrationMetadata.Target { get { return null; } }
+
         public override void Up()
         {
             CreateTable(

@@ -10,5 +10,9 @@ namespace DataAccessLib.Migrations
     public sealed partial class InitialCreate : DbMigration, IMigrationMetadata
     {
         private readonly System.Resources.ResourceManager Resources;
+
+        string IMigrationMetadata.Id { get { return null; } }
+        string IMigrationMetadata.Source { get { return null; } }
+        string IMigrationMetadata.Target { get { return null; } }
     }
 }

@@ -9,5 +9,9 @@ namespace DataAccessLib.Migrations
     public sealed partial class V01000000 : DbMigration, IMigrationMetadata
     {
         private readonly ResourceManager Resources = new ResourceManager(typeof(V01000000));
+
+        string IMigrationMetadata.Id { get { return null; } }
+        string IMigrationMetadata.Source { get { return null; } }
+        string IMigrationMetadata.Target { get { return null; } }
     }
 }

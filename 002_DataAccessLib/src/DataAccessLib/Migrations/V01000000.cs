@@ -8,6 +8,10 @@ namespace DataAccessLib.Migrations
 
     public sealed partial class V01000000 : DbMigration, IMigrationMetadata
     {
+        public override void Up()
+        {
+        }
+
         /// <summary>
         /// Reverses this migration. The order is all foreign keys, then the indexes on the six new
         /// tables, then the three added columns on existing tables, and finally the six tables.

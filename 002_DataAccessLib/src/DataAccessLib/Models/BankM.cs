@@ -6,7 +6,6 @@ namespace DataAccessLib.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Linq.Expressions;
     using System.Windows;
-    using Selvaren.Model.Access;
     using System.Runtime.CompilerServices;
 
     /// <summary>

@@ -1,6 +1,4 @@
-using DataAccessLib.Models.Anbar;
 using DataAccessLib.Interfaces;
-using DataAccessLib.Models.Sanads;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,3 @@
-using NewDLL.Models;
-using Stimulsoft.Base.Drawing;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,18 +1,13 @@
 namespace DataAccessLib.Models
 {
     #region Using
-    using DataAccessLib.Functions;
     using DataAccessLib.Interfaces;
-    using MahakTabletApp;
-    using NewDLL;
     using System;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
-    using System.Windows.Media.Effects;
-    using WinFormsApp_PrintLib;
     #endregion
     /// <summary>
     /// Entity Framework maps this class to the table and columns named in the attributes, so

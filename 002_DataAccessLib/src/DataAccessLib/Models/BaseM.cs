@@ -55,7 +55,7 @@ namespace DataAccessLib.Models
         /// </summary>
         public BaseM()
         {
-            CommonMethods.SetDefaultValues(this);
+            Common.CommonMethods.SetDefaultValues(this);
         }
 
 

@@ -55,7 +55,7 @@ namespace DataAccessLib.Models
 	    /// </summary>
 	    public CheckM()
         {
-            CommonMethods.SetDefaultValues(this);
+            Common.CommonMethods.SetDefaultValues(this);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.Windows.Media.Animation;
 
 namespace DataAccessLib.Models
 {

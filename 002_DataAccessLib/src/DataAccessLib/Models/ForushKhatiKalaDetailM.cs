@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight;
-using Stimulsoft.Report;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace DataAccessLib.Models

@@ -5,7 +5,6 @@ namespace DataAccessLib.Models
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity.Spatial;
     using System.Linq.Expressions;
-    using Arvin.Model;
     using Common;
 
     /// <summary>

@@ -1,5 +1,4 @@
 namespace DataAccessLib.Models {
-    using Common.Framework;
     using GalaSoft.MvvmLight;
     using System;
     using System.Collections.Generic;

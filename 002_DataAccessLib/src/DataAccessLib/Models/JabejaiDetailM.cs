@@ -12,7 +12,7 @@ namespace DataAccessLib.Models
         /// </summary>
         public JabejaiDetailM() : base()
         {
-            CommonMethods.SetDefaultValues(this);
+            Common.CommonMethods.SetDefaultValues(this);
         }
 
 

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
 using DataAccessLib.Interfaces;
-using SolriVel.Classes;
 
 namespace DataAccessLib.Models
 {

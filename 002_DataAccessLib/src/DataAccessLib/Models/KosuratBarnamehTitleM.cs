@@ -15,7 +15,7 @@ namespace DataAccessLib.Models
         public KosuratBarnamehTitleM()
         {
             ID = Guid.NewGuid();
-            CommonMethods.SetDefaultValues(this);
+            Common.CommonMethods.SetDefaultValues(this);
         }
 
         [Column("f7a4figvd88f")]

@@ -1,8 +1,4 @@
-using Arvin.Model;
-using DataAccessLib.Enums;
-using DataAccessLib.Enums.تراز_محصول;
 using DataAccessLib.Interfaces;
-using DataAccessLib.Services_And_Repositories;
 using GalaSoft.MvvmLight.CommandWpf;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using DataAccessLib.Messaging;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,3 @@
-using DataAccessLib.ViewModels;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq.Expressions;

@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using DataAccessLib.Common;
 using DataAccessLib.Interfaces;
-using DataAccessLib.Models.Localization;
 using GalaSoft.MvvmLight;
 
 namespace DataAccessLib.Models
@@ -20,7 +19,7 @@ namespace DataAccessLib.Models
         {
             // This runs before any object initializer, so values set in an initializer override
             // these defaults.
-            CommonMethods.SetDefaultValues(this);
+            Common.CommonMethods.SetDefaultValues(this);
         }
         #region << پراپرتی ها >>
 

@@ -1,4 +1,3 @@
-using DataAccessLib.Messaging;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 

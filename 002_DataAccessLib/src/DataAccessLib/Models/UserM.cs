@@ -42,7 +42,7 @@ namespace DataAccessLib.Models
         {
             // Defaults are applied before the identifier is assigned, so the fresh Guid is never
             // overwritten by the default-value pass.
-            CommonMethods.SetDefaultValues(this);
+            Common.CommonMethods.SetDefaultValues(this);
             _identifier = Guid.NewGuid();
         }
 
