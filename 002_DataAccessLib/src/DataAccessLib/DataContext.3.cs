@@ -174,11 +174,12 @@ namespace DataAccessLib
         }
 
         /// <summary>
-        /// Does nothing when the transaction is null or its connection is already gone.
+        /// Does nothing when the transaction's connection is already gone; without a transaction
+        /// only the tracked changes are discarded.
         /// </summary>
-        public void RejectChanges(DbContextTransaction tran)
+        public void RejectChanges(DbContextTransaction tran = null)
         {
-            if(tran?.UnderlyingTransaction?.Connection==null)
+            if(tran != null && tran.UnderlyingTransaction?.Connection==null)
                 return;
             tran?.Rollback();
             foreach (var entry in this.ChangeTracker.Entries().Where(p => p.State != System.Data.Entity.EntityState.Unchanged))

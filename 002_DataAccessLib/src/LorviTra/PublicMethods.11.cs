@@ -1,8 +1,5 @@
 using DataAccessLib;
-using DataAccessLib.Enums;
 using DataAccessLib.Models;
-using WelbenexPublicWcfService;
-using Stimulsoft.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;

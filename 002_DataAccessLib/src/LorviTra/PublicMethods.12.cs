@@ -3,7 +3,6 @@ using CommonLib;
 using CommonLib.Models;
 using DataAccessLib;
 using DataAccessLib.Models;
-using MyPublicMethod;
 using Stimulsoft.Report.Dictionary;
 using System;
 using System.Collections.Generic;

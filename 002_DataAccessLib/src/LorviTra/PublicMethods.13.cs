@@ -10,6 +10,15 @@ namespace LorviTra
     public static partial class PublicMethods
     {
         /// <summary>
+        /// The models' defaults: strings become empty and numbers zero, as
+        /// CommonLib.PublicMethods.SetDefaultValues sets them.
+        /// </summary>
+        public static void SetDefaultValues(this object _Object)
+        {
+            CommonLib.PublicMethods.SetDefaultValues(_Object);
+        }
+
+        /// <summary>
         /// Replaces {0}, {1} and so on in the formula with the tags in order; currentRow and item
         /// are not used.
         /// </summary>

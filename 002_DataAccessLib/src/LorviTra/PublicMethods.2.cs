@@ -1,9 +1,6 @@
-using Arvin;
-using Arvin.Model;
 using LorviTra.Models;
 using DataAccessLib;
 using DataAccessLib.Models;
-using DataAccessLib.Models.RolesManager;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Validation;

@@ -78,7 +78,7 @@ namespace LorviTra
         /// </summary>
         public static void Pardakht_SetDefaultHesabBankiID(long _value, string _ConnectionString, UserM _CurrentUser)
         {
-            using (var db = new DataContext(_ConnectionString, readonlyConnection: false))
+            using (var db = new DataContext(_ConnectionString, IgnoreUpgrade: false))
             {
                 var Settings = db.UsersSettings.FirstOrDefault(t => t.UserID == _CurrentUser.ID && t.Key == 90);
                 if (Settings is null)
@@ -106,7 +106,7 @@ namespace LorviTra
         }
         public static void Daryaft_SetDefaultHesabBankiID(long _value, string _ConnectionString, UserM _CurrentUser)
         {
-            using (var db = new DataContext(_ConnectionString, readonlyConnection: false))
+            using (var db = new DataContext(_ConnectionString, IgnoreUpgrade: false))
             {
                 var Settings = db.UsersSettings.FirstOrDefault(t => t.UserID == _CurrentUser.ID && t.Key == 91);
                 if (Settings is null)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using Selvaren.Model.ConstClasses;
 using LorviTra.Models;
 using DataAccessLib;
 using DataAccessLib.Models;

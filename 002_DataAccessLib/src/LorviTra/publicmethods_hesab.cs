@@ -1,18 +1,12 @@
-using LorviTra.HelperModels;
 using DataAccessLib;
-using DataAccessLib.Etebar;
 using DataAccessLib.Models;
-using DTO.PublicModels;
 using GalaSoft.MvvmLight.Messaging;
-using MahakResidOmor1.Models.HelperModels;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Security.Cryptography;
-using SharedLibrary.Methods;
-using static DataAccessLib.Etebar.EsalatLib;
 
 namespace LorviTra
 {

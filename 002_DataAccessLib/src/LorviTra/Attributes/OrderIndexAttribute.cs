@@ -3,7 +3,7 @@ using LorviTra.Models.ReportModels;
 
 namespace LorviTra.Attributes {
     /// <summary>
-    /// Pairs a sort position with a direction; both are required by the constructor.
+    /// Pairs a sort position with a direction; the direction defaults to None.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property, Inherited = false, AllowMultiple = true)]
     public class OrderIndexAttribute : Attribute {
@@ -17,7 +17,7 @@ namespace LorviTra.Attributes {
             get { return _SortDirection; }
             set { _SortDirection = value; }
         }
-        public OrderIndexAttribute(int _Index, SortDirectionE _SortDirection) {
+        public OrderIndexAttribute(int _Index, SortDirectionE _SortDirection = SortDirectionE.None) {
             this.Index = _Index;
             this.SortDirection = _SortDirection;
         }

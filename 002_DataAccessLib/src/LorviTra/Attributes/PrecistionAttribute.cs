@@ -28,7 +28,7 @@ namespace LorviTra.Attributes {
         /// PropertyName is stored as a plain string, so renaming the target property does not
         /// update it.
         /// </summary>
-        public PrecistionAttribute(bool _IsFixed, int _Count, string _PropertyName) {
+        public PrecistionAttribute(bool _IsFixed, int _Count, string _PropertyName = "") {
             this.IsFixed = _IsFixed;
             this.Count = _Count;
             this.PropertyName = _PropertyName;

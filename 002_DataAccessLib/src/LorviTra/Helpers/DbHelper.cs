@@ -1,7 +1,6 @@
 using LorviTra.BLL.Kala;
 using LorviTra.Models;
 using CommonLib;
-using DataAccessLib.BLL;
 using DataAccessLib.Common;
 using DataAccessLib.Models;
 using System;

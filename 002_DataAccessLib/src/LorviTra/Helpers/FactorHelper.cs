@@ -2,7 +2,6 @@ using CommonLib.NumberToWordsLib;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using FileLib;
 using Stimulsoft.Report;
 using DataAccessLib;
 using DataAccessLib.Models;

@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using CommonLib;
-using DataAccessLib.CommonTasks;
 using DataAccessLib.Models;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using DataAccessLib.Enums;
-using CommonLib.Interfaces;
 
 namespace LorviTra.Models
 {

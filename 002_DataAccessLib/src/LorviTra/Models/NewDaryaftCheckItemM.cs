@@ -1,12 +1,9 @@
 using System;
 using System.Windows;
 using CommonLib;
-using DataAccessLib.CommonTasks;
 using DataAccessLib.Models;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using DataAccessLib.Enums;
-using CommonLib.Interfaces;
 
 namespace LorviTra.Models
 {

@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight;
 using System.ComponentModel;
 using DataAccessLib.Models;
 using System.Windows.Data;
-using Talretix.MyResources;
 
 namespace LorviTra.Models
 {

@@ -1,7 +1,6 @@
 using DataAccessLib;
 using DataAccessLib.Models;
 using LorviTra.Models;
-using LorviTra.Utility.Extensions;
 using System.ComponentModel;
 using System.Linq;
 

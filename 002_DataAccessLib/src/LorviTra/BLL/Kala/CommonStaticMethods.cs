@@ -1,4 +1,3 @@
-using LorviTra.BLL.FinancialAccounting;
 using LorviTra.Models;
 using DataAccessLib;
 using DataAccessLib.Interfaces;
@@ -272,7 +271,7 @@ namespace LorviTra.BLL.Kala
         /// این متد لیست خصوصیات ویژه گروه کالا را بر می گرداند.
         /// </summary>
         /// <param name="_Group">گروه کالا</param>
-        public static List<GroupKalaSpacialPropertyM> GetGroupKalaSpacialProperties(GroupKalaM _Group, DataContext _db)
+        public static List<DataAccessLib.Models.GroupKalaSpacialPropertyM> GetGroupKalaSpacialProperties(GroupKalaM _Group, DataContext _db)
         {
             // Properties are matched by group code, not by ID, and sorted by OrderIndex.
             return _db.GroupKalaSpacialProperties.Where(f1 => f1.GroupKala.Code == _Group.Code)
@@ -287,7 +286,7 @@ namespace LorviTra.BLL.Kala
         /// <param name="_Kala">کالا</param>
         public static List<KalaSpacialPropertyM> GetKalaSpacialProperties(KalaM _Kala, DataContext _db)
         {
-            List<GroupKalaSpacialPropertyM> res = GetGroupKalaSpacialProperties(_Kala.Group, _db);
+            List<DataAccessLib.Models.GroupKalaSpacialPropertyM> res = GetGroupKalaSpacialProperties(_Kala.Group, _db);
 
             // This is a left join from the group's properties to the item's stored values, so
             // every group property appears. Properties with no stored value get an empty Guid and

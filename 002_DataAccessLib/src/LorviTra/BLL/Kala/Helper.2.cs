@@ -8,14 +8,13 @@ using LorviTra.Models;
 using LorviTra.Models.ReportModels;
 using DataAccessLib;
 using DataAccessLib.Models;
-using CompCode.Base.Exceptions;
 
 namespace LorviTra.BLL.Kala
 {
     /// <summary>
     /// این کلاس تمامی توابعی که برای کارت کالا بکار می روند را در بر می گیرد
     /// </summary>
-    public class Helper
+    public partial class Helper
     {
 
         /// <summary>

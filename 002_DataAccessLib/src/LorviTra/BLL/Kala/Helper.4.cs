@@ -1,18 +1,13 @@
-using LorviTra.BLL.DargahSanad;
 using LorviTra.BLL.Hesab;
-using LorviTra.DAL;
 using LorviTra.Models;
-using LorviTra.Models.CommonCashDto;
 using LorviTra.Models.ReportModels;
 using DataAccessLib;
 using DataAccessLib.Models;
-using MoreLinq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Linq.Dynamic;
 using System.Windows;
 
 namespace LorviTra.BLL.Kala

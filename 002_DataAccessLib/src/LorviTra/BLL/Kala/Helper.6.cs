@@ -5,16 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.Entity;
 using DataAccessLib.Models;
-using DataAccessLib.Enums;
 using LorviTra.BLL.Anbar;
 using LorviTra.BLL.Tolid;
-using CommonLib.BLL;
-using SynezoExtension;
 using CommonLib;
-using LorviTra.BLL.Factor;
 using LorviTra.BLL.Sanad;
-using CommonLib.Utilities;
-using CommonLib.Enum;
 
 namespace LorviTra.BLL.Kala
 {
@@ -296,12 +290,12 @@ namespace LorviTra.BLL.Kala
                                 // leaves the document as it is.
                                 if (tmp_mojudi.Value != 0 && tolidRow.Details.Where(q => q.IsMasraf == false).Count() > 0)
                                 {
-                                    foreach (var row in tolidRow.Details.Where(q => q.IsMasraf == false && q.Kala != null && q.Kala.IsTolid == CommonLib.Enum.KalaTolidStateEnum.Tolid))
+                                    foreach (var row in tolidRow.Details.Where(q => q.IsMasraf == false && q.Kala != null && q.Kala.IsTolid == KalaTolidStateEnum.Tolid))
                                     {
                                         row.Fee = tmp_mojudi.Value == 0 ? row.Fee : tmp_mojudi.Value;
                                         row.Tot1 = row.Tot2 = row.Tot3 = row.Tot4 = Math.Round(row.Qty * row.Fee, 0);
                                     }
-                                    foreach (var row in tolidRow.Details.Where(q => q.IsMasraf == true && q.Fee == 0 && q.Kala != null && q.Kala.IsTolid == CommonLib.Enum.KalaTolidStateEnum.Tolid))
+                                    foreach (var row in tolidRow.Details.Where(q => q.IsMasraf == true && q.Fee == 0 && q.Kala != null && q.Kala.IsTolid == KalaTolidStateEnum.Tolid))
                                     {
                                         // An unpriced consumed row gets the total output value
                                         // divided by the total produced quantity, times
@@ -310,7 +304,7 @@ namespace LorviTra.BLL.Kala
                                         // unit, and with a factor of 4 and a quantity of 2 the fee
                                         // is 500 * 4 / 2 = 1000. A zero produced quantity or a
                                         // zero row quantity causes a divide-by-zero exception.
-                                        row.Fee = tolidRow.Details.Where(q => q.IsMasraf == false).Sum(q => (decimal?)(q.Fee * q.Qty)).GetValueOrDefault() / tolidRow.Details.Where(q => q.IsMasraf == false && q.Kala != null && q.Kala.IsTolid == CommonLib.Enum.KalaTolidStateEnum.Tolid).Sum(q => (decimal?)q.Qty).GetValueOrDefault() * row.ZaribMasrafeMavad / row.Qty;
+                                        row.Fee = tolidRow.Details.Where(q => q.IsMasraf == false).Sum(q => (decimal?)(q.Fee * q.Qty)).GetValueOrDefault() / tolidRow.Details.Where(q => q.IsMasraf == false && q.Kala != null && q.Kala.IsTolid == KalaTolidStateEnum.Tolid).Sum(q => (decimal?)q.Qty).GetValueOrDefault() * row.ZaribMasrafeMavad / row.Qty;
                                     }
                                     var tolideHelper = new LorviTra.BLL.Tolid.Helper(_db);
                                     // A successful UpdateFactor stops the scan. tolidRow then

@@ -1,6 +1,3 @@
-using LorviTra.FactorKharid.BLL_Kharid;
-using LorviTra.FactorSell.BLL_Sell;
-using LorviTra.FactorVorudKhoruj;
 using LorviTra.Models;
 using LorviTra.Models.ReportModels;
 using DataAccessLib;

@@ -6,7 +6,7 @@ using DataAccessLib.Models;
 
 namespace LorviTra.BLL.Kala
 {
-    public class Helper
+    public partial class Helper
     {
         /// <summary>
         /// Checks eight detail tables for rows naming this product; _Message lists the titles

@@ -1,4 +1,3 @@
-using LorviTra.Repository.Tolid;
 using DataAccessLib.Models;
 using DataAccessLib;
 using System;

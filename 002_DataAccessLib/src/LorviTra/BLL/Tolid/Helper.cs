@@ -3,7 +3,6 @@ using DataAccessLib;
 using DataAccessLib.Models;
 using LorviTra.BLL.Kala;
 using LorviTra.Models;
-using LorviTra.ViewModel.ReportViewModels.Filters;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -12,7 +11,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
 using LorviTra.BLL.Anbar;
-using Arvin.Model.Models;
 
 
 namespace LorviTra.BLL.Tolid

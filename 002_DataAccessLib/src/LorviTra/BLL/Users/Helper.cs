@@ -1,4 +1,3 @@
-using LorviTra.Repository.Users;
 using DataAccessLib.Models;
 using DataAccessLib;
 

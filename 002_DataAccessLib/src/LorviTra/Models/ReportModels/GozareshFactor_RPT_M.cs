@@ -1,5 +1,4 @@
 using LorviTra.Attributes;
-using LorviTra.Classes;
 
 namespace LorviTra.Models.ReportModels
 {

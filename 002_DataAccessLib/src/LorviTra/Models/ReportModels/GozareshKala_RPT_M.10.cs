@@ -8,18 +8,8 @@ namespace LorviTra.Models.ReportModels
     /// _ItemID/_ParentID, and the designer reads each column's title, width, filter, order and band
     /// formulas from the attributes on its property.
     /// </summary>
-    [Serializable]
-    [Identifier("d7cbea27-6797-4a42-8270-603ea3bfbf95")]
-    [HierarchicalModel(-20, "_ItemID", "_ParentID")]
-    public class GozareshKala_RPT_M : Base_RPT_M
+    public partial class GozareshKala_RPT_M
     {
-        /// <summary>
-        /// These three carry no Title or band attributes and feed only the SudKhales formula;
-        /// renaming any of them breaks that formula string, which refers to them by name.
-        /// </summary>
-        public decimal TotalLastMojudi { get; set; }
-        public decimal TotKhalesVorud { get; set; }
-        public decimal TotKhalesKhoruj { get; set; }
 
         /// <summary>
         /// The header shows the running sum up to the previous group, computed as running total

@@ -4,6 +4,34 @@ namespace LorviTra.Models.ReportModels
 {
     public partial class GozareshKala_RPT_M : Base_RPT_M
     {
+        private decimal nBKikfNYZP;
+        private decimal k7siZZeyWX;
+        private decimal fHtiWUgw9F;
+        private decimal psni934aj2;
+        private decimal MduiQxNYxo;
+        private decimal XHEi6jTSt5;
+        private decimal HPIiB4Gyg5;
+        private decimal n8EiNqABhZ;
+        private decimal OJiixTUnYD;
+        private decimal vyuiAsvKM7;
+        private decimal SpJiy3wZyC;
+        private decimal rXmil66MqM;
+        private decimal NBmisug8sX;
+        private decimal tobiVINri0;
+        private decimal Vm5iaJUAm8;
+        private decimal WGLizJ9FaD;
+        private decimal ioErjaw6Iq;
+        private decimal YFOrcLjKvB;
+        private decimal XEmrvvEDM2;
+        private decimal GJur17l3so;
+        private decimal Pu5rqVV6w1;
+        private decimal HfYrFEK4u1;
+        private decimal pB5igUYnh4;
+        private decimal Mb8rSrafoG;
+        private decimal rmiiLoeRqE;
+        private decimal J2Rifmk0Qj;
+        private decimal hgXiK7cRV8;
+        private decimal wGriJob1Fx;
 		/// <summary>
 		/// The header band shows the amount carried in from before this group: the running sum up
 		/// to and including the group, minus the group's own sum. For example, a running sum of 150

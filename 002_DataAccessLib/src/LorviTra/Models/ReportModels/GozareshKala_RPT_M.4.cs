@@ -1,10 +1,36 @@
 using LorviTra.Attributes;
-using LorviTra.Models._BaseModels;
 
 namespace LorviTra.Models.ReportModels
 {
     public partial class GozareshKala_RPT_M : Base_RPT_M
     {
+        private decimal IaXrO0gID7;
+        private decimal n5BrP4Ufy2;
+        private decimal iVkroVe1LH;
+        private decimal tC7r4L6ato;
+        private decimal MprrpEB3il;
+        private decimal ncqriNwPED;
+        private decimal kBPrrXINRD;
+        private decimal eXGrHP822u;
+        private decimal Ui7rhQgbfy;
+        private decimal FANr3UyGwO;
+        private decimal DdTrIxpgwB;
+        private decimal cySrDy9pp7;
+        private decimal NE0rdar1SU;
+        private decimal YxyrTLs24P;
+        private decimal zTBr7Vaye8;
+        private decimal Wtnrm5gJny;
+        private decimal e3jruvJPlO;
+        private decimal Kqtrt98vvv;
+        private decimal VTurnIp9Ov;
+        private decimal jLbr2JT177;
+        private decimal cvjrbE8XVY;
+        private decimal EnSrRM0SFH;
+        private decimal bfBr83DuFr;
+        private decimal K7crYfWqSE;
+        private decimal MNbrCxauE2;
+        private decimal bOHrEXd2kE;
+        private decimal n27rUYrSZO;
         /// <summary>
         /// The header band shows cSumRunning minus cSum, the running total before this group's own
         /// rows, so a page or group header carries the amount brought forward. For example, if

@@ -4,6 +4,34 @@ namespace LorviTra.Models.ReportModels
 {
     public partial class GozareshKala_RPT_M : Base_RPT_M
     {
+        private decimal HMaHhlFIqt;
+        private decimal tLWH2FDNFl;
+        private decimal T2lHUuQACH;
+        private decimal LsdHORupbN;
+        private decimal uXxHPSpN65;
+        private decimal lPpHof8Js8;
+        private decimal o6CH4tyfSO;
+        private decimal G0OHp1Gk5b;
+        private decimal KiEHiOET8O;
+        private decimal zsvHrlgmUa;
+        private decimal n0vHHBCy3C;
+        private decimal FgoHvmC9X3;
+        private decimal gPPH3fBKjX;
+        private decimal FZJHINh1NW;
+        private decimal i8WHD9y4yA;
+        private decimal tuUHdep8nQ;
+        private decimal RJxHTNAdM3;
+        private decimal etnH7TseFJ;
+        private decimal S15Hm7lEUw;
+        private decimal cEsHu7NWpQ;
+        private decimal cDnHtmeqdi;
+        private decimal aXHHnIB3Tl;
+        private decimal Fg8HbxVmQI;
+        private decimal ytRH13d7vo;
+        private decimal LhMHR3oUb9;
+        private decimal n4KHqOqg6C;
+        private decimal jKwHF1tlPm;
+        private decimal JHBHSLtyZg;
         /// <summary>
         /// The header shows the running total minus the current band's sum. That is the amount
         /// carried in from earlier rows. For example, with a running total of 1,500 and 400 in this

@@ -3,7 +3,35 @@ using LorviTra.Attributes;
 namespace LorviTra.Models.ReportModels
 {
 	public partial class GozareshKala_RPT_M : Base_RPT_M
-	{ 
+	{
+        private decimal T1T3cGqnZY;
+        private decimal WAc3vcpg3J;
+        private decimal GtZ31MqHaW;
+        private decimal uJO3qad8NU;
+        private decimal Emj3FMTEFh;
+        private decimal DlN3SnQZh7;
+        private decimal eDj3hNb0Bl;
+        private decimal H8s32oyr5w;
+        private decimal s1f3Ue7L0i;
+        private decimal ssW3OjDGRZ;
+        private decimal KiB3PkfOtY;
+        private decimal Wbg3ooVujl;
+        private decimal PfAHsiASD6;
+        private decimal Pit34gPfVX;
+        private decimal J1G3pLcCra;
+        private decimal K5h3iWXR9l;
+        private decimal iay3rFrGi7;
+        private decimal tia3HcSSfK;
+        private decimal e3q33asMtj;
+        private decimal aO93Ij6cfu;
+        private decimal GvP3DHZMof;
+        private decimal QLu3dXSYQW;
+        private decimal prZ3TZsWad;
+        private decimal kik37VrIVn;
+        private decimal wYpHVUFRgo;
+        private decimal u3yHaVQX4P;
+        private decimal DLkHzyZgth;
+        private decimal DFG3jtakBn; 
 		/// <summary>
 		/// Each column's header band shows cSumRunning minus cSum, and its footer shows cSumRunning
 		/// alone. So the header carries the total brought forward and the footer the total after

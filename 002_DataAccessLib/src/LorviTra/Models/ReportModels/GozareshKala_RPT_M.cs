@@ -1,6 +1,5 @@
 using LorviTra.Attributes;
 using LorviTra.Enums;
-using LorviTra.Languages;
 using System;
 
 namespace LorviTra.Models.ReportModels

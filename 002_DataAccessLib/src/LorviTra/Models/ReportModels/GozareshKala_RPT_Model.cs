@@ -6,6 +6,46 @@ namespace LorviTra.Models.ReportModels
 {
     public partial class GozareshKala_RPT_M : Base_RPT_M
     {
+        private string ArHp6UKWCU;
+        private long lUWpBL8Ylo;
+        private decimal U8fpNA1VbV;
+        private decimal kIapxcYXIh;
+        private decimal N9SpyOa3fJ;
+        private decimal uMtpl7vbi1;
+        private decimal avLpsg9kkU;
+        private string KHCp0wSnq5;
+        private decimal wbipVDuaa3;
+        private decimal S2hpabPAxP;
+        private decimal zegpzctNck;
+        private decimal jPRijTd9I2;
+        private string fKhpXPqYHD;
+        private decimal R1Ticco5rX;
+        private decimal ETYivEUMIY;
+        private decimal xsXi1q7hgV;
+        private decimal Acoiq2Wky9;
+        private decimal rJWiFMVFMe;
+        private string QiXpGMpHuU;
+        private decimal OlUiSGbmyy;
+        private decimal fcVihltj8G;
+        private decimal oSai2kPAhX;
+        private decimal FUwiUflJda;
+        private decimal nU1iOjoTj3;
+        private string LohpwTCVOs;
+        private decimal t2uiPVhJV4;
+        private decimal k2Jio7WJkj;
+        private int FUOpMu3ETJ;
+        private string K2Sp5NQEU0;
+        private string hY9pAPHqyh;
+        private string fPypgDl6Da;
+        private string ipLpLjihRI;
+        private decimal rggpfT4CK6;
+        private decimal QiapKfVLu2;
+        private decimal cI4pJMMoKg;
+        private decimal b9ApkAxAKk;
+        private decimal oAppZ6J8vb;
+        private string alHpWJRpHE;
+        private decimal p0bp9Hp9Nq;
+        private string BTnpQNA32M;
         /// <summary>
         /// Each property is stored in a private field declared in the other part of this partial
         /// class.

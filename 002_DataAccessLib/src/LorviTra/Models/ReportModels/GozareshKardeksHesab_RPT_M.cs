@@ -1,5 +1,4 @@
 using LorviTra.Attributes;
-using LorviTra.Models.Interfaces;
 using System;
 
 namespace LorviTra.Models.ReportModels
