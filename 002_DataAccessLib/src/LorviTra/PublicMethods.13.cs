@@ -19,6 +19,14 @@ namespace LorviTra
         }
 
         /// <summary>
+        /// A number stored as text in a setting; text that does not parse reads as 0.
+        /// </summary>
+        public static double ToDoubleEJ(this string _Value)
+        {
+            return double.TryParse(_Value, out double _Result) ? _Result : 0;
+        }
+
+        /// <summary>
         /// Replaces {0}, {1} and so on in the formula with the tags in order; currentRow and item
         /// are not used.
         /// </summary>

@@ -13,7 +13,7 @@ namespace LorviTra.Models
         {
             // Defaults are applied before CanDelete is set, so CanDelete ends true whatever
             // SetDefaultValues assigns.
-            PublicMethods.SetDefaultValues(this, null);
+            CommonLib.PublicMethods.SetDefaultValues(this, null);
             CanDelete = true;
         }
         private int radif;

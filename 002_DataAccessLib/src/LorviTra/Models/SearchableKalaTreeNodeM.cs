@@ -7,9 +7,10 @@ namespace LorviTra.Models
     public partial class SearchableKalaTreeNodeM : SearchableTreeNodeM<BaseM>
     {
         /// <summary>
-        /// Chains to a two-argument constructor that the generic base does not declare; it must
-        /// come from the other part of this partial class.
+        /// Chains to the two-argument constructor below, which passes no sort expression.
         /// </summary>
         public SearchableKalaTreeNodeM() : this(null, null) { }
+
+        public SearchableKalaTreeNodeM(SearchableTreeNodeM<BaseM> parent, BaseM item) : base(parent, item, null) { }
     }
 }

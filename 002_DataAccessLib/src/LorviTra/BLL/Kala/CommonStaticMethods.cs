@@ -171,7 +171,7 @@ namespace LorviTra.BLL.Kala
         {
             KardeksKalaComplexColumnInfoM Vorud = new KardeksKalaComplexColumnInfoM();
             KardeksKalaComplexColumnInfoM Khoruj = new KardeksKalaComplexColumnInfoM();
-            Helper h = new DataAccessLib.Helper();
+            Helper h = new Helper();
 
             var kk = h.GetKardeksDetailOfKala(_db, Kala, _Anbars, Vorud, Khoruj, out long RowsCount, _IncludeKharid: _IncludeKharid, _IncludeForush: _IncludeForush, _IncludeBargashtAzKharid: _IncludeBargashtAzKharid, _IncludeBargashtAzForush: _IncludeBargashtAzForush, _IncludeMasraf: _IncludeMasraf, _IncludeTolid: _IncludeTolid, _IncludeKasriAnbar: _IncludeKasriAnbar, _IncludeEzafeAnbar: _IncludeEzafeAnbar, _IncludeJabejaiiFromAnbar: _IncludeJabejaiiFromAnbar, _IncludeJabejaiiToAnbar: _IncludeJabejaiiToAnbar, FromDate: FromDate, ToDate: ToDate).ToList();
             // A state is built only when exactly one row comes back. Vorud and Khoruj are taken to

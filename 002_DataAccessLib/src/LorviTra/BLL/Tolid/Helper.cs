@@ -280,7 +280,7 @@ namespace LorviTra.BLL.Tolid
 
                 if (GroupOfAnbarhayeTolid.Count > 0)
                 {
-                    var HesabhayeTolidAnbarha = CommonStaticMethods.FindHesabhayeTolidAnbarha(db);
+                    var HesabhayeTolidAnbarha = Anbar.CommonStaticMethods.FindHesabhayeTolidAnbarha(db);
                     HesabM q_Hesab = null;
                     foreach (var item in GroupOfAnbarhayeTolid)
                     {
@@ -306,7 +306,7 @@ namespace LorviTra.BLL.Tolid
 
                 if (GroupOfAnbaresMasrafi.Count > 0)
                 {
-                    var HesabhayeMasrafAnbarha = CommonStaticMethods.FindHesabhayeMasrafAnbarha(db);
+                    var HesabhayeMasrafAnbarha = Anbar.CommonStaticMethods.FindHesabhayeMasrafAnbarha(db);
                     HesabM q_Hesab = null;
                     foreach (var item in GroupOfAnbaresMasrafi)
                     {
