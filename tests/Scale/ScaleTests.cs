@@ -129,10 +129,9 @@ namespace Tests.Scale
                 helper.SendListToScale(null, (s, e) => { if (e.ProgressPercentage == -1) { result = (object[])e.UserState; sent.Set(); } });
                 Assert.True(sent.Wait(Wait));
                 Assert.False((bool)result[0]);
-                Thread.Sleep(500);
+                // The stopped worker can still deliver one value; a restarted one keeps going.
                 Interlocked.Exchange(ref values, 0);
-                Thread.Sleep(1000);
-                Assert.True(values > 0);
+                Assert.True(SpinWait.SpinUntil(() => values >= 2, Wait));
                 helper.Dispose();
             }
         }
