@@ -243,7 +243,7 @@ namespace CommonLib
 
         public void StartReadingInvoice()
         {
-            bgInvoice = new BackgroundWorker();
+            bgInvoice = new BackgroundWorker { WorkerSupportsCancellation = true };
             bgInvoice.DoWork += BgInvoice_DoWork;
             bgInvoice.RunWorkerCompleted += BgInvoice_RunWorkerCompleted;
             bgInvoice.RunWorkerAsync();
