@@ -9,6 +9,27 @@ namespace CommonLib {
     public static class Constants {
         public const string MyCompanyName = "NORNEVEL";
         /// <summary>
+        /// Code prefix of the cash-box accounts, and the texts of the payment voucher lines.
+        /// </summary>
+        public const string SANDOGH_CODE_PREFIX = "111";
+        public const string OUDAT_ESTERDAD_MESSAGE = "استرداد ";
+        public const string ESTERDAD_MESSAGE = "استرداد به ";
+        public const string SEND_WAY_STRING = "پرداخت نقدی";
+        public const string SEND_WAY_STRING_TO = "پرداخت نقدی به ";
+        public const string SEND_WAY_STRING_Pos = "پرداخت با کارتخوان";
+        public const string RELATION_TO = "بابت پرداخت به ";
+        public const string RELATION_TO_BANK = "پرداخت با کارتخوان به ";
+        public const string COST_METHOD_MOF_PAY = "کارمزد بانک ";
+        public const string COST_METHOD_DISCOUNT_MESSAGE = "تخفیف در پرداخت";
+        public const string COST_METHOD_DELIVERY_MESSAGE = "استرداد تخفیف";
+        public const string MANI_PALT_YAFTE_TAKHFIF_MESSAGE = "تخفیف دریافتی از ";
+        public const string MANI_PALT_YAFTE_ESTERDAD = "استرداد تخفیف به ";
+        public const string CHECK_MESSAGE_PREFIX = "چک ";
+        public const string CHECK_WITH_REGISTERED_NUMBER_PARDAKHT = "های پرداختی ";
+        public const string CHECK_WITH_REGISTERED_NUMBER_DARYAFTI = "های دریافتی ";
+        public const string CHECK_WITH_REGISTERED_NUMBER_ESTERDAD = "های استرداد شده ";
+        public const string CHECK_RELATION_TO = "به ";
+        /// <summary>
         /// The titles come from resources, so they follow the resource culture that is active when
         /// the class first loads.
         /// </summary>

@@ -261,6 +261,11 @@ namespace DataAccessLib.Models
             }
         }
 
+        /// <summary>
+        /// The item is a commission service.
+        /// </summary>
+        public bool IsKhadamatKarmozd { get; set; }
+
         private bool _CalcFeeInDarsadOfNormalKalas;
 
         [Column("jrhfgjhfgkj")]

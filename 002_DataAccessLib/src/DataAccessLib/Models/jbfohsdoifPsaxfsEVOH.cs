@@ -107,6 +107,10 @@ namespace DataAccessLib.Models
             get => _IdentifierValue;
             set => _IdentifierValue = value;
         }
+        public decimal Naviri { get; set; }
+        public decimal HajmKol { get; set; }
+        public decimal Vazn { get; set; }
+        public string FaceSize { get; set; }
         private List<FactorForushDetailM> _FactorForushDetails;
         /// <summary>
         /// Virtual so Entity Framework can substitute a lazy-loading proxy; the constructor assigns

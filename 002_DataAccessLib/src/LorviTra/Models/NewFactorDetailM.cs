@@ -2,6 +2,7 @@ using DataAccessLib.Interfaces;
 using DataAccessLib.Models;
 using GalaSoft.MvvmLight;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -591,6 +592,26 @@ namespace LorviTra.Models
         public decimal PoorsantHagholAmalkar { get; set; }
 
         public decimal PoorsantNamayandehHagholAmalkar { get; set; }
+
+        /// <summary>
+        /// The row is ticked in the grid.
+        /// </summary>
+        public bool CheckedTest { get; set; }
+
+        /// <summary>
+        /// Service-issue lines that pointed at this row's service-receipt lines before the edit.
+        /// </summary>
+        public List<HavalehAnbar_AmaniKhadamatiDetailM> OldRelationBetweenBarnamehAndSafiDetails { get; set; } = new List<HavalehAnbar_AmaniKhadamatiDetailM>();
+
+        public List<HavalehAnbar_AmaniKhadamatiDetailM> OldRelations_Terminal_AndSafiDetails { get; set; } = new List<HavalehAnbar_AmaniKhadamatiDetailM>();
+
+        public decimal Naviri { get; set; }
+
+        public decimal HajmKol { get; set; }
+
+        public decimal Vazn { get; set; }
+
+        public string FaceSize { get; set; }
 
         /// <summary>
         /// آخرین فی خرید

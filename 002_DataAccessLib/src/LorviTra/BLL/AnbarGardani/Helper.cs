@@ -1,10 +1,8 @@
 using LorviTra.Enums;
 using LorviTra.Models;
-using LorviTra.QueryTypes;
 using CommonLib;
 using DataAccessLib;
 using DataAccessLib.Models;
-using DataAccessLib.QueryModels;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -97,7 +95,7 @@ namespace LorviTra.BLL.AnbarGardani
                     if (dbContextTransaction != null)
                     {
                         if (RefreshableKalaMojudi.Count > 0)
-                            _KalaHelper.RepairKalas_Mojudi_ArzeshRiali_TebgheKardeks_WithSave(db, RefreshableKalaMojudi, isRefreshReceipt: false, isRefreshAnbargardani: true, currentuser: _CurrentUser, q_DateShamsi: FormQuery.DateShamsi);
+                            _KalaHelper.RepairKalas_Mojudi_ArzeshRiali_TebgheKardeks_WithSave(db, RefreshableKalaMojudi, _RepaireInTime: false, _ForceCurrentDayRefresh: true, _CurrentUser: _CurrentUser, _FromDateShamsi: FormQuery.DateShamsi);
                         dbContextTransaction.Commit();
                     }
                     ErrorMessage = String.Empty;
@@ -334,7 +332,7 @@ namespace LorviTra.BLL.AnbarGardani
                     {
                         // Not an edit, so flags only the receipt and stock-taking refresh without
                         // the stock-taking option; the edit path refreshes with it set.
-                        if (RefreshableKalaMojudi.Count > 0) _KalaHelper.RepairKalas_Mojudi_ArzeshRiali_TebgheKardeks_WithSave(db, RefreshableKalaMojudi, isRefreshReceipt: false, isRefreshAnbargardani: false, currentuser: _CurrentUser, q_DateShamsi: DateShamsi);
+                        if (RefreshableKalaMojudi.Count > 0) _KalaHelper.RepairKalas_Mojudi_ArzeshRiali_TebgheKardeks_WithSave(db, RefreshableKalaMojudi, _RepaireInTime: false, _ForceCurrentDayRefresh: false, _CurrentUser: _CurrentUser, _FromDateShamsi: DateShamsi);
                         dbContextTransaction.Commit();
                     }
                     FactorID = q_AnbarGardani.ID;
@@ -413,7 +411,7 @@ namespace LorviTra.BLL.AnbarGardani
                     // The refresh runs once here, after both steps, because neither inner call
                     // opens its own transaction and so neither refreshes.
                     if (RefreshableKalaMojudi.Count > 0)
-                        new Kala.Helper().RepairKalas_Mojudi_ArzeshRiali_TebgheKardeks_WithSave(db, RefreshableKalaMojudi, isRefreshReceipt: false, isRefreshAnbargardani: true, currentuser: _CurrentUser, q_DateShamsi: q_RefreshMojudiDate);
+                        new Kala.Helper().RepairKalas_Mojudi_ArzeshRiali_TebgheKardeks_WithSave(db, RefreshableKalaMojudi, _RepaireInTime: false, _ForceCurrentDayRefresh: true, _CurrentUser: _CurrentUser, _FromDateShamsi: q_RefreshMojudiDate);
 
                     dbContextTransaction.Commit();
                 }

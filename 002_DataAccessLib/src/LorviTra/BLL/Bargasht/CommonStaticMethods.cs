@@ -3,7 +3,6 @@
 using LorviTra.BLL;
 using LorviTra.Models;
 using DataAccessLib;
-using DataAccessLib.BLL;
 using DataAccessLib.Models;
 using GalaSoft.MvvmLight.Helpers;
 using SanadM = DataAccessLib.Models.SanadM;

@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
+using LinqKit;
 using System.Linq.Expressions;
 
 using DataAccessLib.Models;
 
-using LinqExtensions;
 
 
 

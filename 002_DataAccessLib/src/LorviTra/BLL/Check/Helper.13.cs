@@ -3,6 +3,7 @@ using DataAccessLib;
 using DataAccessLib.Models;
 using System;
 using System.Linq;
+using LinqKit;
 using M4 = LorviTra.Models.CheckViewM4;
 
 namespace LorviTra.BLL.Check

@@ -29,7 +29,7 @@ namespace LorviTra.BLL.Check
                                                        Bank = f.r_check.SahebHesab.Bank,
                                                        SanadDetail = f.r_sanadDetail,
                                                        IsSelected = false,
-                                                       TypeID = (int)eChequeType.PishDaryaftChequePardakhtShode
+                                                       TypeID = 2
                                                    });
         }
     }

@@ -1,4 +1,3 @@
-using CommonLib.ArvinDbHelper;
 using DataAccessLib.Models;
 using System.Linq;
 using LorviTra;
@@ -39,9 +38,9 @@ namespace LorviTra.BLL.Check
             {
                 var _userBank = _checksPayee.Bank;
                 var _userBankName = _userBank.Name;
-                var _bothHesabhayeMoienBankha = CommonStaticMethods.FindHesabhayeMoeinBankha(CpAd1brpu3);
+                var _bothHesabhayeMoienBankha = CommonStaticMethods.FindHesabhayeMoeinBankha(DataContext);
 
-                if (_lastActionHesab.ID == _bothHesabhayeMoienBankha.First(i => i.Bank.Name == _userBankName).ID)
+                if (_lastActionHesab.ID == _bothHesabhayeMoienBankha.First(i => i.RelatedHesabBanki.Bank.Name == _userBankName).ID)
                 {
                     // A debit to our own bank account does not make the cheque cash. Only a credit
                     // to it does, meaning the cheque was paid from the bank.
@@ -56,7 +55,7 @@ namespace LorviTra.BLL.Check
                 // For a received cheque, a debit to the returned-documents account marks it as
                 // bounced. A debit to an account whose code starts with "111" marks it as cash.
                 // The bounced check runs first, so it wins if both match.
-                var _bargashtyAccount = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(CpAd1brpu3);
+                var _bargashtyAccount = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext);
                 if (_lastActionHesab.ID == _bargashtyAccount.ID && _LastAction.IsBedehkar)
                     return CheckState.Bargasht;
 
@@ -151,7 +150,7 @@ namespace LorviTra.BLL.Check
             // below. Those comparisons depend on a single format.
             _DateShamsi = CommonLib.DateHelper.CorrectShamsiDateFormat(_DateShamsi);
             // Paying out is a debit here, so the history check receives true for the debit side.
-            if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, CpAd1brpu3.Database.Connection.ConnectionString))
+            if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, DataContext.Database.Connection.ConnectionString))
             {
                 SanadDetailM lastAction = this.FindLastActionOfCheck(_Check.ID, SanadID);
 
@@ -172,7 +171,7 @@ namespace LorviTra.BLL.Check
                 }
                 else
                 {
-                    long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(CpAd1brpu3).ID;
+                    long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext).ID;
 
                     // Paying out is allowed only after the cheque came back as bounced, or while
                     // it is in hand after a credit entry.
@@ -225,7 +224,7 @@ namespace LorviTra.BLL.Check
         {
             _DateShamsi = CommonLib.DateHelper.CorrectShamsiDateFormat(_DateShamsi);
             // Receiving is a credit, so the history check receives false for the debit side.
-            if (IsValidCheckTransactions(_Check, _DateShamsi, false, SanadID, CpAd1brpu3.Database.Connection.ConnectionString))
+            if (IsValidCheckTransactions(_Check, _DateShamsi, false, SanadID, DataContext.Database.Connection.ConnectionString))
             {
                 SanadDetailM lastAction = this.FindLastActionOfCheck(_Check.ID, SanadID);
                 // A received cheque with no history may be taken in freely. Our own cheque cannot
@@ -299,7 +298,7 @@ namespace LorviTra.BLL.Check
             // than the bank's own subsidiary account. For a received cheque, any credit counts.
             // The bank lookup uses First and throws if the name has no match.
             return (_Check.SahebHesab.IsMySelf) ? 
-                ((_LastAction.Hesab.ID != CommonStaticMethods.FindHesabhayeMoeinBankha(CpAd1brpu3).First(i => i.Bank.Name == _Check.SahebHesab.Bank.Name).ID) && (!_LastAction.IsBedehkar)) : (!_LastAction.IsBedehkar);
+                ((_LastAction.Hesab.ID != CommonStaticMethods.FindHesabhayeMoeinBankha(DataContext).First(i => i.RelatedHesabBanki.Bank.Name == _Check.SahebHesab.Bank.Name).ID) && (!_LastAction.IsBedehkar)) : (!_LastAction.IsBedehkar);
         }
 
         #endregion
@@ -314,7 +313,7 @@ namespace LorviTra.BLL.Check
         {
             // The expected side is reversed for ownership: a credit for our own cheque, a debit
             // for a received one. Unlike the other checks, this date is not normalised first.
-            if (IsValidCheckTransactions(_Check, _DateAmaliat, !_Check.SahebHesab.IsMySelf, SanadID, CpAd1brpu3.Database.Connection.ConnectionString))
+            if (IsValidCheckTransactions(_Check, _DateAmaliat, !_Check.SahebHesab.IsMySelf, SanadID, DataContext.Database.Connection.ConnectionString))
             {
                 // The history is read with -1, so no current document is excluded. When the cheque
                 // has no entries, lastAction is null and the next line throws.
@@ -329,8 +328,8 @@ namespace LorviTra.BLL.Check
                 }
                 else if (!_Check.SahebHesab.IsMySelf)
                 {
-                    HesabM[] bothHesabhayeDarJary = CommonStaticMethods.FindHesabhayeDarJaryaneVosuleBankha(CpAd1brpu3);
-                    long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(CpAd1brpu3).ID;
+                    HesabM[] bothHesabhayeDarJary = CommonStaticMethods.FindHesabhayeDarJaryaneVosuleBankha(DataContext);
+                    long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext).ID;
                     if (lastAction.IsBedehkar)
                     {
                         // A received cheque last debited to a bank's in-collection account can
@@ -338,7 +337,7 @@ namespace LorviTra.BLL.Check
                         // name.
                         if (lastAction.HesabID != bargashtyID || Hesab_Bedehkar_BestankarID == bargashtyID)
                         {
-                            if (bothHesabhayeDarJary.Where(h => h.Bank.Name == lastAction.Hesab.Name).Count() == 0)
+                            if (bothHesabhayeDarJary.Where(h => h.RelatedHesabBanki.Bank.Name == lastAction.Hesab.Name).Count() == 0)
                             {
                                 ErrorMsg = "حسابی که انتخاب کرده اید باید شامل به حساب " + lastAction.Hesab.Name + " باشد";
                                 return false;
@@ -392,7 +391,7 @@ namespace LorviTra.BLL.Check
             }
             else
             {
-                if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, CpAd1brpu3.Database.Connection.ConnectionString))
+                if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, DataContext.Database.Connection.ConnectionString))
                 {
                     SanadDetailM lastAction = this.FindLastActionOfCheck(_Check.ID, -1);
                     // Here the history check runs on the raw date, and only the comparisons below
@@ -405,7 +404,7 @@ namespace LorviTra.BLL.Check
                     }
                     else
                     {
-                        long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(CpAd1brpu3).ID;
+                        long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext).ID;
 
                         // The same preconditions apply as for paying out: the cheque is bounced or
                         // in hand, and not cash.
@@ -463,7 +462,7 @@ namespace LorviTra.BLL.Check
             }
             else
             {
-                if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, CpAd1brpu3.Database.Connection.ConnectionString))
+                if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, DataContext.Database.Connection.ConnectionString))
                 {
                     SanadDetailM lastAction = this.FindLastActionOfCheck(_Check.ID, -1);
                     _DateShamsi = CommonLib.DateHelper.CorrectShamsiDateFormat(_DateShamsi);
@@ -474,7 +473,7 @@ namespace LorviTra.BLL.Check
                     }
                     else
                     {
-                        long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(CpAd1brpu3).ID;
+                        long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext).ID;
 
                         // Turning a cheque to cash needs it bounced or in hand. Otherwise the user
                         // must first return it to the bank state.
@@ -495,7 +494,7 @@ namespace LorviTra.BLL.Check
                             }
                             else
                             {
-                                ErrorMsg = $"چک شهریه به بانک {_Check.SahebHesab.Bank.Name} که در سند شماره {lastAction.SanadTitle.SanadID} با تاریخ {lastAction.SanadTitle.DateShamsi} به بدهکار {lastAction.Hesab.Hierarchy} ثبت شده است قبلا به حالت نقدی تغییر یافته است";
+                                ErrorMsg = $"چک شهریه به بانک {_Check.SahebHesab.Bank.Name} که در سند شماره {lastAction.SanadTitle.SanadID} با تاریخ {lastAction.SanadTitle.DateShamsi} به بدهکار {lastAction.Hesab} ثبت شده است قبلا به حالت نقدی تغییر یافته است";
                                 return false;
                             }
                         }
@@ -526,7 +525,7 @@ namespace LorviTra.BLL.Check
             // With no history, our own cheque may be turned to cash straight away.
             if (_Check.SahebHesab.IsMySelf)
             {
-                if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, CpAd1brpu3.Database.Connection.ConnectionString))
+                if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, DataContext.Database.Connection.ConnectionString))
                 {
                     SanadDetailM lastAction = this.FindLastActionOfCheck(_Check.ID, -1);
                     _DateShamsi = CommonLib.DateHelper.CorrectShamsiDateFormat(_DateShamsi);
@@ -593,7 +592,7 @@ namespace LorviTra.BLL.Check
             // for the debit side.
             if (_Check.SahebHesab.IsMySelf)
             {
-                if (IsValidCheckTransactions(_Check, _DateShamsi, false, SanadID, CpAd1brpu3.Database.Connection.ConnectionString))
+                if (IsValidCheckTransactions(_Check, _DateShamsi, false, SanadID, DataContext.Database.Connection.ConnectionString))
                 {
                     SanadDetailM lastAction = this.FindLastActionOfCheck(_Check.ID, -1);
                     if (lastAction == null)
@@ -668,7 +667,7 @@ namespace LorviTra.BLL.Check
             }
             else
             {
-                if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, CpAd1brpu3.Database.Connection.ConnectionString))
+                if (IsValidCheckTransactions(_Check, _DateShamsi, true, SanadID, DataContext.Database.Connection.ConnectionString))
                 {
                     SanadDetailM lastAction = this.FindLastActionOfCheck(_Check.ID, -1);
 
@@ -700,7 +699,7 @@ namespace LorviTra.BLL.Check
                         // The cheque must be sitting as a debit in one of the banks' in-collection
                         // accounts. Contains compares the Hesab instances, so a copy of the same
                         // account would not match.
-                        if (!lastAction.IsBedehkar || (!CommonStaticMethods.FindHesabhayeDarJaryaneVosuleBankha(CpAd1brpu3).Contains(lastAction.Hesab)))
+                        if (!lastAction.IsBedehkar || (!CommonStaticMethods.FindHesabhayeDarJaryaneVosuleBankha(DataContext).Contains(lastAction.Hesab)))
                         {
                             ErrorMsg = $"چک شهریه به بانک {_Check.SahebHesab.Bank.Name} می بایست به عنوان حساب بدهکار در جریان وصول شده باشد، " +
                                 "تا توسط این فرم قابل وصول شدن باشد";

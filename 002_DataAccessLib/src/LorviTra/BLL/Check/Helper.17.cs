@@ -14,7 +14,7 @@ namespace LorviTra.BLL.Check
         /// </summary>
         public CheckM FindCheck(long _CheckID)
         {
-            return CpAd1brpu3.Checks
+            return DataContext.Checks
                 .Include(p => p.SahebHesab.Bank.DefaultTemplate)
                 .Where(p => p.ID == _CheckID)
                 .FirstOrDefault();
@@ -28,7 +28,7 @@ namespace LorviTra.BLL.Check
             _ShomarehCheck = _ShomarehCheck.Trim();
 
             // The same serial can exist at other banks, so the bank narrows the match.
-            return CpAd1brpu3.Checks
+            return DataContext.Checks
                 .Include(p => p.SahebHesab.Bank.DefaultTemplate)
                 .Where(p => p.Serial == _ShomarehCheck && p.SahebHesab.Bank.ID == _Bank.ID)
                 .FirstOrDefault();
@@ -39,9 +39,9 @@ namespace LorviTra.BLL.Check
         {
             // Only settlement-type details count. Ties on date are broken by voucher and then
             // detail ID, so entries come back in a stable order.
-            return CpAd1brpu3.SanadDetails.Include(p => p.Hesab)
+            return DataContext.SanadDetails.Include(p => p.Hesab)
             .Include(p => p.SanadTitle)
-            .Where(p => p.Type == (int)SanadDetailType.Tasviyeh && p.Check.ID == _Check.ID)
+            .Where(p => p.Type == TypeMojudiat.Check && p.Check.ID == _Check.ID)
             .OrderBy(p => p.SanadTitle.DateShamsi)
             .ThenBy(p => p.SanadTitleID)
             .ThenBy(p => p.ID)
@@ -62,7 +62,7 @@ namespace LorviTra.BLL.Check
         {
             // History rows have no voucher detail, so SanadDetail stays null and the note is fixed
             // text. Ties on date are ordered by voucher only.
-            return CpAd1brpu3.CheckHistories.Include(p => p.Hesab).Where(p => p.CheckID == _Check.ID)
+            return DataContext.CheckHistories.Include(p => p.Hesab).Where(p => p.CheckID == _Check.ID)
                 .OrderBy(p => p.DateShamsi)
                 .ThenBy(p => p.SanadTitleID)
                 .Select(p => new CheckTransactionM

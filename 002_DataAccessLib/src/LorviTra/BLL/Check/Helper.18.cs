@@ -18,13 +18,13 @@ namespace LorviTra.BLL.Check
         {
             // When no voucher with that ID exists, the cutoff date is "", and no non-null date
             // compares below "", so only same-date rows with a lower voucher ID could match.
-            string beforeSanadDate = _BeforeSanadID != -1 ? CpAd1brpu3.Sanads.FirstOrDefault(i => i.ID == _BeforeSanadID)?.DateShamsi ?? "" : "";
+            string beforeSanadDate = _BeforeSanadID != -1 ? DataContext.Sanads.FirstOrDefault(i => i.ID == _BeforeSanadID)?.DateShamsi ?? "" : "";
             // Ordering by date string, then voucher ID, then row ID picks the latest entry. The
             // string order only follows time if every DateShamsi uses the same fixed-width format.
             // -1 means no cutoff.
             SanadDetailM result =
             (
-                from i in CpAd1brpu3.SanadDetails.Where(i => i.Type == (int)SanadTypeEnum.Dafei && i.CheckID == _CheckID
+                from i in DataContext.SanadDetails.Where(i => i.Type == TypeMojudiat.Check && i.CheckID == _CheckID
                 && (_BeforeSanadID == -1 || i.SanadTitle.DateShamsi.CompareTo(beforeSanadDate) < 0 || (i.SanadTitle.DateShamsi.CompareTo(beforeSanadDate) == 0 && i.SanadTitleID < _BeforeSanadID)))
                 orderby i.SanadTitle.DateShamsi descending, i.SanadTitleID descending, i.ID descending
                 select i
@@ -39,7 +39,7 @@ namespace LorviTra.BLL.Check
         {
             SanadDetailM result =
             (
-                from i in CpAd1brpu3.SanadDetails.Include(i => i.SanadTitle).Where(i => i.Type == (int)SanadTypeEnum.Dafei && i.Check.ID == _CheckID && !i.IsBedehkar)
+                from i in DataContext.SanadDetails.Include(i => i.SanadTitle).Where(i => i.Type == TypeMojudiat.Check && i.Check.ID == _CheckID && !i.IsBedehkar)
                 orderby i.SanadTitle.DateShamsi descending, i.SanadTitleID descending, i.ID descending
                 select i
             ).FirstOrDefault();
@@ -54,7 +54,7 @@ namespace LorviTra.BLL.Check
         {
             SanadDetailM result =
             (
-                from i in CpAd1brpu3.SanadDetails.Include(i => i.SanadTitle).Where(i => i.Type == (int)SanadTypeEnum.Dafei && i.Check.ID == _CheckID && i.IsBedehkar)
+                from i in DataContext.SanadDetails.Include(i => i.SanadTitle).Where(i => i.Type == TypeMojudiat.Check && i.Check.ID == _CheckID && i.IsBedehkar)
                 orderby i.SanadTitle.DateShamsi descending, i.SanadTitleID descending, i.ID descending
                 select i
             ).FirstOrDefault();
@@ -68,7 +68,7 @@ namespace LorviTra.BLL.Check
             // Serials are compared exactly, case-sensitively, after trimming, so a stored serial
             // with spaces never matches.
             _ShomarehCheck = _ShomarehCheck.Trim();
-            return _Checks.Where(s => s.Check.Serial.Equals(_ShomarehCheck) && s.Bank.ID.Equals(_Bank.ID)).FirstOrDefault();
+            return _Checks.Where(s => s.Check.Serial.Equals(_ShomarehCheck) && s.Check.SahebHesab.Bank.ID.Equals(_Bank.ID)).FirstOrDefault();
         }
         public CheckViewM3 FindCheck(string _ShomarehCheck, BankM _Bank, IEnumerable<CheckViewM3> _Checks)
         {
@@ -79,7 +79,7 @@ namespace LorviTra.BLL.Check
 
         public void Dispose()
         {
-            CpAd1brpu3.Dispose();
+            DataContext.Dispose();
         }
 
         #region Private
@@ -89,29 +89,29 @@ namespace LorviTra.BLL.Check
             var newCheck = new CheckViewM3();
             // ID 0 marks a new cheque, built from trimmed input. Otherwise the stored cheque is
             // reloaded and the other input fields are ignored.
-            newCheck.Check = (ret.Check.ID != 0) ? CpAd1brpu3.Checks.Find(ret.Check.ID) : new CheckM()
+            newCheck.Check = (ret.Check.ID != 0) ? DataContext.Checks.Find(ret.Check.ID) : new CheckM()
             {
                 Serial = ret.Check.Serial.Trim(),
                 ShenasehSayyadi = ret.Check.ShenasehSayyadi.Trim(),
                 TarikhSarResid = ret.Check.TarikhSarResid,
                 Fee = ret.Check.Fee,
-                SahebHesab = CpAd1brpu3.HesabhayeBanki.Find(ret.Check.SahebHesab.ID),
+                SahebHesab = DataContext.HesabhayeBanki.Find(ret.Check.SahebHesab.ID),
                 DarVajh = ret.Check.DarVajh,
             };
-            newCheck.Sandogh = CpAd1brpu3.Hesabs.Find(ret.Sandogh.ID);
+            newCheck.Sandogh = DataContext.Hesabs.Find(ret.Sandogh.ID);
             newCheck.Tozihat = ret.Tozihat?.Trim() ?? "";
             return newCheck;
         }
         private CheckViewM3 USEDefaultCheckView(CheckViewM3 ret)
         {
             var newCheck = new CheckViewM3();
-            newCheck.Check = (ret.Check.ID != 0) ? CpAd1brpu3.Checks.Find(ret.Check.ID) : new CheckM()
+            newCheck.Check = (ret.Check.ID != 0) ? DataContext.Checks.Find(ret.Check.ID) : new CheckM()
             {
                 Serial = ret.Check.Serial.Trim(),
                 ShenasehSayyadi = ret.Check.ShenasehSayyadi.Trim(),
                 TarikhSarResid = ret.Check.TarikhSarResid,
                 Fee = ret.Check.Fee,
-                SahebHesab = CpAd1brpu3.HesabhayeBanki.Find(ret.Check.SahebHesab.ID),
+                SahebHesab = DataContext.HesabhayeBanki.Find(ret.Check.SahebHesab.ID),
                 DarVajh = ret.Check.DarVajh,
             };
             newCheck.Tozihat = ret.Tozihat?.Trim() ?? "";
@@ -121,7 +121,7 @@ namespace LorviTra.BLL.Check
         private CheckViewM3 ChapTedadDefaultCheckView(CheckViewM3 ret)
         {
             var newCheck = new CheckViewM3();
-            newCheck.Check = CpAd1brpu3.Checks.Find(ret.Check.ID);
+            newCheck.Check = DataContext.Checks.Find(ret.Check.ID);
             newCheck.Tozihat = ret.Tozihat?.Trim() ?? "";
             return newCheck;
         }

@@ -24,7 +24,7 @@ namespace LorviTra.BLL.Check
             {
                 // Each cheque is reloaded from the context with its account and bank, so the
                 // checks below and the voucher use stored values, not what the caller sent.
-                check.Check = CpAd1brpu3.Checks.Include(c => c.SahebHesab.Bank).FirstOrDefault(c => c.ID == check.Check.ID);
+                check.Check = DataContext.Checks.Include(c => c.SahebHesab.Bank).FirstOrDefault(c => c.ID == check.Check.ID);
                 // One rejected cheque stops the whole call before a transaction is opened, so
                 // nothing is written.
                 if (!CanSetOtherCheckToMyBank(check.Check, DateShamsi, -1, out ErrorMessage))
@@ -37,9 +37,9 @@ namespace LorviTra.BLL.Check
 
             // Reloaded with its Bank because the in-transit account below is matched on
             // Hesab.Bank.ID.
-            Hesab = CpAd1brpu3.HesabhayeBanki.Include(x => x.Bank).FirstOrDefault(c => c.ID == Hesab.ID);
+            Hesab = DataContext.HesabhayeBanki.Include(x => x.Bank).FirstOrDefault(c => c.ID == Hesab.ID);
 
-            using (var dbTransaction = CpAd1brpu3.Database.BeginTransaction())
+            using (var dbTransaction = DataContext.Database.BeginTransaction())
             {
                 var SanadM = new SanadM
                 {
@@ -57,22 +57,22 @@ namespace LorviTra.BLL.Check
                 int OrderID = 0;
                 // Lines are built only when the fees add up to more than zero. With no cheques or
                 // all-zero fees the voucher is saved with no details.
-                if (Checks.Select(c => c.Fee).DefaultIfEmpty(0).Sum() > 0)
+                if (Checks.Select(c => c.Check.Fee).DefaultIfEmpty(0).Sum() > 0)
                 {
                     // First throws if no in-transit collection account exists for this bank. That
                     // happens outside the try, so the transaction is not committed.
-                    var HesabBank = CommonStaticMethods.FindHesabhayeDarJaryaneVosuleBankha(CpAd1brpu3).First(h => h.Bank.ID == Hesab.Bank.ID);
-                    var HesabAsnadeDaryafti = CommonStaticMethods.FindHesabAsnadeDaryaftiMoshtery(CpAd1brpu3);
-                    var HesabAsnadeBargashti = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(CpAd1brpu3);
+                    var HesabBank = CommonStaticMethods.FindHesabhayeDarJaryaneVosuleBankha(DataContext).First(h => h.RelatedHesabBanki.Bank.ID == Hesab.Bank.ID);
+                    var HesabAsnadeDaryafti = CommonStaticMethods.FindHesabAsnadeDaryaftiMoshtery(DataContext);
+                    var HesabAsnadeBargashti = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext);
 
                     // Details is still empty here, so both lookups give null. The counter-lines
                     // are then created on the first cheque of their group.
                     SanadDetailM Asnadeh_DaryaftiDetail = SanadM.Details.FirstOrDefault(c => c.Type == TypeMojudiat.Check && c.Check != null && c.IsBedehkar == true);
                     SanadDetailM Asnadeh_BargashtiDetail = SanadM.Details.FirstOrDefault(c => c.Type == TypeMojudiat.Check && c.Check != null && c.IsBedehkar == false);
 
-                    // Cheques are grouped by IsVosoleBankKARMOZD of their existing voucher line.
+                    // Cheques are grouped by whether their latest voucher line is a bounce.
                     // True groups balance against returned notes, false against received notes.
-                    foreach (var group in Checks.Select(c => new { Check = c, SanadDetail = FindSanadDetail(c.Check.ID, c.IsFromKarmozd) }).Select(c => new { c.Check, c.SanadDetail, IsVosool = IsVosoleBankKARMOZD(c.SanadDetail) }).GroupBy(check => check.IsVosool))
+                    foreach (var group in Checks.Select(c => new { Check = c, SanadDetail = FindLastActionOfCheck(c.Check.ID) }).Select(c => new { c.Check, c.SanadDetail, IsVosool = c.SanadDetail.IsBargasht() }).GroupBy(check => check.IsVosool))
                     {
                         if (group.Key == true)
                         {
@@ -82,8 +82,8 @@ namespace LorviTra.BLL.Check
                                 // The cheque's owner account is swapped for the tracked copy when
                                 // one exists, with its Bank taken from the context, so saving does
                                 // not insert duplicate account or bank rows.
-                                var Hesabi = CpAd1brpu3.HesabhayeBanki.FirstOrDefault(help => help.ID == check.Check.Check.SahebHesab.ID) ?? check.Check.Check.SahebHesab;
-                                Hesabi.Bank = CpAd1brpu3.Banks.Find(check.Check.Check.SahebHesab.Bank.ID);
+                                var Hesabi = DataContext.HesabhayeBanki.FirstOrDefault(help => help.ID == check.Check.Check.SahebHesab.ID) ?? check.Check.Check.SahebHesab;
+                                Hesabi.Bank = DataContext.Banks.Find(check.Check.Check.SahebHesab.Bank.ID);
                                 Hesabi.NameSahebHesab = check.Check.Check.SahebHesab.NameSahebHesab;
                                 Hesabi.Shobe = check.Check.Check.SahebHesab.Shobe;
                                 check.Check.Check.SahebHesab = Hesabi;
@@ -129,8 +129,8 @@ namespace LorviTra.BLL.Check
                             OrderID++;
                             foreach (var check in group)
                             {
-                                var Hesabi = CpAd1brpu3.HesabhayeBanki.FirstOrDefault(help => help.ID == check.Check.Check.SahebHesab.ID) ?? check.Check.Check.SahebHesab;
-                                Hesabi.Bank = CpAd1brpu3.Banks.Find(check.Check.Check.SahebHesab.Bank.ID);
+                                var Hesabi = DataContext.HesabhayeBanki.FirstOrDefault(help => help.ID == check.Check.Check.SahebHesab.ID) ?? check.Check.Check.SahebHesab;
+                                Hesabi.Bank = DataContext.Banks.Find(check.Check.Check.SahebHesab.Bank.ID);
                                 Hesabi.NameSahebHesab = check.Check.Check.SahebHesab.NameSahebHesab;
                                 Hesabi.Shobe = check.Check.Check.SahebHesab.Shobe;
                                 check.Check.Check.SahebHesab = Hesabi;
@@ -167,14 +167,14 @@ namespace LorviTra.BLL.Check
                     }
                 }
                 // The voucher is added only if it is not already tracked. Its details go with it.
-                if (CpAd1brpu3.Entry(SanadM).State == EntityState.Detached)
+                if (DataContext.Entry(SanadM).State == EntityState.Detached)
                 {
-                    CpAd1brpu3.Sanads.Add(SanadM);
+                    DataContext.Sanads.Add(SanadM);
                 }
                 try
                 {
                     // Saves under the current user's ID, or 0 when there is none.
-                    CpAd1brpu3.SaveChanges(_CurrentUser?.ID ?? 0);
+                    DataContext.SaveChanges(_CurrentUser?.ID ?? 0);
                     dbTransaction.Commit();
                     SanadID = SanadM.ID;
                     ShomarehSanad = SanadM.SanadID;
@@ -185,7 +185,7 @@ namespace LorviTra.BLL.Check
                 {
                     // Rolls back the transaction and discards pending changes, so a failed save
                     // leaves no partial voucher.
-                    CpAd1brpu3.RejectChanges(dbTransaction);
+                    DataContext.RejectChanges(dbTransaction);
                     ErrorMessage = exception.Message;
                     SanadID = -1;
                     ShomarehSanad = "";

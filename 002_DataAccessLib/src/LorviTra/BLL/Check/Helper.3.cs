@@ -29,7 +29,7 @@ namespace LorviTra.BLL.Check
                 var check = VARIABLE;
                 // Reloads each cheque with its account holder and bank, because the grouping below
                 // reads Bank.SandoghType.
-                check.Check = CpAd1brpu3.Checks.Include(x => x.SahebHesab.Bank).FirstOrDefault(x => x.ID == check.Check.ID);
+                check.Check = DataContext.Checks.Include(x => x.SahebHesab.Bank).FirstOrDefault(x => x.ID == check.Check.ID);
                 if (!CanSetOtherCheckToNaghd(check.Check, DateShamsi, -1, out ErrorMessage))
                 {
                     SanadID = -1;
@@ -41,11 +41,11 @@ namespace LorviTra.BLL.Check
 
             // Uses the tracked cash account from this context, so every debit row points at the
             // same tracked entity.
-            hsabSandogh = CpAd1brpu3.Hesabs.FirstOrDefault(x => x.ID == Sandogh.ID);
+            hsabSandogh = DataContext.Hesabs.FirstOrDefault(x => x.ID == Sandogh.ID);
 
             // The voucher, its rows and the cheque changes are saved together in this one
             // transaction.
-            using (var tran = CpAd1brpu3.Database.BeginTransaction())
+            using (var tran = DataContext.Database.BeginTransaction())
             {
                 SanadM sanad = null;
                 if (sanad == null)
@@ -72,16 +72,16 @@ namespace LorviTra.BLL.Check
 
                 // When the fee total is zero, or there are no cheques, no rows are added, but the
                 // voucher itself is still added and saved.
-                var test = Checks.Select(x => x.Fee).DefaultIfEmpty(0).Sum();
+                var test = Checks.Select(x => x.Check.Fee).DefaultIfEmpty(0).Sum();
                 if (test > 0)
                 {
                     #region حسابهای پشتیبان
 
                     var hesabsFromBank =
-                        CommonStaticMethods.FindHesabAsnadeDaryaftiMoshtery(CpAd1brpu3);
+                        CommonStaticMethods.FindHesabAsnadeDaryaftiMoshtery(DataContext);
 
                     var hesabAsnadeBargashti =
-                        CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(CpAd1brpu3);
+                        CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext);
 
                     var hesabAsnadeBargashtiRow =
                         sanad.Details.FirstOrDefault(x =>
@@ -94,20 +94,15 @@ namespace LorviTra.BLL.Check
 
                     #region بقیه چک ها
                     sanadDetailOrderID = 0;
-                    // Sorts cheques into two groups. A cheque is a customer cheque only if its
-                    // bank is not of type PasAndarZemanat and its cheque type is Received or
-                    // IncomingCheque. There are at most two groups, so OrderID is only ever 1 or
-                    // 2.
+                    // Sorts cheques into two groups: bounced cheques, whose latest voucher line
+                    // debits the returned-cheques account, and the others. There are at most two
+                    // groups, so OrderID is only ever 1 or 2.
                     foreach (var x in Checks.Select(x =>
                         new
                         {
                             Check = x,
-                            IsMoshtery = x.Check.SahebHesab.Bank.SandoghType !=
-                                         SandoghTypeE.PasAndarZemanat && (
-                                             x.Check.CheckType == TypeAsnadDaryafti.Received ||
-                                             x.Check.CheckType ==
-                                             TypeAsnadDaryafti.IncomingCheque) //چک سخاوتمندانه استرداد نمی شود
-                        }).GroupBy(x => x.IsMoshtery))
+                            IsBargasht = FindLastActionOfCheck(x.Check.ID).IsBargasht()
+                        }).GroupBy(x => x.IsBargasht))
                     {
                         // All rows of one group share one OrderID, so each group's debit rows and
                         // its credit row stay together.
@@ -117,19 +112,19 @@ namespace LorviTra.BLL.Check
 
 
 
-                        if (x.Key == true) //مشتری
+                        if (x.Key == true)
                         {
                             foreach (var c in x)
                             {
                                 // Uses the tracked bank account with the same ID if there is one,
                                 // otherwise the cheque's own account.
-                                var bank = CpAd1brpu3.HesabhayeBanki
+                                var bank = DataContext.HesabhayeBanki
                                            .FirstOrDefault(y => y.ID == c.Check.Check.SahebHesab.ID) ??
                                        c.Check.Check.SahebHesab;
                                 // Attaches the bank fetched by Find and copies the holder name and
                                 // branch from the incoming data, so the tracked account keeps the
                                 // values that were sent in.
-                                bank.Bank = CpAd1brpu3.Banks.Find(c.Check.Check.SahebHesab.Bank.ID);
+                                bank.Bank = DataContext.Banks.Find(c.Check.Check.SahebHesab.Bank.ID);
                                 bank.NameSahebHesab = c.Check.Check.SahebHesab.NameSahebHesab;
                                 bank.Shobe = c.Check.Check.SahebHesab.Shobe;
                                 c.Check.Check.SahebHesab = bank;
@@ -157,7 +152,7 @@ namespace LorviTra.BLL.Check
                                 // stays balanced against the debit rows above.
                                 hesabAsnadeBargashtiRow = new SanadDetailM
                                 {
-                                    Fee = x.Select(y => y.Check.Fee).DefaultIfEmpty(0).Sum(),
+                                    Fee = x.Select(y => y.Check.Check.Fee).DefaultIfEmpty(0).Sum(),
                                     Hesab = hesabAsnadeBargashti,
                                     IsBedehkar = false,
                                     Type = TypeMojudiat.None,
@@ -172,17 +167,17 @@ namespace LorviTra.BLL.Check
                             {
                                 // If a credit row already exists, the group's sum is added to it
                                 // instead of adding a second row.
-                                hesabAsnadeBargashtiRow.Fee += x.Select(y => y.Check.Fee).DefaultIfEmpty(0).Sum();
+                                hesabAsnadeBargashtiRow.Fee += x.Select(y => y.Check.Check.Fee).DefaultIfEmpty(0).Sum();
                             }
                         }
                         else
                         {
                             foreach (var c in x)
                             {
-                                var bank = CpAd1brpu3.HesabhayeBanki
+                                var bank = DataContext.HesabhayeBanki
                                            .FirstOrDefault(y => y.ID == c.Check.Check.SahebHesab.ID) ??
                                        c.Check.Check.SahebHesab;
-                                bank.Bank = CpAd1brpu3.Banks.Find(c.Check.Check.SahebHesab.Bank.ID);
+                                bank.Bank = DataContext.Banks.Find(c.Check.Check.SahebHesab.Bank.ID);
                                 bank.NameSahebHesab = c.Check.Check.SahebHesab.NameSahebHesab;
                                 bank.Shobe = c.Check.Check.SahebHesab.Shobe;
                                 c.Check.Check.SahebHesab = bank;
@@ -203,7 +198,7 @@ namespace LorviTra.BLL.Check
                             {
                                 hesabsFromBankRow = new SanadDetailM
                                 {
-                                    Fee = x.Select(y => y.Check.Fee).DefaultIfEmpty(0).Sum(),
+                                    Fee = x.Select(y => y.Check.Check.Fee).DefaultIfEmpty(0).Sum(),
                                     Hesab = hesabsFromBank,
                                     IsBedehkar = false,
                                     Type = TypeMojudiat.None,
@@ -216,7 +211,7 @@ namespace LorviTra.BLL.Check
                             }
                             else
                             {
-                                hesabsFromBankRow.Fee += x.Select(y => y.Check.Fee).DefaultIfEmpty(0).Sum();
+                                hesabsFromBankRow.Fee += x.Select(y => y.Check.Check.Fee).DefaultIfEmpty(0).Sum();
                             }
                         }
                     }
@@ -226,14 +221,14 @@ namespace LorviTra.BLL.Check
 
 
                 // The voucher is added only when the context is not tracking it yet.
-                if (CpAd1brpu3.Entry(sanad).State == EntityState.Detached)
+                if (DataContext.Entry(sanad).State == EntityState.Detached)
                 {
-                    CpAd1brpu3.Sanads.Add(sanad);
+                    DataContext.Sanads.Add(sanad);
                 }
                 try
                 {
                     // When there is no current user, the save is done with user ID 0.
-                    CpAd1brpu3.SaveChanges(_CurrentUser?.ID ?? 0);
+                    DataContext.SaveChanges(_CurrentUser?.ID ?? 0);
                     tran.Commit();
                     SanadID = sanad.ID;
                     ShomarehSanad = sanad.SanadID;
@@ -244,7 +239,7 @@ namespace LorviTra.BLL.Check
                 {
                     // Rolls back the transaction and the pending changes. The outputs are set to
                     // -1 and "" and the error message is passed back.
-                    CpAd1brpu3.RejectChanges(tran);
+                    DataContext.RejectChanges(tran);
                     ErrorMessage = ex.Message;
                     SanadID = -1;
                     ShomarehSanad = "";
@@ -280,7 +275,7 @@ namespace LorviTra.BLL.Check
 
 
 
-            using (var tran = CpAd1brpu3.Database.BeginTransaction())
+            using (var tran = DataContext.Database.BeginTransaction())
             {
                 var sanad = new SanadM
                 {
@@ -300,14 +295,14 @@ namespace LorviTra.BLL.Check
                 var sanadDetailOrderID = 1;
 
 
-                if (Checks.Select(x => x.Fee).DefaultIfEmpty(0).Sum() > 0)
+                if (Checks.Select(x => x.Check.Fee).DefaultIfEmpty(0).Sum() > 0)
                 {
                     var mydBanksHesab =
-                        CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(CpAd1brpu3);
+                        CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(DataContext);
 
                     // Cheques are grouped by their bank, so each bank gets one credit row for its
                     // total.
-                    foreach (var bak in Checks.GroupBy(x => x.Check.Bank))
+                    foreach (var bak in Checks.GroupBy(x => x.Check.SahebHesab))
                     {
 
                         foreach (var checkRow in bak)
@@ -326,12 +321,12 @@ namespace LorviTra.BLL.Check
 
 
 
-                        // The matching payable account must have the same ID as the bank. First
-                        // throws if there is none.
+                        // The matching payable account is the one linked to the cheques' bank
+                        // account. First throws if there is none.
                         sanad.Details.Add(new SanadDetailM
                         {
-                            Fee = bak.Select(y => y.Fee).DefaultIfEmpty(0).Sum(),
-                            Hesab = mydBanksHesab.First(y => y.ID == bak.Key.ID),
+                            Fee = bak.Select(y => y.Check.Fee).DefaultIfEmpty(0).Sum(),
+                            Hesab = mydBanksHesab.First(y => y.RelatedHesabBankiID == bak.Key.ID),
                             IsBedehkar = false,
                             Type = TypeMojudiat.None,
                             Tozihat =
@@ -348,17 +343,17 @@ namespace LorviTra.BLL.Check
                     {
                         SanadID = -1;
                         ShomarehSanad = "";
-                        CpAd1brpu3.RejectChanges(tran);
+                        DataContext.RejectChanges(tran);
                         return false;
                     }
                 }
-                if (CpAd1brpu3.Entry(sanad).State == EntityState.Detached)
+                if (DataContext.Entry(sanad).State == EntityState.Detached)
                 {
-                    CpAd1brpu3.Sanads.Add(sanad);
+                    DataContext.Sanads.Add(sanad);
                 }
                 try
                 {
-                    CpAd1brpu3.SaveChanges(_CurrentUser?.ID ?? 0);
+                    DataContext.SaveChanges(_CurrentUser?.ID ?? 0);
                     tran.Commit();
                     SanadID = sanad.ID;
                     ShomarehSanad = sanad.SanadID;
@@ -367,7 +362,7 @@ namespace LorviTra.BLL.Check
                 }
                 catch (Exception ex)
                 {
-                    CpAd1brpu3.RejectChanges(tran);
+                    DataContext.RejectChanges(tran);
                     ErrorMessage = ex.Message;
                     SanadID = -1;
                     ShomarehSanad = "";
@@ -387,25 +382,25 @@ namespace LorviTra.BLL.Check
 
             // When the fee total is zero or there are no cheques, no rows are added and the method
             // still returns true.
-            if (Checks.Select(x => x.Fee).DefaultIfEmpty(0).Sum() > 0)
+            if (Checks.Select(x => x.Check.Fee).DefaultIfEmpty(0).Sum() > 0)
             {
                 var mydBanksHesab =
-                    CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(CpAd1brpu3);
+                    CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(DataContext);
                 HesabM naghdHesab = null;
 
                 var bankheaMoe =
-                    CommonStaticMethods.FindHesabhayeMoeinBankha(CpAd1brpu3);
+                    CommonStaticMethods.FindHesabhayeMoeinBankha(DataContext);
                 //  بانک هایی که چک در آنها وجود دارد را گروه بندی شده
-                foreach (var bak in Checks.GroupBy(x => x.Check.Bank))
+                foreach (var bak in Checks.GroupBy(x => x.Check.SahebHesab))
                 {
 
                     // Debits each bank's payable account with the sum of that bank's cheques.
                     var bankHesab =
-                        mydBanksHesab.First(y => y.ID == bak.Key.ID); //بستانکار چک ها
+                        mydBanksHesab.First(y => y.RelatedHesabBankiID == bak.Key.ID); //بستانکار چک ها
 
                     q_sanad.Details.Add(new SanadDetailM
                     {
-                        Fee = bak.Select(y => y.Fee).DefaultIfEmpty(0).Sum(),
+                        Fee = bak.Select(y => y.Check.Fee).DefaultIfEmpty(0).Sum(),
                         Hesab = bankHesab,
                         IsBedehkar = true,
                         Type = TypeMojudiat.None,
@@ -415,9 +410,9 @@ namespace LorviTra.BLL.Check
                         OrderID = sanadDetailOrderID
                     });
 
-                    // Credits each cheque to the bank's moein account, which must have the same ID
-                    // as the bank. This balances the debit row above and uses the same OrderID.
-                    naghdHesab = bankheaMoe.First(y => y.ID == bak.Key.ID);
+                    // Credits each cheque to the moein account linked to the cheques' bank account.
+                    // This balances the debit row above and uses the same OrderID.
+                    naghdHesab = bankheaMoe.First(y => y.RelatedHesabBankiID == bak.Key.ID);
                     foreach (var checkRow in bak)
                     {
                         q_sanad.Details.Add(new SanadDetailM

@@ -6,7 +6,6 @@ using System.Data.Entity;
 using System.Linq;
 using LorviTra.Models;
 using CommonLib;
-using CommonLib.Helpers;
 using DataAccessLib.Models;
 
 namespace LorviTra.BLL.Check
@@ -35,7 +34,7 @@ namespace LorviTra.BLL.Check
             // This materializes the sequence once. Sum and GroupBy below enumerate Checks again
             // and must see the same items that were validated.
             Checks = Checks.Select(p => p).ToList();
-            using (var tr = CpAd1brpu3.Database.BeginTransaction())
+            using (var tr = DataContext.Database.BeginTransaction())
             {
                 SanadM Sanad = null;
                 if (Sanad == null)
@@ -55,20 +54,20 @@ namespace LorviTra.BLL.Check
                 // voucher itself is still saved.
                 if (Checks.Select(p => p.Check.Fee).DefaultIfEmpty(0).Sum() > 0)
                 {
-                    var Banks = CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(CpAd1brpu3);
+                    var Banks = CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(DataContext);
                     HesabM Bank = null;
-                    var BanksMoein = CommonStaticMethods.FindHesabhayeMoeinBankha(CpAd1brpu3);
+                    var BanksMoein = CommonStaticMethods.FindHesabhayeMoeinBankha(DataContext);
                     SanadDetailM SanadDetail_Totale_Bank = null;
                     // There is one group per owner bank. For each group, one debit line totals the
                     // group and one credit line is added per cheque. For example, cheques of 100
                     // and 250 on one bank give a 350 debit and two credits, so the voucher
                     // balances.
-                    foreach (var BhCG in Checks.GroupBy(p => p.Check.OwnerBank))
+                    foreach (var BhCG in Checks.GroupBy(p => p.Check.SahebHesab))
                     {
                         // First throws if a bank has no matching payable account. This happens
                         // outside the try, so the exception escapes, and disposing the uncommitted
                         // transaction rolls it back.
-                        Bank = Banks.First(p => p.TafsiliID == BhCG.Key.ID);
+                        Bank = Banks.First(p => p.RelatedHesabBankiID == BhCG.Key.ID);
                         SanadDetail_Totale_Bank = Sanad.Details.FirstOrDefault(o => o.HesabID == Bank.ID);
                         if (SanadDetail_Totale_Bank == null)
                         {
@@ -99,7 +98,7 @@ namespace LorviTra.BLL.Check
                             Sanad.Details.Add(new SanadDetailM()
                             {
                                 Fee = item.Check.Fee,
-                                Hesab = BanksMoein.First(o => o.TafsiliID == item.Check.CheckKindID),
+                                Hesab = BanksMoein.First(o => o.RelatedHesabBankiID == item.Check.SahebHesabID),
                                 IsBedehkar = false,
                                 Check = item.Check,
                                 Tozihat = item.Tozihat,
@@ -111,14 +110,14 @@ namespace LorviTra.BLL.Check
                 }
                 // The voucher is attached only when the context is not already tracking it, so it
                 // is never added twice.
-                if (CpAd1brpu3.Entry(Sanad).State == EntityState.Detached)
+                if (DataContext.Entry(Sanad).State == EntityState.Detached)
                 {
-                    CpAd1brpu3.Sanads.Add(Sanad);
+                    DataContext.Sanads.Add(Sanad);
                 }
                 try
                 {
                     // When there is no current user, the save is recorded under user ID 0.
-                    CpAd1brpu3.SaveChanges(_CurrentUser?.ID ?? 0);
+                    DataContext.SaveChanges(_CurrentUser?.ID ?? 0);
                     tr.Commit();
                     // The ID and the voucher number are available only after SaveChanges has
                     // stored the voucher.
@@ -131,7 +130,7 @@ namespace LorviTra.BLL.Check
                 {
                     // A failed save discards pending changes and the transaction. The out values
                     // then signal failure with -1 and an empty number.
-                    CpAd1brpu3.RejectChanges(tr);
+                    DataContext.RejectChanges(tr);
                     ErrorMessage = ee.Message;
                     SanadID = -1;
                     ShomarehSanad = "";
@@ -156,7 +155,7 @@ namespace LorviTra.BLL.Check
                 ShomarehSanad = "";
                 return false;
             }
-            using (var tr = CpAd1brpu3.Database.BeginTransaction())
+            using (var tr = DataContext.Database.BeginTransaction())
             {
                 SanadM Sanad = null;
                 if (Sanad == null)
@@ -174,14 +173,14 @@ namespace LorviTra.BLL.Check
 
                 int OrderID = 1;
 
-                var Banks = CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(CpAd1brpu3);
+                var Banks = CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(DataContext);
                 HesabM Bank = null;
-                var BanksMoein = CommonStaticMethods.FindHesabhayeMoeinBankha(CpAd1brpu3);
+                var BanksMoein = CommonStaticMethods.FindHesabhayeMoeinBankha(DataContext);
                 SanadDetailM SanadDetail_Totale_Bank = null;
                 
                 // First throws if the cheque's owner bank has no payable account, before any save
                 // is attempted.
-                Bank = Banks.First(p => p.TafsiliID == MyCheck.OwnerBank.ID);
+                Bank = Banks.First(p => p.RelatedHesabBankiID == MyCheck.SahebHesabID);
                 SanadDetail_Totale_Bank = Sanad.Details.FirstOrDefault(o => o.HesabID == Bank.ID);
                 if (SanadDetail_Totale_Bank == null)
                 {
@@ -206,7 +205,7 @@ namespace LorviTra.BLL.Check
                 Sanad.Details.Add(new SanadDetailM()
                 {
                     Fee = MyCheck.Fee,
-                    Hesab = BanksMoein.First(o => o.TafsiliID == MyCheck.CheckKindID),
+                    Hesab = BanksMoein.First(o => o.RelatedHesabBankiID == MyCheck.SahebHesabID),
                     IsBedehkar = false,
                     Check = MyCheck,
                     Tozihat = Tozihat,
@@ -214,13 +213,13 @@ namespace LorviTra.BLL.Check
                     OrderID = SanadDetail_Totale_Bank == null ? OrderID : SanadDetail_Totale_Bank.OrderID
                 });
                 
-                if (CpAd1brpu3.Entry(Sanad).State == EntityState.Detached)
+                if (DataContext.Entry(Sanad).State == EntityState.Detached)
                 {
-                    CpAd1brpu3.Sanads.Add(Sanad);
+                    DataContext.Sanads.Add(Sanad);
                 }
                 try
                 {
-                    CpAd1brpu3.SaveChanges(_CurrentUser?.ID ?? 0);
+                    DataContext.SaveChanges(_CurrentUser?.ID ?? 0);
                     tr.Commit();
                     SanadID = Sanad.ID;
                     ShomarehSanad = Sanad.SanadID;
@@ -229,7 +228,7 @@ namespace LorviTra.BLL.Check
                 }
                 catch (Exception ee)
                 {
-                    CpAd1brpu3.RejectChanges(tr);
+                    DataContext.RejectChanges(tr);
                     ErrorMessage = ee.Message;
                     SanadID = -1;
                     ShomarehSanad = "";
@@ -257,7 +256,7 @@ namespace LorviTra.BLL.Check
             // This materializes once so the validated items match those grouped and summed below.
             Checks = Checks.Select(p => p).ToList();
             DateShamsi = CommonLib.DateHelper.CorrectShamsiDateFormat(DateShamsi);
-            using (var tr = CpAd1brpu3.Database.BeginTransaction())
+            using (var tr = DataContext.Database.BeginTransaction())
             {
                 SanadM Sanad = new SanadM()
                 {
@@ -268,22 +267,22 @@ namespace LorviTra.BLL.Check
                     IsMovazeneh = true,
                     Tozihat = "شرح به صورت اتوماتیک تولید شده می باشد : " + DateShamsi,
                 };
-                var BanksMoein = CommonStaticMethods.FindHesabhayeMoeinBankha(CpAd1brpu3);
+                var BanksMoein = CommonStaticMethods.FindHesabhayeMoeinBankha(DataContext);
                 // The counter starts at 0 and increments once per group, so the first group's
                 // lines get OrderID 1. It advances even when a group merges into an existing total
                 // line.
                 int OrderID = 0;
                 if (Checks.Select(p => p.Check.Fee).DefaultIfEmpty(0).Sum() > 0)
                 {
-                    // Cheques are grouped by the account FindHesabOfCheck returns for each. That
+                    // Cheques are grouped by the account of each one's latest voucher line. That
                     // account receives the credit total, while the debit lines go to the bank's
                     // subsidiary account.
-                    foreach (var BhCG in Checks.GroupBy(FindHesabOfCheck))
+                    foreach (var BhCG in Checks.GroupBy(c => FindLastActionOfCheck(c.Check.ID).Hesab))
                     {
                         OrderID++;
-                        // The debit account is found by the group key's TafsiliID, and First
+                        // The debit account is found by the group key's bank account, and First
                         // throws if it is missing.
-                        var OwnerBank = BanksMoein.First(p => p.TafsiliID == BhCG.Key.TafsiliID);
+                        var OwnerBank = BanksMoein.First(p => p.RelatedHesabBankiID == BhCG.Key.RelatedHesabBankiID);
                         var SanadDetail_Totale_OwnerBank = Sanad.Details.FirstOrDefault(o => o.HesabID == BhCG.Key.ID);
                         foreach (var item in BhCG)
                         {
@@ -323,10 +322,10 @@ namespace LorviTra.BLL.Check
                     }
                 }
                 // The voucher is always new here, so it is added without checking the entry state.
-                CpAd1brpu3.Sanads.Add(Sanad);
+                DataContext.Sanads.Add(Sanad);
                 try
                 {
-                    CpAd1brpu3.SaveChanges(_CurrentUser?.ID ?? 0);
+                    DataContext.SaveChanges(_CurrentUser?.ID ?? 0);
                     tr.Commit();
                     SanadID = Sanad.ID;
                     ShomarehSanad = Sanad.SanadID;
@@ -335,7 +334,7 @@ namespace LorviTra.BLL.Check
                 }
                 catch (Exception ee)
                 {
-                    CpAd1brpu3.RejectChanges(tr);
+                    DataContext.RejectChanges(tr);
                     ErrorMessage = ee.Message;
                     SanadID = -1;
                     ShomarehSanad = "";

@@ -18,14 +18,14 @@ namespace LorviTra.BLL.Check
             out long SanadID, out string ShomarehSanad, out string ErrorMessage,
             UserM _CurrentUser)
         {
-            Check = CpAd1brpu3.Checks.Include(x => x.SahebHesab.Bank).FirstOrDefault(x => x.ID == Check.ID);
-            HesabForVariz = CpAd1brpu3.Hesabs.Find(HesabForVariz.ID);
+            Check = DataContext.Checks.Include(x => x.SahebHesab.Bank).FirstOrDefault(x => x.ID == Check.ID);
+            HesabForVariz = DataContext.Hesabs.Find(HesabForVariz.ID);
             SanadDetailM LastActionOfCheck = FindLastActionOfCheck(Check.ID, _editableSanadID);
             HesabM HesabForVosul = null;
             if (_editableSanadID != -1)
             {
                 List<SanadDetailM> SanadDetailRelateds =
-                    CpAd1brpu3.SanadDetails.Where(x => x.CheckID == Check.ID).Include(x => x.Hesab).Include(x => x.SanadTitle)
+                    DataContext.SanadDetails.Where(x => x.CheckID == Check.ID).Include(x => x.Hesab).Include(x => x.SanadTitle)
                         .ToList();
                 // When editing, the new date must not fall before the date of the highest-ID
                 // voucher for this cheque, the edited voucher itself excluded.
@@ -91,14 +91,14 @@ namespace LorviTra.BLL.Check
                 // A cheque whose last action was a bounce is credited from the bounced-cheque
                 // account. Otherwise the received-cheque account is used.
                 HesabForVosul = CommonStaticMethods.IsBargasht(LastActionOfCheck)
-                    ? CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(CpAd1brpu3)
-                    : CommonStaticMethods.FindHesabAsnadeDaryaftiMoshtery(CpAd1brpu3);
+                    ? CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext)
+                    : CommonStaticMethods.FindHesabAsnadeDaryaftiMoshtery(DataContext);
             }
 
             // DateShamsi is normalised only here, after the range checks and the
             // CanVosul/CanSetToNaghd checks have already compared the raw input string.
             DateShamsi = DateHelper.CorrectShamsiDateFormat(DateShamsi);
-            using (var sqlTransaction = CpAd1brpu3.Database.BeginTransaction())
+            using (var sqlTransaction = DataContext.Database.BeginTransaction())
             {
                 SanadM sanad;
                 if (_editableSanadID == -1)
@@ -108,13 +108,13 @@ namespace LorviTra.BLL.Check
                     sanad.IsMovazeneh = true;
                 }
                 else
-                    sanad = CpAd1brpu3.Sanads.Include(x => x.Details).FirstOrDefault(x => x.ID == _editableSanadID);
+                    sanad = DataContext.Sanads.Include(x => x.Details).FirstOrDefault(x => x.ID == _editableSanadID);
 
                 sanad.DateShamsi = DateShamsi;
                 sanad.Tozihat = Tozihat?.Trim();
                 // Old lines are removed before new ones are added, so an edited voucher is rebuilt
                 // from scratch rather than merged.
-                CpAd1brpu3.SanadDetails.RemoveRange(sanad.Details);
+                DataContext.SanadDetails.RemoveRange(sanad.Details);
                 // The debit and credit lines both carry Check.Fee, which keeps the voucher
                 // balanced, matching IsMovazeneh set to true.
                 sanad.Details.Add(new SanadDetailM
@@ -145,7 +145,7 @@ namespace LorviTra.BLL.Check
                     sanad.Details.Add(new SanadDetailM
                     {
                         Fee = _karmozd,
-                        Hesab = CpAd1brpu3.Hesabs.FirstOrDefault(x => x.Code == "840101"),
+                        Hesab = DataContext.Hesabs.FirstOrDefault(x => x.Code == "840101"),
                         IsBedehkar = true,
                         Type = TypeMojudiat.None,
                         Tozihat = "هزینه کارمزد چک شماره " + Check.Serial + " بانک " + Check.SahebHesab.Bank.Name,
@@ -154,7 +154,7 @@ namespace LorviTra.BLL.Check
                     sanad.Details.Add(new SanadDetailM
                     {
                         Fee = _karmozd,
-                        Hesab = CpAd1brpu3.Hesabs.Find(HesabBestankarKarmozd.ID),
+                        Hesab = DataContext.Hesabs.Find(HesabBestankarKarmozd.ID),
                         IsBedehkar = false,
                         Tozihat = "هزینه کارمزد چک شماره " + Check.Serial + " بانک " + Check.SahebHesab.Bank.Name,
                         Type = TypeMojudiat.None,
@@ -164,13 +164,13 @@ namespace LorviTra.BLL.Check
 
                 // Only new vouchers need Add. An edited voucher is already tracked by the context.
                 if (_editableSanadID == -1)
-                    CpAd1brpu3.Sanads.Add(sanad);
+                    DataContext.Sanads.Add(sanad);
 
                 try
                 {
                     // SaveChanges and Commit share one try block, so a failure in either rolls
                     // back through RejectChanges and returns -1 with the exception message.
-                    CpAd1brpu3.SaveChanges(_CurrentUser?.ID ?? 0);
+                    DataContext.SaveChanges(_CurrentUser?.ID ?? 0);
                     sqlTransaction.Commit();
                     SanadID = sanad.ID;
                     ShomarehSanad = sanad.SanadID;
@@ -179,7 +179,7 @@ namespace LorviTra.BLL.Check
                 }
                 catch (Exception e)
                 {
-                    CpAd1brpu3.RejectChanges(sqlTransaction);
+                    DataContext.RejectChanges(sqlTransaction);
                     ErrorMessage = e.Message;
                     SanadID = -1;
                     ShomarehSanad = "";
@@ -200,8 +200,8 @@ namespace LorviTra.BLL.Check
         public List<CheckViewM4> GetCheckhayeNazdikBeTarikhSarResid(int _Days)
         {
             var tarikh = DateHelper.AddDaysToDate(DateHelper.GetCurrentDateShamsi(), _Days);
-            return GetAsnadeDarJaryaneVosul(CpAd1brpu3).Concat(GetAsnadeDaryaftani(CpAd1brpu3, -1))
-                .Concat(GetAsnadePardakhtani(CpAd1brpu3))
+            return GetAsnadeDarJaryaneVosul(DataContext).Concat(GetAsnadeDaryaftani(DataContext, -1))
+                .Concat(GetAsnadePardakhtani(DataContext))
                 .Where(x => x.Check.TarikhSarResid.CompareTo(tarikh) != 1)
                 .OrderByDescending(x => x.Check.TarikhSarResid).ThenBy(x => x.TypeID).ThenBy(x => x.Check.Serial)
                 .ToList();

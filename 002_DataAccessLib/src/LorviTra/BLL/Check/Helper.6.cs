@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using LinqKit;
 using System.Linq.Expressions;
 using LorviTra.Models;
 using DataAccessLib;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using DataAccessLib;
 using DataAccessLib.Models;
-using DesktopClient.Core.MessageWindow;
 using LorviTra.Models;
 
 namespace LorviTra.BLL.Check
@@ -23,7 +22,7 @@ namespace LorviTra.BLL.Check
             // customer-bounced cheques whose account holder is not the business itself, plus the
             // business's own reclaimed cheques. Each part is materialized before concatenation.
             // _Checks is dereferenced here, so the null default cannot be used.
-            return GetAsnadeDaryaftani(_db, Checks: _Checks.Where(u => u.SahebHesab.IsMySelf == false))
+            return GetAsnadeDaryaftani(_db, _Checks: _Checks.Where(u => u.SahebHesab.IsMySelf == false))
                 .ToList()
                 .Concat(GetAsnadeBargashtiMoshteri(_db,
                     _Checks.Where(u => u.SahebHesab.IsMySelf == false))
@@ -48,12 +47,12 @@ namespace LorviTra.BLL.Check
                 return (
                     from Checks in _Checks.ToList()
                     join checkViewM in GetAsnadePardakhti(_db, _Checks, null).ToList()
-                            .Where(u => u.HesabBankiId == _HesabM.Id)
-                        on Checks.CheckId equals checkViewM.Id
+                            .Where(u => u.TarafHesab.ID == _HesabM.ID)
+                        on Checks.ID equals checkViewM.Check.ID
                     join stateViewM in GetAsnadePardakhtani(_db, _Checks, null, null).ToList()
                             .Concat(GetAsnadeDarJaryaneVosul(_db, _Checks, null).ToList())
                             .Concat(GetAsnadeVagozarShode(_db, _Checks).ToList())
-                        on Checks.CheckId equals stateViewM.Id
+                        on Checks.ID equals stateViewM.Check.ID
                     select checkViewM
                 ).ToList()
                 .Distinct();
@@ -64,12 +63,12 @@ namespace LorviTra.BLL.Check
                 (
                     from Checks in _Checks.ToList()
                     join checkViewM in GetAsnadeDaryafti(_db, -1L, _Checks, null).ToList()
-                            .Where(u => u.HesabBankiId == _HesabM.Id)
-                        on Checks.CheckId equals checkViewM.Id
+                            .Where(u => u.TarafHesab.ID == _HesabM.ID)
+                        on Checks.ID equals checkViewM.Check.ID
                     join stateViewM in GetAsnadeDaryaftani(_db, -1L, _Checks, null, null).ToList()
                             .Concat(GetAsnadeBargashtiMoshteri(_db, _Checks, -1L, null, null).ToList())
                             .Concat(GetMyAsnadeMostarad(_db, _Checks, null, null).ToList())
-                        on Checks.CheckId equals stateViewM.Id
+                        on Checks.ID equals stateViewM.Check.ID
                     select checkViewM
                 ).ToList()
                 .Distinct();

@@ -8,8 +8,6 @@ namespace LorviTra.BLL.Check
     using System;
     using Models;
     using System.Linq.Expressions;
-    using Arvin;
-    using static Arvin.GeneralConvertClass;
 
     public partial class Helper : IDisposable
     {

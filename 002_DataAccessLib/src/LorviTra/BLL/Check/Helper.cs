@@ -208,7 +208,7 @@ namespace LorviTra.BLL.Check
                 _Sanad2.Details.Add(new SanadDetailM()
                 {
                     Fee = _Check.Fee,
-                    Hesab =  CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(DataContext).First(c => c.HesabType == HesabTypeE.BEDEHKAR),
+                    Hesab =  CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(DataContext).First(c => c.MahiatHesab == MahiatHesab.Bedehkar),
                     IsBedehkar = true,
                     OrderID = 1,
                     Tozihat = _tozihat?.Trim(),

@@ -3,13 +3,11 @@ using DataAccessLib.Models;
 using System;
 using System.Data.Entity;
 using System.Linq;
+using LinqKit;
 using System.Linq.Expressions;
 using LorviTra.BLL.Hesab;
 using LorviTra.BLL.Sanad;
 using LorviTra.Models;
-using Utility;
-using LorviTra.BLL.Globals;
-using Utility.Current;
 
 namespace LorviTra.BLL.Check
 {

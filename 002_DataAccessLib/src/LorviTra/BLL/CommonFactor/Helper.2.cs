@@ -39,7 +39,7 @@ namespace LorviTra.BLL.CommonFactor
                     // Any detail whose related waybill title has an ID makes the whole invoice
                     // undeletable; each such line is listed with its date in the error.
                     var UndeleteableFactors = _details.Where(m => m.RelatedBarnamehDetail?.BarnamehTitle?.ID != null)
-                        .Select(m => new { FactorID = m.MainFactorID, TarikhShamsi = m.RelatedBarnamehDetail?.BarnamehTitle?.DateShamsi, ErrorMessage = "به دلیل وجود بارنامه نمی توان حذف نمود." }
+                        .Select(m => new { FactorID = ((FactorForushDetailM)m).FactorTitleID, TarikhShamsi = m.RelatedBarnamehDetail?.BarnamehTitle?.DateShamsi, ErrorMessage = "به دلیل وجود بارنامه نمی توان حذف نمود." }
                     );
                     if (UndeleteableFactors != null && UndeleteableFactors.Count() > 0)
                     {
@@ -125,10 +125,11 @@ namespace LorviTra.BLL.CommonFactor
                 var _safibarname = _factor_db;
                 if (_safibarname != null)
                 {
-                    // Sums CountCheck over details that have a paid service whose item is not a
-                    // commission service; any positive total means a processed receipt exists and
-                    // the receipt cannot be deleted. A null sum (no matching details) passes.
-                    int? khadamatBarges = _safibarname.Details.Where(m => m.KhadamatPardakhties.Any(l => l.Kala.IsKhadamatKarmozd == false)).Sum(m => (int?)m.DetailsKalaPardakhty.CountCheck);
+                    // Counts the issue lines made from details that have a paid service whose item
+                    // is not a commission service; any positive total means a processed receipt
+                    // exists and the receipt cannot be deleted. A null sum (no matching details)
+                    // passes.
+                    int? khadamatBarges = _safibarname.Details.Where(m => m.KhadamatPardakhties.Any(l => l.Kala.IsKhadamatKarmozd == false)).Sum(m => (int?)m.HavalehAnbar_AmaniKhadamatiDetails.Count);
                     if (khadamatBarges > 0)
                     {
                         ErrorMessage = "برای صافی بارنامه " + (_Factor == null ? "موجود:" : string.Empty) + Environment.NewLine + "نمی توانید حذف نمایید.";
@@ -183,13 +184,15 @@ namespace LorviTra.BLL.CommonFactor
                 // and returns.
                 if (_TypeFactor != TypeMojudiat.PishFactorForush && _TypeFactor != TypeMojudiat.PishFactorKharid && _TypeFactor != TypeMojudiat.SafiBarnameh && _TypeFactor != TypeMojudiat.HavalehAmaniKhadamati)
                 {
-                    // Only consumable lines, and commission lines that carry a ChobKartDetailID,
-                    // affect stock; AnbarID must be set on these lines because .Value is taken.
-                    foreach (var item in _details.Where(m => m is BaseKalaConsumableDetailsM || m is FactorForushPorsantDetailM && ((FactorForushPorsantDetailM)m).ChobKartDetailID.HasValue))
+                    // Every line of an invoice or return moves stock; AnbarID must be set on these
+                    // lines because .Value is taken. Removing a line takes back what it did to the
+                    // stock of its date: purchases and sales returns had added to it.
+                    bool vorudi = _TypeFactor == TypeMojudiat.FactorKharid || _TypeFactor == TypeMojudiat.BargashtAzForush;
+                    foreach (var item in _details)
                     {
                         // When the quick repair of the last stock and rial value fails, the item
                         // and warehouse pair is queued for a full kardex rebuild after the save.
-                        if (Helper_Kala.RepairKala_Last_Mojudi_ArzeshRiali_WithoutSave(db, _factor.DateShamsi, _miladiDate, item.KalaID, item.AnbarID.Value) == false)
+                        if (Helper_Kala.RepairKala_Last_Mojudi_ArzeshRiali_WithoutSave(db, _factor.DateShamsi, _miladiDate, item.KalaID, item.AnbarID.Value, q_MojudiAnbar => q_MojudiAnbar.Mojudi += vorudi ? -item.Qty : item.Qty) == false)
                         {
                             // Each item and warehouse pair is queued once.
                             if (RefreshableKalaMojudi.Where(m => item.KalaID == m.Key && item.AnbarID == m.Value).Count() == 0) RefreshableKalaMojudi.Add(new KeyValuePair<long, long>(item.KalaID, item.AnbarID.Value));

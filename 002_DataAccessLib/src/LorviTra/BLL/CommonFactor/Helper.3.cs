@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LorviTra.Utilities;
 using LorviTra.Models;
-using LorviTra.Classes;
 using CommonLib;
-using Stimulsoft.Report;
-using Stimulsoft.Report.Components;
 using LorviTra.BLL;
 using System.Data.Entity.Validation;
-using LorviTra.Tools;
 using LorviTra.BLL.Kala;
 using DataAccessLib.Interfaces;
 using DataAccessLib.Models;
@@ -188,7 +183,7 @@ namespace LorviTra.BLL.CommonFactor
                 // The old invoice is removed first, with the barnameh and safi links of the
                 // checked rows, so the edited rows can be inserted again without clashing with the
                 // old ones.
-                if (!Delete(FactorID.Value, out ErrorMessage, _TypeFactor, _CurrentUser, TmpDetails.Where(p => p.CheckedTest).Select(p => p.RelatedBarnamehID), TmpDetails.Where(p => p.CheckedTest).SelectMany(p => p.OldRelationBetweenBarnamehAndSafiDetails).Where(p => p.RelatedSafiBarnamehDetail != null).Select(p => p.RelatedSafiBarnamehDetail.ID), TmpDetails.Where(p => p.CheckedTest).SelectMany(p => p.OldRelations_Terminal_AndSafiDetails).Where(p => p.RelatedSafiBarnamehDetail != null && p.RelatedSafiBarnamehDetail.RelatedBarnamehID != null).Select(p => p.RelatedSafiBarnamehDetail.RelatedBarnamehID.Value)
+                if (!Delete(FactorID.Value, out ErrorMessage, _TypeFactor, _CurrentUser, TmpDetails.Where(p => p.CheckedTest).Select(p => p.RelatedBarnamehDetailID ?? 0), TmpDetails.Where(p => p.CheckedTest).SelectMany(p => p.OldRelationBetweenBarnamehAndSafiDetails).Where(p => p.RelatedResidAnbar_AmaniKhadamatiDetail != null).Select(p => p.RelatedResidAnbar_AmaniKhadamatiDetail.ID), TmpDetails.Where(p => p.CheckedTest).SelectMany(p => p.OldRelations_Terminal_AndSafiDetails).Where(p => p.RelatedResidAnbar_AmaniKhadamatiDetail != null && p.RelatedResidAnbar_AmaniKhadamatiDetail.RelatedBarnamehDetailID != null).Select(p => p.RelatedResidAnbar_AmaniKhadamatiDetail.RelatedBarnamehDetailID.Value)
                     , kalaHaiKeMotabareUnet, oldSanad, factor, false))
                 {
                     res1 = false;  //خطا در حذف فاکتور

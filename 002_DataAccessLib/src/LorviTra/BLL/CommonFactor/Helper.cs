@@ -1,5 +1,4 @@
 using DataAccessLib;
-using Forms;
 using System;
 using System.Data.Entity;
 using System.Data.SqlClient;

@@ -1,5 +1,4 @@
 #nullable disable
-using LorviTra.BLL.Factor;
 using LorviTra.Models;
 using System;
 using System.Data.Entity;
@@ -29,14 +28,14 @@ public partial class Helper : IDisposable
                 // header is assumed still present when it is fetched. If the row is deleted
                 // between the two queries, factorKharidM is null and the dereference in the
                 // UpdateFactor call throws instead of returning 2.
-                if (_context.Buys.Any(x => x.ID == _IDFactor))
+                if (db.Buys.Any(x => x.ID == _IDFactor))
                 {
                     // The Where and Include run in the database, but the ordering by ID runs in
                     // memory after the first ToList. The cast to BaseFactorDetailM and then to
                     // NewFactorDetailM must also run in memory, because that conversion cannot be
                     // translated into a query. Lines reach UpdateFactor in insertion order by ID,
                     // so recalculation sees them in the order they were first saved.
-                    var factorKharidDetails = _context.BuyDetails
+                    var factorKharidDetails = db.BuyDetails
                         .Include(x => x.Kala.Vahed)
                         .Include(x => x.Kala.VahedhayeTarkibi)
                         .Include(x => x.Kala.PoorsantAfzayeshies)
@@ -49,12 +48,12 @@ public partial class Helper : IDisposable
                             x.RelatedBarnamehDetail.BarnamehTitle.HesabBedehkarOrBestankarKarayehHaml)
                         .Where(x => x.FactorTitleID == _IDFactor).ToList()
                         .OrderBy(x => x.ID)
-                        .Cast<BaseFactorDetailM>().Select(x => (NewFactorDetailM)x).ToList();
+                        .Cast<BaseFactorDetailM>().Select(x => x.ToNewFactorDetail()).ToList();
                     // The header and its related accounts are loaded after the details, so the
                     // account, carriage and marketer values sent to UpdateFactor are the ones
                     // currently stored on the invoice. Bazaryab and the carriage account may be
                     // absent, which is why only their IDs are passed with null propagation.
-                    var factorKharidM = _context.Buys
+                    var factorKharidM = db.Buys
                         .Include(x => x.Mashin)
                         .Include(x => x.Hesab).Include(x => x.Bazaryab)
                         .Include(x => x.HesabBedehkarOrBestankarKarayehHaml)
@@ -66,7 +65,7 @@ public partial class Helper : IDisposable
                     // gets the same price, e.g. three lines of product 15 all become 1200 when
                     // _KalaID is 15 and _newFee is 1200.
                     if (_KalaID != -1 && _newFee != 0)
-                        factorKharidDetails.Where(x => x.Kala_ID == _KalaID).ToList()
+                        factorKharidDetails.Where(x => x.Kala.ID == _KalaID).ToList()
                             .ForEach(x => x.Fee = _newFee);
                     // The four literal zeros are passed in place of values taken from the stored
                     // header, so whatever those arguments mean, they are recomputed or left at
@@ -97,9 +96,9 @@ public partial class Helper : IDisposable
                 return 2;
             // Same steps as the purchase case, against sale headers and their detail lines.
             case TypeMojudiat.FactorForush:
-                if (_context.Sales.Any(x => x.ID == _IDFactor))
+                if (db.Sales.Any(x => x.ID == _IDFactor))
                 {
-                    var factorForushDetails = _context.SaleDetails
+                    var factorForushDetails = db.SaleDetails
                         .Include(x => x.Kala.Vahed)
                         .Include(x => x.Kala.VahedhayeTarkibi)
                         .Include(x => x.Kala.PoorsantAfzayeshies)
@@ -112,8 +111,8 @@ public partial class Helper : IDisposable
                             x.RelatedBarnamehDetail.BarnamehTitle.HesabBedehkarOrBestankarKarayehHaml)
                         .Where(x => x.FactorTitleID == _IDFactor).ToList()
                         .OrderBy(x => x.ID).Cast<BaseFactorDetailM>()
-                        .Select(x => (NewFactorDetailM)x).ToList();
-                    var factorForushM = _context.Sales
+                        .Select(x => x.ToNewFactorDetail()).ToList();
+                    var factorForushM = db.Sales
                         .Include(x => x.Mashin)
                         .Include(x => x.Hesab)
                         .Include(x => x.Bazaryab)
@@ -121,7 +120,7 @@ public partial class Helper : IDisposable
                         .Include(x => x.Details).Include(x => x.SanadDetails)
                         .FirstOrDefault(x => x.ID == _IDFactor);
                     if (_KalaID != -1 && _newFee != 0)
-                        factorForushDetails.Where(x => x.Kala_ID == _KalaID).ToList()
+                        factorForushDetails.Where(x => x.Kala.ID == _KalaID).ToList()
                             .ForEach(x => x.Fee = _newFee);
                     if (!UpdateFactor(factorForushM.Hesab, factorForushM.FeeKarayehHaml,
                             factorForushM.DarsadKarayehHaml,
@@ -144,9 +143,9 @@ public partial class Helper : IDisposable
             // Return lines are linked through BargashtAzKharidTitleID rather than FactorTitleID,
             // so the detail filter differs from the purchase and sale cases.
             case TypeMojudiat.BargashtAzKharid:
-                if (_context.BargashtAzKharids.Any(x => x.ID == _IDFactor))
+                if (db.BargashtAzKharids.Any(x => x.ID == _IDFactor))
                 {
-                    var bargashtAzKharidDetails = _context.BargashtAzKharidDetails
+                    var bargashtAzKharidDetails = db.BargashtAzKharidDetails
                         .Include(x => x.Kala.Vahed)
                         .Include(x => x.Kala.VahedhayeTarkibi)
                         .Include(x => x.Kala.PoorsantAfzayeshies)
@@ -159,8 +158,8 @@ public partial class Helper : IDisposable
                             x.RelatedBarnamehDetail.BarnamehTitle.HesabBedehkarOrBestankarKarayehHaml)
                         .Where(x => x.BargashtAzKharidTitleID == _IDFactor).ToList()
                         .OrderBy(x => x.ID).Cast<BaseFactorDetailM>()
-                        .Select(x => (NewFactorDetailM)x).ToList();
-                    var bargashtAzKharidM = _context.BargashtAzKharids
+                        .Select(x => x.ToNewFactorDetail()).ToList();
+                    var bargashtAzKharidM = db.BargashtAzKharids
                         .Include(x => x.Mashin)
                         .Include(x => x.Hesab)
                         .Include(x => x.Bazaryab)
@@ -169,7 +168,7 @@ public partial class Helper : IDisposable
                         .Include(x => x.SanadDetails)
                         .FirstOrDefault(x => x.ID == _IDFactor);
                     if (_KalaID != -1 && _newFee != 0)
-                        bargashtAzKharidDetails.Where(x => x.Kala_ID == _KalaID).ToList()
+                        bargashtAzKharidDetails.Where(x => x.Kala.ID == _KalaID).ToList()
                             .ForEach(x => x.Fee = _newFee);
                     if (!UpdateFactor(bargashtAzKharidM.Hesab, bargashtAzKharidM.FeeKarayehHaml,
                             bargashtAzKharidM.DarsadKarayehHaml,
@@ -195,9 +194,9 @@ public partial class Helper : IDisposable
             // Sales-return lines are linked through BargashtAzForushTitleID; otherwise the steps
             // match the other three cases.
             case TypeMojudiat.BargashtAzForush:
-                if (_context.BargashtAzForushs.Any(x => x.ID == _IDFactor))
+                if (db.BargashtAzForushs.Any(x => x.ID == _IDFactor))
                 {
-                    var bargashtAzForushDetails = _context.BargashtAzForushDetails
+                    var bargashtAzForushDetails = db.BargashtAzForushDetails
                         .Include(x => x.Kala.Vahed)
                         .Include(x => x.Kala.VahedhayeTarkibi)
                         .Include(x => x.Kala.PoorsantAfzayeshies)
@@ -210,15 +209,15 @@ public partial class Helper : IDisposable
                             x.RelatedBarnamehDetail.BarnamehTitle.HesabBedehkarOrBestankarKarayehHaml)
                         .Where(x => x.BargashtAzForushTitleID == _IDFactor).ToList()
                         .OrderBy(x => x.ID).Cast<BaseFactorDetailM>()
-                        .Select(x => (NewFactorDetailM)x).ToList();
-                    var bargashtAzForushM = _context.BargashtAzForushs.Include(x => x.Mashin)
+                        .Select(x => x.ToNewFactorDetail()).ToList();
+                    var bargashtAzForushM = db.BargashtAzForushs.Include(x => x.Mashin)
                         .Include(x => x.Hesab).Include(x => x.Bazaryab)
                         .Include(x => x.HesabBedehkarOrBestankarKarayehHaml)
                         .Include(x => x.Details)
                         .Include(x => x.SanadDetails)
                         .FirstOrDefault(x => x.ID == _IDFactor);
                     if (_KalaID != -1 && _newFee != 0)
-                        bargashtAzForushDetails.Where(x => x.Kala_ID == _KalaID).ToList()
+                        bargashtAzForushDetails.Where(x => x.Kala.ID == _KalaID).ToList()
                             .ForEach(x => x.Fee = _newFee);
                     if (!UpdateFactor(bargashtAzForushM.Hesab, bargashtAzForushM.FeeKarayehHaml,
                             bargashtAzForushM.DarsadKarayehHaml,

@@ -6,7 +6,6 @@ namespace LorviTra.BLL.CommonFactor
 {
     public partial class Helper : IDisposable
     {
-        private DataContext db;
         public void Dispose()
         {
             // Null when no context was created; disposing again repeats db.Dispose().

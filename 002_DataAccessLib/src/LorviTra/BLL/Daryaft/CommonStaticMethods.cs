@@ -1,4 +1,3 @@
-using LorviTra.Utility;
 using DataAccessLib;
 using DataAccessLib.Models;
 using System.Linq;

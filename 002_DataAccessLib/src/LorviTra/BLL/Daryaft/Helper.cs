@@ -1,4 +1,3 @@
-using LorviTra.BLL.UploadFile;
 using LorviTra.Models;
 using CommonLib;
 using DataAccessLib;
@@ -106,10 +105,10 @@ namespace LorviTra.BLL.Daryaft
             foreach (var checkItem in checksToValidate)
             {
                 if (!checkHelper.CanDaryaftCheck(
-                        check: checkItem.Check,
-                        sanadTarikh: DateShamsi,
-                        sanadID: (q_sanad?.ID ?? 0) == 0 ? -1 : q_sanad.ID,
-                        errorMessage: out ErrorMessage
+                        _Check: checkItem.Check,
+                        _DateShamsi: DateShamsi,
+                        SanadID: (q_sanad?.ID ?? 0) == 0 ? -1 : q_sanad.ID,
+                        ErrorMsg: out ErrorMessage
                 ))
                 {
                     SanadID = -1;

@@ -26,7 +26,7 @@ namespace LorviTra.BLL.HagholAmalkari
 
             // Duplicate workers are collapsed, keeping the first value for each. Shares are then
             // recalculated by factor with a zero amount.
-            _AmerInfos = PublicMethods.CalcFeeBedehiYaBestaniAmersAccordingToZarib(_AmerInfos.GroupBy(x => x.Key).Select(x => x.Select(y => new System.Collections.Generic.KeyValuePair<HesabM, decimal>(y.Key, y.Value)).First()).ToList(), 0, xixDxI250a, true).Select(x => new System.Collections.Generic.KeyValuePair<HesabM, decimal>(x.First, x.SecondColumn)).ToList();
+            _AmerInfos = PublicMethods.CalcFeeBedehiYaBestaniAmersAccordingToZarib(_AmerInfos.GroupBy(x => x.Key).Select(x => x.Select(y => new System.Collections.Generic.KeyValuePair<HesabM, decimal>(y.Key, y.Value)).First()).ToList(), 0, db, true).Select(x => new System.Collections.Generic.KeyValuePair<HesabM, decimal>(x.V1, x.V3)).ToList();
 
             bool result = false;
             string temp_string;
@@ -35,9 +35,9 @@ namespace LorviTra.BLL.HagholAmalkari
             {
                 Details = TmpDetails.Select(x => new BarnamehDetailM()
                 {
-                    Amer = x.Amer,
+                    Kala = x.Kala,
                     BasteBandi = x.BasteBandi,
-                    Tedad = x.Tedad,
+                    Qty = x.Qty,
                     Naviri = x.Naviri,
                     HajmKol = x.HajmKol,
                     Vazn = x.Vazn,
@@ -47,7 +47,7 @@ namespace LorviTra.BLL.HagholAmalkari
                 // This is inside the try, so a failure here returns false with a blank message and
                 // -1 IDs.
                 if (_Factor != null)
-                    _Factor.Details?.ForEach(x => x.Barnameh = null);
+                    _Factor.Details?.ForEach(x => x.BarnamehTitle = null);
             }
             catch (Exception)
             {
@@ -61,15 +61,15 @@ namespace LorviTra.BLL.HagholAmalkari
 
             // A transaction is opened only when creating a new record. When _Factor is passed, the
             // caller owns the transaction and nothing is rolled back here.
-            using (DbContextTransaction Trans = _Factor == null ? xixDxI250a.Database.BeginTransaction() : null)
+            using (DbContextTransaction Trans = _Factor == null ? db.Database.BeginTransaction() : null)
             {
                 BarnamehM m = _Factor ??
                     new BarnamehM() { Details = new List<BarnamehDetailM>(), Kosurats = new ObservableCollection<KosuratBarnamehM>() };
                 m.DateShamsi = DateShamsi;
                 m.FormType = TypeMojudiat.Barnameh;
                 m.Serial = _Serial;
-                m.Amers = _AmerInfos.Select(x => new AmerAndPoorsantM(x)).ToList();
-                m.AmersName = string.Join(forms.Resources.TextSeperatorAmers, _AmerInfos.Select(x => x.Key.Name));
+                m.Amers = _AmerInfos.Select(x => new AmerAndPoorsantM { HesabID = x.Key.ID, Darsad = x.Value }).ToList();
+                m.AmersName = string.Join(TextSeperatorAmers, _AmerInfos.Select(x => x.Key.Name));
                 m.BazaryabID = _Namayandeh?.ID;
                 m.PoorsantAfzayeshiBazaryab = _Namayandeh == null ? 0 : _PoorsantNamayandeh;
                 m.HesabBedehkarOrBestankarKarayehHamlID = _HesabBestankarHagholAmalkari?.ID;
@@ -86,12 +86,12 @@ namespace LorviTra.BLL.HagholAmalkari
                 // An all-zero plate means no vehicle. A matching stored vehicle is reused;
                 // otherwise a new one is created with an empty driver.
                 if (_Plak1 != 0 || _Plak2 != 0 || _Plak3 != 0 || _Plak4 != 0)
-                    m.Mashin = xixDxI250a.MashinInfos.FirstOrDefault(x => x.Plak1 == _Plak1 && x.Plak2 == _Plak2 && x.Plak3 == _Plak3 && x.Plak4 == _Plak4) ??
+                    m.Mashin = db.MashinInfos.FirstOrDefault(x => x.Plak1 == _Plak1 && x.Plak2 == _Plak2 && x.Plak3 == _Plak3 && x.Plak4 == _Plak4) ??
                         new MashinInfoM { Plak1 = _Plak1, Plak2 = _Plak2, Plak3 = _Plak3, Plak4 = _Plak4, Ranandeh = "" };
                 else m.Mashin = null;
 
                 // Lines with no item, or with an item whose ID is 0, are dropped.
-                m.Details.AddRange(Details.Where(x => x.Amer != null && x.Amer.ID != 0));
+                m.Details.AddRange(Details.Where(x => x.Kala != null && x.Kala.ID != 0));
                 SanadM sanad = null;
                 // When there are deductions, only the voucher is added to the context, and the
                 // record is reached through its links. Without deductions, the record itself is
@@ -101,32 +101,32 @@ namespace LorviTra.BLL.HagholAmalkari
                     // Stored deductions of an edited record are deleted and rebuilt from _Kosurat
                     // rather than merged.
                     if (_Factor != null)
-                        xixDxI250a.KosuratBarnamehs.RemoveRange(_Factor.Kosurats);
+                        db.KosuratBarnamehs.RemoveRange(_Factor.Kosurats);
                     m.Kosurats.Clear();
-                    string amnames = string.Join(forms.Resources.TextSeperatorAmers, _AmerInfos.Select(x => x.Key.Name));
+                    string amnames = string.Join(TextSeperatorAmers, _AmerInfos.Select(x => x.Key.Name));
                     sanad = Sanad ?? new SanadM() { FormType = FormTypeE.Barnameh, IsManual = false, Details = new ObservableCollection<SanadDetailM>(), SanadType = TypeMojudiat.Barnameh };
                     sanad.DateShamsi = DateShamsi;
                     sanad.Tozihat = $"بابت مبلغ نقدی برنامه کارگران به حساب کارگران{amnames}";
                     sanad.MyTozihat = MyTozihat;
-                    long HagholAmalkari = PublicMethods.ReadHesabVaseteHagholAmalkari(xixDxI250a).ID;
+                    long HagholAmalkari = PublicMethods.ReadHesabVaseteHagholAmalkari(db).ID;
                     // For later dates, the whole deduction total goes on one debit line to the
                     // intermediary account. Through its Barnameh reference, this line is also what
                     // attaches the record m to the voucher.
                     if (IsBedehkarBesankar)
                         sanad.Details.Add(new SanadDetailM { HesabID = HagholAmalkari, Tozihat = "برنامه انباربری", Fee = _Kosurat.Select(x => x.Item2).DefaultIfEmpty().Sum(x => x), IsBedehkar = true, OrderID = 1, Type = TypeMojudiat.Barnameh, Barnameh = m });
-                    else PublicMethods.CalcFeeBedehiYaBestaniAmersAccordingToZarib(_AmerInfos, _Kosurat.Select(x => x.Item2).DefaultIfEmpty().Sum(x => x), xixDxI250a, true).GroupBy(x => x.First)
+                    else PublicMethods.CalcFeeBedehiYaBestaniAmersAccordingToZarib(_AmerInfos, _Kosurat.Select(x => x.Item2).DefaultIfEmpty().Sum(x => x), db, true).GroupBy(x => x.V1)
                             .ToList()
-                            .ForEach(x => m.InsertSanadDetailForAmer(x));
-                    _Kosurat.ToList().ForEach(x => m.InsertSanadDetailForSanad(x));
-                    if (xixDxI250a.Entry(sanad).State == EntityState.Detached)
-                        xixDxI250a.Sanads.Add(sanad);
+                            .ForEach(x => m.InsertSanadDetailForAmer(sanad, x));
+                    _Kosurat.ToList().ForEach(x => m.InsertSanadDetailForSanad(sanad, x));
+                    if (db.Entry(sanad).State == EntityState.Detached)
+                        db.Sanads.Add(sanad);
                 }
-                else if (xixDxI250a.Entry(m).State == EntityState.Detached)
-                    xixDxI250a.Barnamehha.Add(m);
+                else if (db.Entry(m).State == EntityState.Detached)
+                    db.Barnamehha.Add(m);
                 try
                 {
                     // A missing user is saved as ID 0.
-                    xixDxI250a.SaveChanges(_CurrentUser?.ID ?? 0);
+                    db.SaveChanges(_CurrentUser?.ID ?? 0);
                     Trans?.Commit();
                     FactorID = m.ID;
                     ShomarehBarnameh = m.SanadID;
@@ -141,7 +141,7 @@ namespace LorviTra.BLL.HagholAmalkari
                 catch (Exception ex)
                 {
                     if (Trans != null)
-                        xixDxI250a.RejectChanges(Trans);
+                        db.RejectChanges(Trans);
                     ErrorMessage = ex.Message;
                     // A save failure returns a null FactorID, while an input-preparation failure
                     // returns -1.

@@ -49,8 +49,8 @@ namespace LorviTra.BLL.HagholAmalkari
                                  CodeKala = db.Kala.Code,
                                  NameKala = db.Kala.Name,
                                  GroupName = db.Kala.Group.Name,
-                                 CodeVazni = db.Kala.CodeKalayeVazni,
-                                 KalaFullName = db.Kala.FullName,
+                                 CodeVazni = db.Kala.CodeKalaVazni,
+                                 KalaFullName = db.Kala.ToString(),
                                  RelatedBarnamehDetailID = db.ID,
                                  TozihatBarnameh = db.Tozihat,
                                  FeeForush1 = db.Kala.FeeForush1,
@@ -58,8 +58,8 @@ namespace LorviTra.BLL.HagholAmalkari
                                  FeeForush3 = db.Kala.FeeForush3,
                                  FeeForush4 = db.Kala.FeeForush4,
                                  QtyBarnameh = db.Qty,
-                                 NesbatBarnameh = db.Nesbat,
-                                 HasVahedTarkibiBarnameh = db.HasVahedTarkibi,
+                                 NesbatBarnameh = db.VahedTarkibi == null ? 1 : db.VahedTarkibi.Nesbat,
+                                 HasVahedTarkibiBarnameh = db.VahedTarkibi != null,
                                  VahedTarkibiBarnameh = db.VahedTarkibi?.Name,
                                  QtyBasteBandiBarnameh = db.QtyBasteBandi,
                                  BasteBandiBarnameh = db.BasteBandi?.Name,
@@ -68,12 +68,12 @@ namespace LorviTra.BLL.HagholAmalkari
                                  BasteBandi = item.BasteBandi?.Name,
                                  Qty = item.Qty,
                                  VahedAsli = item.Kala.Vahed.Name,
-                                 HasVahedTarkibi = item.HasVahedTarkibi,
+                                 HasVahedTarkibi = item.VahedTarkibi != null,
                                  VahedTarkibi = item.VahedTarkibi?.Name,
-                                 Nesbat = item.Nesbat,
+                                 Nesbat = item.VahedTarkibi == null ? 1 : item.VahedTarkibi.Nesbat,
                                  Fee = item.Fee,
                                  Tot1 = item.Tot1,
-                                 Precision = item.Precision,
+                                 Precision = item.Kala.Vahed.Precision,
                                  AnbarName = item.Anbar.Name
                              })).ToList();
 
@@ -138,7 +138,7 @@ namespace LorviTra.BLL.HagholAmalkari
                             {
                                 Radif = _Radif++,
                                 Title = item.Key.Title,
-                                Fee = item.Sum(z => z.Amount).Value,
+                                Fee = item.Sum(z => z.Fee),
                                 Sharh = item.FirstOrDefault().Sharh
                             })).ToList();
 

@@ -1,5 +1,4 @@
 using LorviTra.BLL.Kala;
-using LorviTra.BLL.Tafsili;
 using LorviTra.Models;
 using DataAccessLib;
 using DataAccessLib.Models;
@@ -11,9 +10,9 @@ namespace LorviTra.BLL.HagholAmalkari
 	{
 		public void Dispose()
 		{
-			if (xixDxI250a != null)
+			if (db != null)
 			{
-				xixDxI250a.Dispose();
+				db.Dispose();
 			}
 		}
 	}

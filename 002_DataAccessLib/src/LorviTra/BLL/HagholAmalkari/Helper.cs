@@ -13,6 +13,11 @@ namespace LorviTra.BLL.HagholAmalkari
     {
         DataContext db  ;
 
+        /// <summary>
+        /// Separator between the workers' names of a waybill.
+        /// </summary>
+        private const string TextSeperatorAmers = "، ";
+
         public Helper(string _ConnectionString)
         {
             db = new DataContext(_ConnectionString);
@@ -35,6 +40,7 @@ namespace LorviTra.BLL.HagholAmalkari
                                                   .Include(r => r.Details)
                                                   .Include(r => r.Details.Select(s => s.Kala))
                                                   .Include(r => r.Details.Select(s => s.Anbar))
+                                                  .Include(r => r.Details.Select(s => s.FactorForushDetails))
                                                   .FirstOrDefault(i => i.ID == _ID)
                                        : _Barnameh);
 
@@ -49,7 +55,7 @@ namespace LorviTra.BLL.HagholAmalkari
 
             // Only lines that will actually be deleted count; any positive delivered quantity
             // among them blocks the whole deletion, and nothing is removed.
-            if (Details.Where(d => !UndeletedDetails.Contains(d.ID)).Select(d => d.Val).Sum() > 0)
+            if (Details.Where(d => !UndeletedDetails.Contains(d.ID)).Select(d => d.FactorForushDetails.Sum(f => f.Qty)).Sum() > 0)
             {
                 ErrorMessage = "تکمیل حواله پخش وجود دارد." + (_Barnameh == null ? string.Empty : "\r\n") +
                     "حذف امکان پذیر نمی باشد.";
@@ -62,9 +68,9 @@ namespace LorviTra.BLL.HagholAmalkari
             // are removed, not the schedule or its voucher.
             using (DbContextTransaction trn = _Barnameh == null ? db.Database.BeginTransaction() : null)
             {
-                // The voucher is found through the first voucher line with a null Price; if none
+                // The voucher is found through the first voucher line of the waybill; if none
                 // exists the ID is 0 and no voucher lines match.
-                var _SanadID = Barnameh.SanadDetails.Where(r => r.Price == null).Select(r => r.SanadTitleID).FirstOrDefault();
+                var _SanadID = Barnameh.SanadDetails.Select(r => r.SanadTitleID).FirstOrDefault();
 
                 // All lines of that voucher are removed, not just those linked to this schedule.
                 db.SanadDetails.RemoveRange(db.SanadDetails.Where(r => r.SanadTitleID == _SanadID).ToList());
