@@ -961,6 +961,20 @@ namespace DataAccessLib.Models
         }
 
         /// <summary>
+        /// The line's consumer-price fee, its volume and cash discounts, and its amounts priced by
+        /// weight, by volume and by the count, weight and volume price tiers, as the invoice print
+        /// shows them.
+        /// </summary>
+        public decimal FeeMasrafKonandeh { get; set; }
+        public decimal TakhfifVafari { get; set; }
+        public decimal TakhfifNaghdi { get; set; }
+        public decimal MablaghVazn { get; set; }
+        public decimal MablaghHajmi { get; set; }
+        public decimal MablaghTedadGheimatHa { get; set; }
+        public decimal MablaghVaznGheimatHa { get; set; }
+        public decimal MablaghHajmiGheimatHa { get; set; }
+
+        /// <summary>
         /// NotMapped keeps this list out of the database, so it lasts only as long as the object
         /// does. It is public and writable, so CloneNewOfType copies the same list reference to a
         /// target that has this name.

@@ -1126,6 +1126,13 @@ namespace DataAccessLib.Models
             }
         }
 
+        /// <summary>
+        /// CountHasPendar is the item's per-unit quantity the invoice print shows in thousandths;
+        /// CheckHasPrice marks an item sold by its price.
+        /// </summary>
+        public decimal CountHasPendar { get; set; }
+        public bool CheckHasPrice { get; set; }
+
         public override string ToString()
         {
             // Returns null when Name has not been set, so any list that shows items by ToString

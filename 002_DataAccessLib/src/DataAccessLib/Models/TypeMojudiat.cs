@@ -61,6 +61,13 @@ namespace DataAccessLib.Models
         Hesab = 48,
         SamanehForushForush = 49,
         SamanehForushForushSearchKala = 50,
+        // Voucher types the trial balance leaves out (rial, floating, floating general) or sets
+        // apart (sale receipt/payment offsets); nothing in this model writes them yet.
+        RIAL = 51,
+        Float = 52,
+        FloatGeneral = 53,
+        VaarezGhabzForoosh = 54,
+        VaarezPardakhtForoosh = 55,
     }
 
 }

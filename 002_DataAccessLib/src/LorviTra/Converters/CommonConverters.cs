@@ -32,5 +32,13 @@ namespace LorviTra.Converters
             Detail.Vahed = vahedTarkibi ?? detail.Kala.Vahed;
             return Detail;
         }
+
+        /// <summary>
+        /// The amount in words, e.g. for the amount-in-words field of a printed invoice.
+        /// </summary>
+        public string NumberToText(decimal _Number, CommonLib.NumberToWordsLib.Language _Language)
+        {
+            return CommonLib.NumberToWordsLib.NumberToWordsConverter.ToWords(_Number, _Language);
+        }
     }
 }

@@ -136,15 +136,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = (a.BasteBandi?.ID ?? -1) > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     TypeMojudiat.FactorKharid => db.BuyDetails.Include(a => a.Kala.Vahed)
@@ -158,15 +158,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = a.BasteBandi?.ID > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     TypeMojudiat.PishFactorForush => db.PishFactorForushDetails.Include(a => a.Kala.Vahed)
@@ -180,15 +180,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = a.BasteBandi?.ID > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     TypeMojudiat.PishFactorKharid => db.PishFactorKharidDetails.Include(a => a.Kala.Vahed)
@@ -202,15 +202,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = a.BasteBandi?.ID > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     TypeMojudiat.BargashtAzKharid => db.BargashtAzKharidDetails.Include(a => a.Kala.Vahed)
@@ -224,15 +224,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = a.BasteBandi?.ID > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     TypeMojudiat.BargashtAzForush => db.BargashtAzForushDetails.Include(a => a.Kala.Vahed)
@@ -246,15 +246,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = a.BasteBandi?.ID > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     TypeMojudiat.SamanehForushForush => db.SamaneForushFactorForushDetails
@@ -269,15 +269,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = a.BasteBandi?.ID > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     TypeMojudiat.HavalehAmaniKhadamati => db.HavalehAnbar_AmaniKhadamatiDetails
@@ -292,15 +292,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = a.BasteBandi?.ID > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     TypeMojudiat.SafiBarnameh => db.ResidAnbar_AmaniKhadamatiDetails
@@ -315,15 +315,15 @@ namespace LorviTra.Helpers
                                                     .ToList()
                                 .Select(a => new
                                 {
-                                    a.RadifListDisplayID, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Vahed.Name, AnbarName = a.Anbar.Name,
-                                    TozihKharid = string.IsNullOrEmpty(a.TozihKharid) || !a.TozihKharid.Contains("***Visitorcode=") ? a.TozihKharid
-                                    : (a.TozihKharid.Substring(0, a.TozihKharid.IndexOf("***Visitorcode=")) + "\r\n" + a.TozihKharid.Substring(a.TozihKharid.IndexOf("***Visitorcode="))),
-                                    SerialNumberForooshgahi = a.Kala?.SerialNumberForooshgahi, a.Count, VahedTarkibiName = a.VahedTarkibi?.Name, a.CountVahedTarkibi, VahedCode = a.Vahed?.Code, HasBasteBandi = a.BasteBandi?.ID > 0, BasteBandiName = a.BasteBandi?.Name,
+                                    RadifListDisplayID = a.OrderIndex, KalaName = a.Kala?.Name, KalaCode = a.Kala?.Code, GroupName = a.Kala?.Group?.Name, VahedName = a.Kala.Vahed?.Name, AnbarName = a.Anbar.Name,
+                                    TozihKharid = string.IsNullOrEmpty(a.Tozihat) || !a.Tozihat.Contains("***Visitorcode=") ? a.Tozihat
+                                    : (a.Tozihat.Substring(0, a.Tozihat.IndexOf("***Visitorcode=")) + "\r\n" + a.Tozihat.Substring(a.Tozihat.IndexOf("***Visitorcode="))),
+                                    SerialNumberForooshgahi = a.Kala?.DefaultBarcode, Count = a.Qty, VahedTarkibiName = a.VahedTarkibi?.Name, CountVahedTarkibi = a.Qty / (a.VahedTarkibi?.Nesbat ?? 1), VahedCode = a.Kala.Vahed?.ID, HasBasteBandi = a.BasteBandi != null, BasteBandiName = a.BasteBandi?.Name,
                                     a.Fee, a.FeeMasrafKonandeh,
-                                    CountHasPendar = a.Kala.CountHasPendar * 1000, a.Moshakhasat.OlaviatDarChap, a.TakhfifVafari, a.TakhfifNaghdi, a.Mablagh, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, a.FeeBadAzTakhfif, FeeBadAzTakhfifBedunMasrafKonandeh = a.FeeBadAzTakhfif - a.FeeMasrafKonandeh,
-                                    a.DarsadTakhfif, a.FeeAfterTakhfif, a.DarsadMaliat, a.MablaghMaliat, a.DarsadAvarez, a.MablaghAvarez, MablaghNahayi = a.FeeBadAzTakhfif + a.MablaghMaliat + a.MablaghAvarez + a.FeeMasrafKonandeh,
+                                    CountHasPendar = a.Kala.CountHasPendar * 1000, OlaviatDarChap = a.Kala.OrderIndex, a.TakhfifVafari, a.TakhfifNaghdi, Mablagh = a.Tot1, FeeMasrafKonandehRadif = a.FeeMasrafKonandeh, FeeBadAzTakhfif = a.Tot2, FeeBadAzTakhfifBedunMasrafKonandeh = a.Tot2 - a.FeeMasrafKonandeh,
+                                    a.DarsadTakhfif, FeeAfterTakhfif = a.Qty == 0 ? a.Fee : a.Tot2 / a.Qty, a.DarsadMaliat, MablaghMaliat = a.FeeMaliat, a.DarsadAvarez, MablaghAvarez = a.FeeAvarez, MablaghNahayi = a.Tot4 + a.FeeMasrafKonandeh,
                                     a.MablaghVazn, a.MablaghHajmi, MablaghGheimatHa = a.MablaghTedadGheimatHa + a.MablaghVaznGheimatHa + a.MablaghHajmiGheimatHa,
-                                    a.Kala.CheckHasCount, a.Kala.CheckHasPrice, a.Kala.CheckHasWeight
+                                    CheckHasCount = a.Kala.Vahed?.IsConnectedToScale != true, a.Kala.CheckHasPrice, CheckHasWeight = a.Kala.Vahed?.IsConnectedToScale == true
                                 })
                                 .ToList(),
                     _ => null
@@ -344,7 +344,7 @@ namespace LorviTra.Helpers
                 dic.Add("MandeVisitor", hasAccess && _TypeFactor != TypeMojudiat.PishFactorForush && _TypeFactor != TypeMojudiat.PishFactorKharid
                     && _TypeFactor != TypeMojudiat.SamanehForushForush && _TypeFactor != TypeMojudiat.SafiBarnameh && _TypeFactor != TypeMojudiat.HavalehAmaniKhadamati
                     ? new Helper().CalcMandehHesab(factorTitleM.HesabID, null, db, "", factorTitleM.DateShamsi, true,
-                            factorTitleM.SanadDetails.Min(a => a.Sanad.Serial), false, false, false)
+                            factorTitleM.SanadDetails.Min(a => a.SanadTitleID), false, false, false)
                     : 0m);
                 // AvarezBedehkar is always 0 in this method.
                 dic.Add("AvarezBedehkar", 0m);

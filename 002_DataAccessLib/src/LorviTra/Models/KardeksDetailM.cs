@@ -47,6 +47,8 @@ namespace LorviTra.Models
         private string _Tozihat;
         private string _MyTozihat;
         private int _ColorIndex;
+        private decimal _SumBedehiGhabl;
+        private SanadM _Sanad;
 
         public KardeksDetailM()
         {
@@ -345,5 +347,13 @@ namespace LorviTra.Models
         /// ColorIndex is only an index for row colouring; its range is set by whatever consumes it.
         /// </summary>
         public int ColorIndex { get => _ColorIndex; set { _ColorIndex = value; RaisePropertyChanged(() => ColorIndex); } }
+        /// <summary>
+        /// The row's signed amount: the debit as a positive number, the credit as a negative one.
+        /// </summary>
+        public decimal SumBedehiGhabl { get => _SumBedehiGhabl; set { _SumBedehiGhabl = value; RaisePropertyChanged(() => SumBedehiGhabl); } }
+        /// <summary>
+        /// The voucher the row was posted by.
+        /// </summary>
+        public SanadM Sanad { get => _Sanad; set { _Sanad = value; RaisePropertyChanged(() => Sanad); } }
     }
 }

@@ -18,14 +18,14 @@ namespace LorviTra.BLL.Hesab
             // included.
             IQueryable<SanadDetailM> CtarzyExceptFloatAndRial = from r_hesab in _db.Hesabs
                                                                 join r_sanadDetail in _db.SanadDetails.Where(
-                                                                    s => (s.SanadTitle.FormType == SanadTitleM.FormTypeEnum.GeneralSanad &&
-                                                                          s.MergedSanadTitle.SanadType != BaseSanadM.SanadTypeEnum.RIAL &&
-                                                                          s.MergedSanadTitle.SanadType != BaseSanadM.SanadTypeEnum.Float &&
-                                                                          s.MergedSanadTitle.SanadType != BaseSanadM.SanadTypeEnum.FloatGeneral)
-                                                                      || (s.SanadTitle.FormType != SanadTitleM.FormTypeEnum.GeneralSanad &&
-                                                                          s.SanadTitle.SanadType != BaseSanadM.SanadTypeEnum.RIAL &&
-                                                                          s.SanadTitle.SanadType != BaseSanadM.SanadTypeEnum.Float &&
-                                                                          s.SanadTitle.SanadType != BaseSanadM.SanadTypeEnum.FloatGeneral))
+                                                                    s => (s.SanadTitle.FormType == FormTypeE.MergedSanad &&
+                                                                          s.MergedSanadTitle.SanadType != TypeMojudiat.RIAL &&
+                                                                          s.MergedSanadTitle.SanadType != TypeMojudiat.Float &&
+                                                                          s.MergedSanadTitle.SanadType != TypeMojudiat.FloatGeneral)
+                                                                      || (s.SanadTitle.FormType != FormTypeE.MergedSanad &&
+                                                                          s.SanadTitle.SanadType != TypeMojudiat.RIAL &&
+                                                                          s.SanadTitle.SanadType != TypeMojudiat.Float &&
+                                                                          s.SanadTitle.SanadType != TypeMojudiat.FloatGeneral))
                                                                 on r_hesab.ID equals r_sanadDetail.HesabID
                                                                 where
                                                                     (WithChilds
@@ -40,10 +40,10 @@ namespace LorviTra.BLL.Hesab
             {
                 VoarzyExceptFloatAndRial = from r_hesab in _db.Hesabs
                                            join r_sanadDetail in _db.SanadDetails.Where(
-                                               s => (s.SanadTitle.FormType == SanadTitleM.FormTypeEnum.GeneralSanad &&
-                                                     s.MergedSanadTitle.SanadType == BaseSanadM.SanadTypeEnum.FloatGeneral)
-                                                 || (s.SanadTitle.FormType != SanadTitleM.FormTypeEnum.GeneralSanad &&
-                                                     s.SanadTitle.SanadType == BaseSanadM.SanadTypeEnum.FloatGeneral))
+                                               s => (s.SanadTitle.FormType == FormTypeE.MergedSanad &&
+                                                     s.MergedSanadTitle.SanadType == TypeMojudiat.FloatGeneral)
+                                                 || (s.SanadTitle.FormType != FormTypeE.MergedSanad &&
+                                                     s.SanadTitle.SanadType == TypeMojudiat.FloatGeneral))
                                            on r_hesab.ID equals r_sanadDetail.HesabID
                                            where
                                                (WithChilds
@@ -113,7 +113,7 @@ namespace LorviTra.BLL.Hesab
                 // Only goods of the Kala type with a positive quantity are counted, valued at
                 // quantity times ArzeshRiali. The result is added to debit as opening stock.
                 decimal FM = (from k in _db.Kalas.ToList()
-                              where k.KalaType.KalaType == (int)KalaTypeM.KalaTypeEnum.Kala
+                              where LorviTra.BLL.Kala.CommonStaticMethods.GetTypeGroup(k) == TypeGroupKala.Normal
                               from v in FalfaValues
                               where v.Kala == k
                               select v).Where(v => v.Qty > 0).Select(x => x.Total).DefaultIfEmpty(0).Sum();
@@ -131,17 +131,17 @@ namespace LorviTra.BLL.Hesab
                     finallyState3RecieptAndPayCashSanadDetail = (from r_hesab in _db.Hesabs
                                                                  join r_sanadDetail in _db.SanadDetails.Where(
                                     s => (
-                                        (s.SanadTitle.FormType != SanadTitleM.FormTypeEnum.GeneralSanad &&
-                                        s.SanadTitle.SanadType != BaseSanadM.SanadTypeEnum.VaarezGhabzForoosh &&
-                                        s.SanadTitle.SanadType != BaseSanadM.SanadTypeEnum.Float &&
-                                        s.SanadTitle.SanadType != BaseSanadM.SanadTypeEnum.VaarezPardakhtForoosh &&
-                                        s.SanadTitle.SanadType != BaseSanadM.SanadTypeEnum.FloatGeneral)
+                                        (s.SanadTitle.FormType != FormTypeE.MergedSanad &&
+                                        s.SanadTitle.SanadType != TypeMojudiat.VaarezGhabzForoosh &&
+                                        s.SanadTitle.SanadType != TypeMojudiat.Float &&
+                                        s.SanadTitle.SanadType != TypeMojudiat.VaarezPardakhtForoosh &&
+                                        s.SanadTitle.SanadType != TypeMojudiat.FloatGeneral)
 
-                                        || (s.SanadTitle.FormType == SanadTitleM.FormTypeEnum.GeneralSanad &&
-                                        s.MergedSanadTitle.SanadType != BaseSanadM.SanadTypeEnum.VaarezGhabzForoosh &&
-                                        s.MergedSanadTitle.SanadType != BaseSanadM.SanadTypeEnum.Float &&
-                                        s.MergedSanadTitle.SanadType != BaseSanadM.SanadTypeEnum.VaarezPardakhtForoosh &&
-                                        s.MergedSanadTitle.SanadType != BaseSanadM.SanadTypeEnum.FloatGeneral)))
+                                        || (s.SanadTitle.FormType == FormTypeE.MergedSanad &&
+                                        s.MergedSanadTitle.SanadType != TypeMojudiat.VaarezGhabzForoosh &&
+                                        s.MergedSanadTitle.SanadType != TypeMojudiat.Float &&
+                                        s.MergedSanadTitle.SanadType != TypeMojudiat.VaarezPardakhtForoosh &&
+                                        s.MergedSanadTitle.SanadType != TypeMojudiat.FloatGeneral)))
                                                                                        .Include(s => s.SanadTitle)
                                                                  on r_hesab.ID equals r_sanadDetail.HesabID
                                                                  where
@@ -185,7 +185,7 @@ namespace LorviTra.BLL.Hesab
                      }).ToList();
 
                         decimal JamKala = (from k in _db.Kalas.ToList()
-                                           where k.KalaType.KalaType == (int)KalaTypeM.KalaTypeEnum.Kala
+                                           where LorviTra.BLL.Kala.CommonStaticMethods.GetTypeGroup(k) == TypeGroupKala.Normal
                                            from v in CurrentExceptEndDateKalaValues
                                            where v.Kala == k
                                            select v).Where(v => v.Qty > 0).Select(x => x.Total).DefaultIfEmpty(0).Sum();
@@ -208,8 +208,8 @@ namespace LorviTra.BLL.Hesab
                     // finallyState3RecieptAndPayCashSanadDetail stays null unless the account had
                     // no activity at all, and the null-conditional falls back to zero. Purchase
                     // details go to credit and sale details go to debit.
-                    vItem.V3 += finallyState3RecieptAndPayCashSanadDetail?.Where(s2 => s2.SanadTitle.SanadType == BaseSanadM.SanadTypeEnum.KharidKala).Select(s2 => s2.Fee).DefaultIfEmpty(0).Sum() ?? decimal.Zero;
-                    vItem.V2 += finallyState3RecieptAndPayCashSanadDetail?.Where(s2 => s2.SanadTitle.SanadType == BaseSanadM.SanadTypeEnum.FishForooshM).Select(s2 => s2.Fee).DefaultIfEmpty(0).Sum() ?? decimal.Zero;
+                    vItem.V3 += finallyState3RecieptAndPayCashSanadDetail?.Where(s2 => s2.SanadTitle.SanadType == TypeMojudiat.FactorKharid).Select(s2 => s2.Fee).DefaultIfEmpty(0).Sum() ?? decimal.Zero;
+                    vItem.V2 += finallyState3RecieptAndPayCashSanadDetail?.Where(s2 => s2.SanadTitle.SanadType == TypeMojudiat.FactorForush).Select(s2 => s2.Fee).DefaultIfEmpty(0).Sum() ?? decimal.Zero;
                 }
                 else
                 {
@@ -237,7 +237,7 @@ namespace LorviTra.BLL.Hesab
                      }).ToList();
 
                         decimal JamKala = (from k in _db.Kalas.ToList()
-                                           where k.KalaType.KalaType == (int)KalaTypeM.KalaTypeEnum.Kala
+                                           where LorviTra.BLL.Kala.CommonStaticMethods.GetTypeGroup(k) == TypeGroupKala.Normal
                                            from v in CurrentExceptEndDateKalaValues
                                            where v.Kala == k
                                            select v).Where(v => v.Qty > 0).Select(x => x.Total).DefaultIfEmpty(0).Sum();
@@ -256,8 +256,8 @@ namespace LorviTra.BLL.Hesab
                         vItem.V2 = Math.Abs(vItem.V2);
                         vItem.V3 = Math.Abs(vItem.V3);
 
-                        vItem.V3 += finallyState3RecieptAndPayCashSanadDetail?.Where(s2 => s2.SanadTitle.SanadType == BaseSanadM.SanadTypeEnum.KharidKala).Select(s2 => s2.Fee).DefaultIfEmpty(0).Sum() ?? decimal.Zero;
-                        vItem.V2 += finallyState3RecieptAndPayCashSanadDetail?.Where(s2 => s2.SanadTitle.SanadType == BaseSanadM.SanadTypeEnum.FishForooshM).Select(s2 => s2.Fee).DefaultIfEmpty(0).Sum() ?? decimal.Zero;
+                        vItem.V3 += finallyState3RecieptAndPayCashSanadDetail?.Where(s2 => s2.SanadTitle.SanadType == TypeMojudiat.FactorKharid).Select(s2 => s2.Fee).DefaultIfEmpty(0).Sum() ?? decimal.Zero;
+                        vItem.V2 += finallyState3RecieptAndPayCashSanadDetail?.Where(s2 => s2.SanadTitle.SanadType == TypeMojudiat.FactorForush).Select(s2 => s2.Fee).DefaultIfEmpty(0).Sum() ?? decimal.Zero;
                     }
                 }
             }
