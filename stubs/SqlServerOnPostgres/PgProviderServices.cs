@@ -81,7 +81,9 @@ namespace SqlServerOnPostgres
         protected override void DbCreateDatabase(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
         {
             var builder = PgConnectionString.ToNpgsql(connection.ConnectionString);
-            Server(builder, "CREATE DATABASE " + PgSqlGenerator.Q(builder.Database), null);
+            // Entity Framework also calls this for a database that exists but has none of the model's tables.
+            if (!DbDatabaseExists(connection, commandTimeout, storeItemCollection))
+                Server(builder, "CREATE DATABASE " + PgSqlGenerator.Q(builder.Database), null);
             using (var created = new NpgsqlConnection(builder.ConnectionString))
             using (var command = new NpgsqlCommand(Ddl(storeItemCollection), created) { CommandTimeout = commandTimeout ?? 0 })
             {
