@@ -268,12 +268,12 @@ namespace LorviTra
                         // Match on "[S"+PropertyTypeID+"]" first, then on the same text with "1"
                         // appended. If neither matches, return skips the Replace, so the
                         // placeholder stays in the name.
-                        DataAccessLib.Models.KalaPropertyValueM _sp = _dynamicKala.KalaPropertyValues.FirstOrDefault(p => ("[S" + (int)p.SpecialPropertyTypeValueM.PropertyTypeID + "]") == q)
-                            ?? _dynamicKala.KalaPropertyValues.FirstOrDefault(p => ("[S" + (int)p.SpecialPropertyTypeValueM.PropertyTypeID + "]" + _check) == q);
+                        DataAccessLib.Models.KalaSpacialPropertyM _sp = _dynamicKala.KalaPropertyValues.FirstOrDefault(p => ("[S" + (int)p.KalaPropertyItem.ValueType + "]") == q)
+                            ?? _dynamicKala.KalaPropertyValues.FirstOrDefault(p => ("[S" + (int)p.KalaPropertyItem.ValueType + "]" + _check) == q);
                         if (_sp == null)
                             return;
-                        _Code = _sp.SpecialPropertyTypeValueM.Code;
-                        _NameKala = _sp.SpecialPropertyTypeValueM.Name;
+                        _Code = _sp.ListValue?.OrderIndex ?? 0;
+                        _NameKala = _sp.ListValue?.Value ?? _sp.Value;
                         break;
                 }
                 // F-placeholders reach this line with _Code still 0 and _NameKala empty, so "[F2]"
@@ -328,12 +328,12 @@ namespace LorviTra
                         // Same two-step match as for products: the exact "[S"+id+"]" first, then
                         // the same text with "1" appended. When nothing matches, the placeholder
                         // is kept as it is.
-                        DataAccessLib.Models.HesabPropertyValueM _sp = _dynamicHesab.HesabPropertyValues.FirstOrDefault(p => ("[S" + (int)p.SpecialPropertyTypeValueM.PropertyTypeID + "]") == q)
-                            ?? _dynamicHesab.HesabPropertyValues.FirstOrDefault(p => ("[S" + (int)p.SpecialPropertyTypeValueM.PropertyTypeID + "]" + _check) == q);
+                        DataAccessLib.Models.HesabSpacialPropertyM _sp = _dynamicHesab.HesabPropertyValues.FirstOrDefault(p => ("[S" + (int)p.HesabPropertyItem.ValueType + "]") == q)
+                            ?? _dynamicHesab.HesabPropertyValues.FirstOrDefault(p => ("[S" + (int)p.HesabPropertyItem.ValueType + "]" + _check) == q);
                         if (_sp == null)
                             return;
-                        _Code = _sp.SpecialPropertyTypeValueM.Code;
-                        _NameKala = _sp.SpecialPropertyTypeValueM.Name;
+                        _Code = _sp.ListValue?.OrderIndex ?? 0;
+                        _NameKala = _sp.ListValue?.Value ?? _sp.Value;
                         break;
                 }
                 _FormulTolidName = _FormulTolidName.Replace(q, "(" + _Code + ")" + _NameKala);
@@ -344,18 +344,18 @@ namespace LorviTra
         public static string CalcKalaNameOfFormul(List<DataAccessLib.Models.KalaSpacialPropertyM> _props, string _FormulTolidNameKala)
         {
             var _check = 1;
-            // Placeholders come from each property's KeyField, such as "[S7]", and the match
+            // Placeholders come from each property's value type, such as "[S2]", and the match
             // accepts either "[S"+id+"]" or the same text followed by "1". When no property has a
             // matching id, that placeholder is left in the text unchanged.
-            _props.Select(p => p.KeyField).ToList().ForEach((q) =>
+            _props.Select(p => "[S" + (int)p.KalaPropertyItem.ValueType + "]").ToList().ForEach((q) =>
           {
-              var _sp = _props.FirstOrDefault(p => ("[S" + (int)p.SpacePropertyID + "]") == q)
-                  ?? _props.FirstOrDefault(p => ("[S" + (int)p.SpacePropertyID + "]" + _check) == q);
+              var _sp = _props.FirstOrDefault(p => ("[S" + (int)p.KalaPropertyItem.ValueType + "]") == q)
+                  ?? _props.FirstOrDefault(p => ("[S" + (int)p.KalaPropertyItem.ValueType + "]" + _check) == q);
 
               if (_sp == null)
                   return;
 
-              _FormulTolidNameKala = _FormulTolidNameKala.Replace(q, "(" + _sp.Code + ")" + _sp.Name);
+              _FormulTolidNameKala = _FormulTolidNameKala.Replace(q, "(" + (_sp.ListValue?.OrderIndex ?? 0) + ")" + (_sp.ListValue?.Value ?? _sp.Value));
           });
             return _FormulTolidNameKala;
 

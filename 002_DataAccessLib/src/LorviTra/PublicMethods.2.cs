@@ -41,6 +41,28 @@ namespace LorviTra
         }
 
         /// <summary>
+        /// A stored production line as the row that Tolid.Helper.InsertFactor/UpdateFactor take: the
+        /// quantity goes to QtyMasraf or QtyTolid by IsMasraf, and ZaribMasrafeMavad to Zarib.
+        /// </summary>
+        public static FactorTolidDetailM ToFactorTolidDetail(this TolidDetailM _TolidDetail)
+        {
+            return new FactorTolidDetailM
+            {
+                ID = _TolidDetail.ID,
+                Kala = _TolidDetail.Kala,
+                Anbar = _TolidDetail.Anbar,
+                IsMasraf = _TolidDetail.IsMasraf,
+                QtyMasraf = _TolidDetail.IsMasraf ? _TolidDetail.Qty : 0,
+                QtyTolid = _TolidDetail.IsMasraf ? 0 : _TolidDetail.Qty,
+                Fee = _TolidDetail.Fee,
+                Zarib = _TolidDetail.ZaribMasrafeMavad,
+                VahedTarkibi = _TolidDetail.VahedTarkibi,
+                Tozihat = _TolidDetail.Tozihat,
+                MyTozihat = _TolidDetail.MyTozihat
+            };
+        }
+
+        /// <summary>
         /// Spreads the cost of the consumption-factor rows over the other rows in proportion to
         /// each row's Zarib, giving a per-unit Fee. A zero total factor or a zero QtyTolid throws
         /// DivideByZeroException, because decimal division does not yield infinity.

@@ -142,7 +142,7 @@ namespace LorviTra
                 MyTozihat = _BaseFactorDetail.MyTozihat,
                 Anbar = _BaseFactorDetail.Anbar,
 
-                Vahed = _BaseFactorDetail.VahedTarkibi ?? _BaseFactorDetail.Kala.Vahed,
+                Vahed = (IVahed)_BaseFactorDetail.VahedTarkibi ?? _BaseFactorDetail.Kala.Vahed,
                 Qty = _BaseFactorDetail.Qty / (_BaseFactorDetail.VahedTarkibi == null ? 1 : _BaseFactorDetail.VahedTarkibi.Nesbat),
                 Fee = _BaseFactorDetail.Fee,
                 Tot1 = _BaseFactorDetail.Tot1,
@@ -178,16 +178,16 @@ namespace LorviTra
             if (_BaseFactorDetail is ResidAnbar_AmaniKhadamatiDetailM residAnbar_AmaniKhadamatiDetailM)
             {
                 //دریافتی ها
-                residAnbar_AmaniKhadamatiDetailM.KhadamatDaryafties?.ForEach(r => NewFactorDetail.KhadamatDaryaftiesCollection.Add(r.Clone()));
+                residAnbar_AmaniKhadamatiDetailM.KhadamatDaryafties?.ForEach(r => NewFactorDetail._OrginalKhadamat_Daryafti.Add(r.ToNewFactorDetail()));
                 //پرداختی ها
-                residAnbar_AmaniKhadamatiDetailM.KhadamatPardakhties?.ForEach(r => NewFactorDetail.KhadamatPardakhtiesCollection.Add(r.Clone()));
+                residAnbar_AmaniKhadamatiDetailM.KhadamatPardakhties?.ForEach(r => NewFactorDetail._OrginalKhadamat_Pardakhti.Add(r.ToNewFactorDetail()));
             }
             else if (_BaseFactorDetail is HavalehAnbar_AmaniKhadamatiDetailM havalehAnbar_AmaniKhadamatiDetailM)
             {
                 //دریافتی ها
-                havalehAnbar_AmaniKhadamatiDetailM.KhadamatDaryafties?.ForEach(r => NewFactorDetail.KhadamatDaryaftiesCollection.Add(r.Clone()));
+                havalehAnbar_AmaniKhadamatiDetailM.KhadamatDaryafties?.ForEach(r => NewFactorDetail._OrginalKhadamat_Daryafti.Add(r.ToNewFactorDetail()));
                 //پرداختی ها
-                havalehAnbar_AmaniKhadamatiDetailM.KhadamatPardakhties?.ForEach(r => NewFactorDetail.KhadamatPardakhtiesCollection.Add(r.Clone()));
+                havalehAnbar_AmaniKhadamatiDetailM.KhadamatPardakhties?.ForEach(r => NewFactorDetail._OrginalKhadamat_Pardakhti.Add(r.ToNewFactorDetail()));
             }
 
             return NewFactorDetail;
@@ -263,7 +263,7 @@ namespace LorviTra
                 MyTozihat = _BaseFactorDetail.MyTozihat,
                 Anbar = _BaseFactorDetail.Anbar,
 
-                Vahed = _BaseFactorDetail.VahedTarkibi ?? kala.Vahed,
+                Vahed = (BaseM)_BaseFactorDetail.VahedTarkibi ?? kala.Vahed,
                 Qty = _BaseFactorDetail.Qty / (_BaseFactorDetail.VahedTarkibi == null ? 1 : _BaseFactorDetail.VahedTarkibi.Nesbat),
                 Fee = _BaseFactorDetail.Fee,
                 Tot1 = _BaseFactorDetail.Tot1,

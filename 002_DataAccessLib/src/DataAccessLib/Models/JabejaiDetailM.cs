@@ -88,5 +88,10 @@ namespace DataAccessLib.Models
                 }
             }
         }
+
+        /// <summary>
+        /// Set when the stock repair saves the line, so the change listener passes it over.
+        /// </summary>
+        public bool IgnoreBrokerSignal { get; set; }
     }
 }

@@ -1058,6 +1058,13 @@ namespace DataAccessLib.Models
             }
         }
 
+        /// <summary>
+        /// Whether the item is produced or consumed by production, and whether its daily stock
+        /// snapshots wait for a rebuild from a changed date.
+        /// </summary>
+        public KalaTolidStateEnum IsTolid { get; set; }
+        public bool IsChangedDateMojudi { get; set; }
+
 
         /// <summary>
         /// These are virtual so Entity Framework can lazy-load them. Each one lists the document

@@ -18,6 +18,23 @@ public class DynamicHesabRowM : DynamicObject, ICustomTypeDescriptor, INotifyPro
     Dictionary<string, object> AvailableProperties;
     #endregion
 
+    /// <summary>
+    /// The five fixed fields of a production-formula name ([F1]..[F5]) and the row's special
+    /// property values ([S..]).
+    /// </summary>
+    public int? F1 { get; set; }
+    public int? F2 { get; set; }
+    public int? F3 { get; set; }
+    public int? F4 { get; set; }
+    public int? F5 { get; set; }
+    public List<HesabSpacialPropertyM> HesabPropertyValues { get; set; } = new List<HesabSpacialPropertyM>();
+
+    /// <summary>
+    /// The naming formula of the row; the first one, when set, is used before the second.
+    /// </summary>
+    public string FormulMohasebehDynamicHesabball { get; set; }
+    public string FormulMohasebehDynamicHesab { get; set; }
+
     #region ***** متد ها ******
     public override IEnumerable<string> GetDynamicMemberNames()
     {

@@ -18,6 +18,17 @@ public class DynamicKalaRowM : DynamicObject, ICustomTypeDescriptor, INotifyProp
     Dictionary<string, object> AvailableProperties;
     #endregion
 
+    /// <summary>
+    /// The five fixed fields of a production-formula name ([F1]..[F5]) and the row's special
+    /// property values ([S..]).
+    /// </summary>
+    public int? F1 { get; set; }
+    public int? F2 { get; set; }
+    public int? F3 { get; set; }
+    public int? F4 { get; set; }
+    public int? F5 { get; set; }
+    public List<KalaSpacialPropertyM> KalaPropertyValues { get; set; } = new List<KalaSpacialPropertyM>();
+
     #region ***** متد ها ******
     public override IEnumerable<string> GetDynamicMemberNames()
     {

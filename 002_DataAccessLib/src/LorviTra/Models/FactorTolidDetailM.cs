@@ -66,5 +66,18 @@ namespace LorviTra.Models
         public decimal FeeForush3 { get; set; }
 
         public decimal FeeForush4 { get; set; }
+
+        /// <summary>
+        /// The stored TolidDetailM's ID (0 for a new row).
+        /// </summary>
+        public long ID { get; set; }
+
+        /// <summary>
+        /// A row whose Zarib shares out the production cost (CalcFeeTolidAccordingToZaribMasraf),
+        /// and whether such a row carries a fee of its own.
+        /// </summary>
+        public bool IsZaribMasraf { get; set; }
+
+        public bool IsFee { get; set; }
     }
 }

@@ -107,7 +107,7 @@ namespace LorviTra.BLL.Kala
             // Movements before the date count, and on the same date only those created no later
             // than the edited invoice count. With _beforeFactor set, the invoice's own row is
             // dropped, so the result is the stock just before it.
-            var kk = h.GetKardeksDetailOfKala(_db, Kala, new List<long> { _AnbarID }, Vorud, Khoruj, out long RowsCount, _Where: (w1 => w1.Date.CompareTo(_DateShamsi) < 0 || (w1.Date.CompareTo(_DateShamsi) == 0 && w1.CreateUtcDateTime.CompareTo(_FactorInEdit.CreateUtcDateTime) <= 0)), _WhereAfterMap: (w1 => !_beforeFactor || w1.ID != _FactorInEdit.ID || w1.TypeRec != _FactorInEdit.ConvertIFactorToTypeMojudiat())).ToList();
+            var kk = h.GetKardeksDetailOfKala(_db, Kala, new List<long> { _AnbarID }, Vorud, Khoruj, out long RowsCount, _PreCondition: (w1 => w1.Date.CompareTo(_DateShamsi) < 0 || (w1.Date.CompareTo(_DateShamsi) == 0 && w1.CreateUtcDateTime.CompareTo(_FactorInEdit.CreateUtcDateTime) <= 0)), _Condition: (w1 => !_beforeFactor || w1.ID != _FactorInEdit.ID || w1.TypeRec != _FactorInEdit.ConvertIFactorToTypeMojudiat())).ToList();
             KardeksKalaDetailM LastState;
 
             if (!_beforeFactor)

@@ -32,10 +32,10 @@ namespace LorviTra.BLL.Kala
             // The ledger is read in ascending order, and rows without incoming quantity are
             // dropped, so the first remaining row is the earliest receipt. No such row returns 0.
             var _Kardex = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.VorodQty != 0).
+                Where(x => x.Vorud.Qty != 0).
                 Select(x => new KardeksKalaComplexColumnInfoM
                 {
-                    Fee = ((decimal?)x.VorodFee) ?? 0m,
+                    Fee = ((decimal?)x.Vorud.Fee) ?? 0m,
                 }).FirstOrDefault();
 
 
@@ -51,10 +51,10 @@ namespace LorviTra.BLL.Kala
             // The descending sort makes FirstOrDefault pick the latest ledger row with incoming
             // quantity. This is the only difference from the first-incoming method.
             var _Kardex = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Descending).
-                Where(x => x.VorodQty != 0).
+                Where(x => x.Vorud.Qty != 0).
                 Select(x => new KardeksKalaComplexColumnInfoM
                 {
-                    Fee = ((decimal?)x.VorodFee) ?? 0m,
+                    Fee = ((decimal?)x.Vorud.Fee) ?? 0m,
                 }).FirstOrDefault();
 
 
@@ -70,8 +70,8 @@ namespace LorviTra.BLL.Kala
             // DefaultIfEmpty gives decimal's default, so an item with no incoming rows reports a
             // lowest price of 0 instead of Min throwing on an empty sequence.
             var _Kardex = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.VorodQty != 0).
-                Select(x => x.VorodFee).
+                Where(x => x.Vorud.Qty != 0).
+                Select(x => x.Vorud.Fee).
                 DefaultIfEmpty().
                 Min();
 
@@ -87,8 +87,8 @@ namespace LorviTra.BLL.Kala
             // As with the lowest price, no incoming rows yields 0 rather than an exception from
             // Max.
             var _Kardex = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.VorodQty != 0).
-                Select(x => x.VorodFee).
+                Where(x => x.Vorud.Qty != 0).
+                Select(x => x.Vorud.Fee).
                 DefaultIfEmpty().
                 Max();
 
@@ -102,14 +102,14 @@ namespace LorviTra.BLL.Kala
         public decimal GetMianginVorud(DataContext _db, KalaM _Kala)
         {
             decimal TotMablaghVorud = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.VorodQty != 0).
-                Select(x => (decimal?)(x.VorodFee)).
+                Where(x => x.Vorud.Qty != 0).
+                Select(x => (decimal?)(x.Vorud.Fee)).
                 DefaultIfEmpty().
                 Sum() ?? 0;
 
             decimal TotTedadVorud = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.VorodQty != 0).
-                Select(x => (decimal?)(x.VorodQty)).
+                Where(x => x.Vorud.Qty != 0).
+                Select(x => (decimal?)(x.Vorud.Qty)).
                 DefaultIfEmpty(1).
                 Sum() ?? 1;
 
@@ -127,10 +127,10 @@ namespace LorviTra.BLL.Kala
             // Only rows with outgoing quantity count. The earliest one supplies the fee, and no
             // such row returns 0.
             var _Kardex = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.KhorujQty != 0).
+                Where(x => x.Khoruj.Qty != 0).
                 Select(x => new KardeksKalaComplexColumnInfoM
                 {
-                    Fee = ((decimal?)x.KhorujFee) ?? 0m,
+                    Fee = ((decimal?)x.Khoruj.Fee) ?? 0m,
                 }).FirstOrDefault();
 
 
@@ -146,10 +146,10 @@ namespace LorviTra.BLL.Kala
             // The descending sort makes FirstOrDefault pick the latest ledger row with outgoing
             // quantity.
             var _Kardex = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Descending).
-                Where(x => x.KhorujQty != 0).
+                Where(x => x.Khoruj.Qty != 0).
                 Select(x => new KardeksKalaComplexColumnInfoM
                 {
-                    Fee = ((decimal?)x.KhorujFee) ?? 0m,
+                    Fee = ((decimal?)x.Khoruj.Fee) ?? 0m,
                 }).FirstOrDefault();
 
 
@@ -164,8 +164,8 @@ namespace LorviTra.BLL.Kala
         {
             // No outgoing rows yields 0 rather than an exception from Min.
             var _Kardex = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.KhorujQty != 0).
-                Select(x => x.KhorujFee).
+                Where(x => x.Khoruj.Qty != 0).
+                Select(x => x.Khoruj.Fee).
                 DefaultIfEmpty().
                 Min();
 
@@ -180,8 +180,8 @@ namespace LorviTra.BLL.Kala
         {
             // No outgoing rows yields 0 rather than an exception from Max.
             var _Kardex = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.KhorujQty != 0).
-                Select(x => x.KhorujFee).
+                Where(x => x.Khoruj.Qty != 0).
+                Select(x => x.Khoruj.Fee).
                 DefaultIfEmpty().
                 Max();
 
@@ -195,14 +195,14 @@ namespace LorviTra.BLL.Kala
         public decimal GetMianginKhoruj(DataContext _db, KalaM _Kala)
         {
             decimal TotMablaghVorud = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.KhorujQty != 0).
-                Select(x => (decimal?)(x.KhorujFee)).
+                Where(x => x.Khoruj.Qty != 0).
+                Select(x => (decimal?)(x.Khoruj.Fee)).
                 DefaultIfEmpty().
                 Sum() ?? 0;
 
             decimal TotTedadVorud = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
-                Where(x => x.KhorujQty != 0).
-                Select(x => (decimal?)(x.KhorujQty)).
+                Where(x => x.Khoruj.Qty != 0).
+                Select(x => (decimal?)(x.Khoruj.Qty)).
                 DefaultIfEmpty(1).
                 Sum() ?? 1;
 

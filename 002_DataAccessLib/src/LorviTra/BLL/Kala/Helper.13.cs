@@ -18,13 +18,13 @@ namespace LorviTra.BLL.Kala
             // no outgoing movements total 0. The argument list must stay identical to
             // GetTotFeeKhoruj so quantity and value cover the same rows.
             return GetKalaVorudAndKhorujWithoutCalc(_db, new System.Collections.Generic.List<long> { _Kala.ID }, _AnbarIDs, null, false, true, true, false, true, true, true, true, true, true, _FromDate, _ToDate, SortDirectionE.Ascending, null).Where(g1 => g1.IsVorud == false)
-                                                  .Select(g1 => g1.Tedad).DefaultIfEmpty(0).Sum();
+                                                  .Select(g1 => g1.Khoruj.Qty).DefaultIfEmpty(0).Sum();
         }
         public decimal GetTotFeeKhoruj(DataContext _db, KalaM _Kala, IEnumerable<long> _AnbarIDs = null, string _FromDate = "", string _ToDate = "")
         {
             // This adds each outgoing row's Fee as stored, without multiplying by Tedad.
             return GetKalaVorudAndKhorujWithoutCalc(_db, new System.Collections.Generic.List<long> { _Kala.ID }, _AnbarIDs, null, false, true, true, false, true, true, true, true, true, true, _FromDate, _ToDate, SortDirectionE.Ascending, null).Where(g1 => g1.IsVorud == false)
-                                                                      .Select(g1 => g1.Fee).DefaultIfEmpty(0).Sum();
+                                                                      .Select(g1 => g1.Khoruj.Fee).DefaultIfEmpty(0).Sum();
         }
     }
 }

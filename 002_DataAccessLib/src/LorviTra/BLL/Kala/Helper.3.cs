@@ -52,7 +52,7 @@ namespace LorviTra.BLL.Kala
             // Deleted receipts (Hazf) are excluded. When _IncludeBarnameh is false, the query
             // still runs but returns no rows.
             var fvorudAmani = _db.ResidAnbar_AmaniKhadamatiDetails.Where(o =>
-                    (int)o.ResidAnbar_AmaniKhadamatiTitle.Vaziat != (int)DataAccessLib.Models.VaziatRaviyeKala.Hazf 
+                    (int)o.ResidAnbar_AmaniKhadamatiTitle.Vaziat != (int)VaziatResidAnbarEnum.Deleted 
                     )
                 .Include(o => o.Kala)
                 .Include(o => o.BasteBandi)
@@ -121,7 +121,7 @@ namespace LorviTra.BLL.Kala
                 }).ToList();
             // Only issues linked to a receipt detail are kept, because the receipt-number filter
             // and ShomarehBarnameh/BarnamehID are read through that link.
-            var amaniKhorujQuery = _db.HavalehAnbar_AmaniKhadamatiDetails.Where(o => (int)o.HavalehAnbar_AmaniKhadamatiTitle.Vaziat != (int)VaziatRaviyeKala.Hazf
+            var amaniKhorujQuery = _db.HavalehAnbar_AmaniKhadamatiDetails.Where(o => (int)o.HavalehAnbar_AmaniKhadamatiTitle.Vaziat != (int)VaziatHavalehAnbarEnum.Deleted
                     &&o.RelatedResidAnbar_AmaniKhadamatiDetail!=null);
             // A null list skips the status filter entirely; an empty list matches no issue rows at
             // all.

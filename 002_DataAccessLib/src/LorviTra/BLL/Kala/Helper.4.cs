@@ -6,6 +6,7 @@ using DataAccessLib.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows;
@@ -297,6 +298,150 @@ namespace LorviTra.BLL.Kala
                 return __Result.Skip(_SkipCount).Take(_TopRecords).ToList();
             #endregion
 
+        }
+        /// <summary>
+        /// گردش کالا بدون محاسبه میانگین موزون
+        /// Every stock movement of the goods as one sorted, numbered list: purchases, sale returns,
+        /// production, stock-count surpluses and transfers in are receipts (Vorud); sales, purchase
+        /// returns, consumption, stock-count shortages and transfers out are issues (Khoruj).
+        /// Quantities are in the base unit and each row carries its own unit fee; the running
+        /// balance (Mojudi) is left to the caller. Sales and sale returns tied to a bill of lading
+        /// belong to the commission goods ledger and are not counted here.
+        /// </summary>
+        /// <param name="_HesabIDs">حساب طرف فاکتور؛ خالی یعنی همه</param>
+        public List<KardeksKalaDetailM> GetKalaVorudAndKhorujWithoutCalc(DataContext _db,
+                                                                          List<long> _KalaIDs,
+                                                                          IEnumerable<long> _AnbarIDs,
+                                                                          IEnumerable<long> _HesabIDs,
+                                                                          bool _IncludeKharid = true,
+                                                                          bool _IncludeForush = true,
+                                                                          bool _IncludeBargashtAzKharid = true,
+                                                                          bool _IncludeBargashtAzForush = true,
+                                                                          bool _IncludeMasraf = true,
+                                                                          bool _IncludeTolid = true,
+                                                                          bool _IncludeKasriAnbar = true,
+                                                                          bool _IncludeEzafeAnbar = true,
+                                                                          bool _IncludeJabejaiiFromAnbar = true,
+                                                                          bool _IncludeJabejaiiToAnbar = true,
+                                                                          string FromDate = "",
+                                                                          string ToDate = "",
+                                                                          SortDirectionE _SortDir = SortDirectionE.Ascending,
+                                                                          Func<KardeksKalaDetailM, bool> _PreCondition = null)
+        {
+            #region Contiditons
+            // Empty lists mean no restriction.
+            var kalaIDs = _KalaIDs ?? new List<long>();
+            var anbarIDs = (_AnbarIDs ?? new List<long>()).ToList();
+            var hesabIDs = (_HesabIDs ?? new List<long>()).ToList();
+            #endregion
+
+            var S1 = new List<KardeksKalaDetailM>();
+            if (_IncludeKharid)
+                S1.AddRange(IncludeKardeksKala(_db.BuyDetails.Where(x => (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "FactorTitle").ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.FactorTitle, x.Anbar, true, TypeMojudiat.FactorKharid, x.Qty == 0 ? 0 : x.Tot2 / x.Qty)));
+            if (_IncludeForush)
+                S1.AddRange(IncludeKardeksKala(_db.SaleDetails.Where(x => x.RelatedBarnamehDetailID == null && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "FactorTitle").ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.FactorTitle, x.Anbar, false, TypeMojudiat.FactorForush, x.Qty == 0 ? 0 : x.Tot2 / x.Qty)));
+            if (_IncludeBargashtAzKharid)
+                S1.AddRange(IncludeKardeksKala(_db.BargashtAzKharidDetails.Where(x => (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "BargashtAzKharidTitle").ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.BargashtAzKharidTitle, x.Anbar, false, TypeMojudiat.BargashtAzKharid, x.Qty == 0 ? 0 : x.Tot2 / x.Qty)));
+            // A sale return comes back at the stock value it left with (ArzeshRialiKala).
+            if (_IncludeBargashtAzForush)
+                S1.AddRange(IncludeKardeksKala(_db.BargashtAzForushDetails.Where(x => x.RelatedBarnamehDetailID == null && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "BargashtAzForushTitle").ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.BargashtAzForushTitle, x.Anbar, true, TypeMojudiat.BargashtAzForush, x.ArzeshRialiKala)));
+            if (_IncludeMasraf || _IncludeTolid)
+                S1.AddRange(IncludeKardeksKala(_db.TolidDetails.Where(x => (x.IsMasraf ? _IncludeMasraf : _IncludeTolid) && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "TolidTitle").ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.TolidTitle, x.Anbar, !x.IsMasraf, TypeMojudiat.Tolid, x.Qty == 0 ? 0 : x.Tot2 / x.Qty)));
+            if (_IncludeKasriAnbar || _IncludeEzafeAnbar)
+                S1.AddRange(IncludeKardeksKala(_db.AnbarGardaniDetails.Where(x => (x.IsKasriAnbar ? _IncludeKasriAnbar : _IncludeEzafeAnbar) && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "AnbarGardaniTitle").ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.AnbarGardaniTitle, x.Anbar, !x.IsKasriAnbar, TypeMojudiat.AnbarGardani, x.Fee)));
+            // A transfer leaves FromAnbar and enters Anbar, both at the fee of the source stock.
+            if (_IncludeJabejaiiFromAnbar)
+                S1.AddRange(IncludeKardeksKala(_db.JabejaiDetails.Include(x => x.FromAnbar).Where(x => (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.FromAnbarID))), "JabejaiTitle").ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.JabejaiTitle, x.FromAnbar, false, TypeMojudiat.JabejaiKalaBeineAnbars, x.Fee)));
+            if (_IncludeJabejaiiToAnbar)
+                S1.AddRange(IncludeKardeksKala(_db.JabejaiDetails.Where(x => (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "JabejaiTitle").ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.JabejaiTitle, x.Anbar, true, TypeMojudiat.JabejaiKalaBeineAnbars, x.Fee)));
+
+            S1 = S1.Where(x => (hesabIDs.Count == 0 || (x.TarafHesab != null && hesabIDs.Contains(x.TarafHesab.ID)))
+                            && (string.IsNullOrEmpty(FromDate) || x.Date.CompareTo(FromDate) >= 0)
+                            && (string.IsNullOrEmpty(ToDate) || x.Date.CompareTo(ToDate) <= 0)).ToList();
+            if (_PreCondition != null)
+                S1 = S1.Where(_PreCondition).ToList();
+            // The same order as the commission goods ledger: goods, date, creation time, issues
+            // before receipts, then document and line.
+            S1 = _SortDir == SortDirectionE.Descending
+                ? S1.OrderBy(k => k.Kala.ID)
+                    .ThenBy(k => k.Kala.Name)
+                    .ThenByDescending(k => k.Date)
+                    .ThenByDescending(k => k.CreateUtcDateTime)
+                    .ThenByDescending(k => k.IsVorud)
+                    .ThenByDescending(k => k.ID)
+                    .ThenByDescending(k => k.OrderID)
+                    .ToList()
+                : S1.OrderBy(k => k.Kala.ID)
+                    .ThenBy(k => k.Kala.Name)
+                    .ThenBy(k => k.Date)
+                    .ThenBy(k => k.CreateUtcDateTime)
+                    .ThenBy(k => k.IsVorud)
+                    .ThenBy(k => k.ID)
+                    .ThenBy(k => k.OrderID)
+                    .ToList();
+            var count = 0;
+            S1.ForEach(k => k.Radif = ++count);
+            return S1;
+        }
+
+        private static IQueryable<T> IncludeKardeksKala<T>(IQueryable<T> _Query, string _Title) where T : BaseFactorDetailM
+        {
+            return _Query.Include("Kala.Vahed").Include("Anbar").Include("BasteBandi").Include("VahedTarkibi")
+                         .Include(_Title + ".Hesab.Moaref").Include(_Title + ".Bazaryab").Include(_Title + ".Mashin");
+        }
+
+        private static KardeksKalaDetailM ToKardeksKalaDetail(BaseFactorDetailM x1, DataAccessLib.Interfaces.IFactorTitle _Title, DataAccessLib.Models.AnbarM _Anbar, bool _IsVorud, TypeMojudiat _TypeRec, decimal _Fee)
+        {
+            var _Column = new KardeksKalaComplexColumnInfoM
+            {
+                Qty = x1.Qty,
+                Fee = _Fee,
+                QtyBasteBandi = x1.QtyBasteBandi,
+                BasteBandi = x1.BasteBandi?.Name ?? "",
+                Vahed = x1.VahedTarkibi?.Name ?? x1.Kala.Vahed?.Name
+            };
+            var _Empty = new KardeksKalaComplexColumnInfoM { Qty = 0, Fee = 0, QtyBasteBandi = 0, BasteBandi = "", Vahed = "" };
+            return new KardeksKalaDetailM
+            {
+                QtyBasteBandi = x1.QtyBasteBandi,
+                BasteBandi = x1.BasteBandi,
+                Bazaryab = _Title.Bazaryab,
+                PlakMashin = _Title.Mashin?.ShomarehPlakFull ?? "",
+                Moaref = _Title.Hesab?.Moaref,
+                DarsadPoorsant = x1.DarsadPoorsant,
+                FeePoorsant = x1.FeePoorsant,
+                PoorsantAfzayeshi = _Title.Bazaryab?.PoorsantAfzayeshi,
+                Kala = x1.Kala,
+                Anbar = _Anbar,
+                Vahed = x1.Kala.Vahed,
+                TarafHesab = _Title.Hesab,
+                ID = _Title.ID,
+                FactorID = _Title.SanadID,
+                FactorID_1 = _Title.SanadID_1,
+                FactorID_2 = _Title.SanadID_2,
+                Date = _Title.DateShamsi,
+                Vorud = _IsVorud ? _Column : _Empty,
+                Khoruj = _IsVorud ? _Empty : _Column,
+                ArzeshRiali = x1.ArzeshRialiKala,
+                FeeKhales = (x1.Qty == 0 || x1.Tot2 == 0) ? 0 : (x1.Tot2 - _Title.DarsadTakhfif / 100 * x1.Tot2 + (_IsVorud ? _Title.DarsadKarayehHaml / 100 * x1.Tot2 : 0)) / x1.Qty,
+                FeeNaKhales = x1.Qty == 0 ? 0 : x1.Tot1 / x1.Qty,
+                Code = _IsVorud ? "1" : "2",
+                IsVorud = _IsVorud,
+                OrderID = x1.ID,
+                CreateUtcDateTime = _Title.CreateUtcDateTime,
+                TypeRec = _TypeRec,
+                Tozihat = _Title.Tozihat,
+                Sharh = x1.Tozihat,
+                MyTozihat = _Title.MyTozihat
+            };
         }
     }
 }

@@ -242,21 +242,21 @@ namespace LorviTra.BLL.Kala
                     // Dates are compared as strings, so they must share one fixed-width format for
                     // ordering to hold.
                     if (FromDate == "" && ToDate == "") return true;
-                    if (string.IsNullOrWhiteSpace(c.HavaleDate))
+                    if (string.IsNullOrWhiteSpace(c.Date))
                         return false;
 
                     switch (FromDate != "" && ToDate != "")
                     {
                         case true:
-                            return c.HavaleDate.CompareTo(FromDate) >= 0
-                                        && c.HavaleDate.CompareTo(ToDate) <= 0;
+                            return c.Date.CompareTo(FromDate) >= 0
+                                        && c.Date.CompareTo(ToDate) <= 0;
                         case false:
                             // When only one bound is given, only that exact day is returned.
-                            return c.HavaleDate.CompareTo((FromDate != "" ? FromDate : ToDate)) == 0;
+                            return c.Date.CompareTo((FromDate != "" ? FromDate : ToDate)) == 0;
                     }
                     return false;
                 })
-                .GroupBy(c => c.HavaleDate)
+                .GroupBy(c => c.Date)
                 .Select(c => c.Last())
                 .ToList();
         }

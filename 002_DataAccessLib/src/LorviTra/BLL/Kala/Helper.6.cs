@@ -92,12 +92,12 @@ namespace LorviTra.BLL.Kala
                                 // recomputed.
                                 if (qty < 0)
                                 {
-                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code.StartsWith(SolriVel.AnbarCodePrefix) && (q.Hesab.Code.Length > 3) && q.IsBedehkar == true);
+                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code.StartsWith(HesabCodeManager.Anbar) && (q.Hesab.Code.Length > 3) && q.IsBedehkar == true);
                                     if (sanad == null)
                                     {
                                         // OrderID is one more than the highest current line.
                                         // DefaultIfEmpty makes the first line get OrderID 1.
-                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = _db.Hesabs.Where(q => q.Code.StartsWith(SolriVel.AnbarCodePrefix) && (q.Code.Length > 3)).ToArray().FirstOrDefault(), IsBedehkar = true, AnbarGardaniID = row.AnbarGardaniTitleID, Tozihat = moaadel, Type = TypeMojudiat.AnbarGardani, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
+                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = _db.Hesabs.Where(q => q.Code.StartsWith(HesabCodeManager.Anbar) && (q.Code.Length > 3)).ToArray().FirstOrDefault(), IsBedehkar = true, AnbarGardaniID = row.AnbarGardaniTitleID, Tozihat = moaadel, Type = TypeMojudiat.AnbarGardani, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
                                     }
                                     else
                                     {
@@ -108,10 +108,10 @@ namespace LorviTra.BLL.Kala
                                         sanad.Fee -= Math.Abs(qty);
                                     }
                                     // سرسفید
-                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code == _db.OtherFactorHesabMaps.Include(e => e.OtherHesab).FirstOrDefault(j => j.ID == OtherHesabs.AnbarSarsafid.ToLong()).OtherHesab.Code);
+                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code == LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(q1 => q1.RelatedAnbar.ID == item.Value).Code);
                                     if (sanad == null)
                                     {
-                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(q => q.Code == _db.OtherFactorHesabMaps.Include(e => e.OtherHesab).FirstOrDefault(j => j.ID == OtherHesabs.AnbarSarsafid.ToLong()).OtherHesab.Code), IsBedehkar = false, Type = TypeMojudiat.None, Tozihat = "بابت انبار گردانی تاریخ سند : " + row.AnbarGardaniTitle.DateShamsi, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
+                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(q => q.RelatedAnbar.ID == item.Value), IsBedehkar = false, Type = TypeMojudiat.None, Tozihat = "بابت انبار گردانی تاریخ سند : " + row.AnbarGardaniTitle.DateShamsi, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
                                     }
                                     else
                                     {
@@ -122,10 +122,10 @@ namespace LorviTra.BLL.Kala
                                 }
                                 else if (qty > 0)
                                 {
-                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code.StartsWith(SolriVel.AnbarCodePrefix) && (q.Hesab.Code.Length > 3) && q.IsBedehkar == false);
+                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code.StartsWith(HesabCodeManager.Anbar) && (q.Hesab.Code.Length > 3) && q.IsBedehkar == false);
                                     if (sanad == null)
                                     {
-                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = _db.Hesabs.Where(q => q.Code.StartsWith(SolriVel.AnbarCodePrefix) && (q.Code.Length > 3)).ToArray().FirstOrDefault(), IsBedehkar = false, AnbarGardaniID = row.AnbarGardaniTitleID, Tozihat = moaadel, Type = TypeMojudiat.AnbarGardani, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
+                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = _db.Hesabs.Where(q => q.Code.StartsWith(HesabCodeManager.Anbar) && (q.Code.Length > 3)).ToArray().FirstOrDefault(), IsBedehkar = false, AnbarGardaniID = row.AnbarGardaniTitleID, Tozihat = moaadel, Type = TypeMojudiat.AnbarGardani, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
                                     }
                                     else
                                     {
@@ -133,10 +133,10 @@ namespace LorviTra.BLL.Kala
                                         sanad.Fee -= Math.Abs(qty);
                                     }
                                     // سرسفید
-                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code == (_db.OtherFactorHesabMaps.Include(e => e.OtherHesab).FirstOrDefault(j => j.ID == OtherHesabs.AnbarKosorSarSefid.ToLong()).OtherHesab.Code));
+                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code == LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(q1 => q1.RelatedAnbar.ID == item.Value).Code);
                                     if (sanad == null)
                                     {
-                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(q => q.Code == _db.OtherFactorHesabMaps.Include(e => e.OtherHesab).FirstOrDefault(j => j.ID == OtherHesabs.AnbarKosorSarSefid.ToLong()).OtherHesab.Code), IsBedehkar = true, Type = TypeMojudiat.None, Tozihat = "بابت انبار گردانی تاریخ سند : " + row.AnbarGardaniTitle.DateShamsi, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
+                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(q => q.RelatedAnbar.ID == item.Value), IsBedehkar = true, Type = TypeMojudiat.None, Tozihat = "بابت انبار گردانی تاریخ سند : " + row.AnbarGardaniTitle.DateShamsi, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
                                     }
                                     else
                                     {
@@ -157,19 +157,19 @@ namespace LorviTra.BLL.Kala
                                 // credited.
                                 if (qty < 0)
                                 {
-                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code.StartsWith(SolriVel.AnbarCodePrefix) && (q.Hesab.Code.Length > 3) && q.IsBedehkar == true);
+                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code.StartsWith(HesabCodeManager.Anbar) && (q.Hesab.Code.Length > 3) && q.IsBedehkar == true);
                                     if (sanad == null)
                                     {
-                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = _db.Hesabs.Where(q => q.Code.StartsWith(SolriVel.AnbarCodePrefix) && (q.Code.Length > 3)).ToArray().FirstOrDefault(), IsBedehkar = true, AnbarGardaniID = row.AnbarGardaniTitleID, Tozihat = moaadel, Type = TypeMojudiat.AnbarGardani, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
+                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = _db.Hesabs.Where(q => q.Code.StartsWith(HesabCodeManager.Anbar) && (q.Code.Length > 3)).ToArray().FirstOrDefault(), IsBedehkar = true, AnbarGardaniID = row.AnbarGardaniTitleID, Tozihat = moaadel, Type = TypeMojudiat.AnbarGardani, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
                                     }
                                     else
                                     {
                                         sanad.Fee += Math.Abs(qty);
                                     }
-                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code == LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(q1 => q1.ID == SolriVel.AnbarAfzayehAnbarID).Code);
+                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code == LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(q1 => q1.RelatedAnbar.ID == item.Value).Code);
                                     if (sanad == null)
                                     {
-                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(q => q.ID == SolriVel.AnbarAfzayehAnbarID), IsBedehkar = false, Type = TypeMojudiat.None, Tozihat = "بابت انبار گردانی تاریخ سند : " + row.AnbarGardaniTitle.DateShamsi, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
+                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(q => q.RelatedAnbar.ID == item.Value), IsBedehkar = false, Type = TypeMojudiat.None, Tozihat = "بابت انبار گردانی تاریخ سند : " + row.AnbarGardaniTitle.DateShamsi, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
                                     }
                                     else
                                     {
@@ -179,19 +179,19 @@ namespace LorviTra.BLL.Kala
                                 }
                                 else
                                 {
-                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code == LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(q1 => q1.ID == SolriVel.AnbarKosoraAnbarID).Code);
+                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code == LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(q1 => q1.RelatedAnbar.ID == item.Value).Code);
                                     if (sanad == null)
                                     {
-                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(q => q.ID == SolriVel.AnbarKosoraAnbarID), IsBedehkar = true, Type = TypeMojudiat.None, Tozihat = "بابت انبار گردانی تاریخ سند : " + row.AnbarGardaniTitle.DateShamsi, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
+                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(q => q.RelatedAnbar.ID == item.Value), IsBedehkar = true, Type = TypeMojudiat.None, Tozihat = "بابت انبار گردانی تاریخ سند : " + row.AnbarGardaniTitle.DateShamsi, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
                                     }
                                     else
                                     {
                                         sanad.Fee += Math.Abs(qty);
                                     }
-                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code.StartsWith(SolriVel.AnbarCodePrefix) && (q.Hesab.Code.Length > 3) && q.IsBedehkar == false);
+                                    sanad = sanad1.Details.FirstOrDefault(q => q.Hesab.Code.StartsWith(HesabCodeManager.Anbar) && (q.Hesab.Code.Length > 3) && q.IsBedehkar == false);
                                     if (sanad == null)
                                     {
-                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = _db.Hesabs.Where(q => q.Code.StartsWith(SolriVel.AnbarCodePrefix) && (q.Code.Length > 3)).ToArray().FirstOrDefault(), IsBedehkar = false, AnbarGardaniID = row.AnbarGardaniTitleID, Tozihat = moaadel, Type = TypeMojudiat.AnbarGardani, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
+                                        sanad1.Details.Add(new SanadDetailM() { Fee = Math.Abs(qty), Hesab = _db.Hesabs.Where(q => q.Code.StartsWith(HesabCodeManager.Anbar) && (q.Code.Length > 3)).ToArray().FirstOrDefault(), IsBedehkar = false, AnbarGardaniID = row.AnbarGardaniTitleID, Tozihat = moaadel, Type = TypeMojudiat.AnbarGardani, OrderID = sanad1.Details.Select(q => q.OrderID).DefaultIfEmpty().Max() + 1 });
                                     }
                                     else
                                     {
@@ -310,7 +310,7 @@ namespace LorviTra.BLL.Kala
                                     // A successful UpdateFactor stops the scan. tolidRow then
                                     // stays non-null, and the check below ends the whole daily-row
                                     // loop for this item.
-                                    if (tolideHelper.UpdateFactor(tolidRow, tolide, tolidRow.Details.Select(_db.FactorTolidDetailMapM).ToList(), tolidRow.Tozihat, tolidRow.MyTozihat, out Int64 ID, out Int64 LastID, out string ResponseMessage, out string title_for_eitad, _CurrentUser))
+                                    if (tolideHelper.UpdateFactor(tolidRow, tolide, tolidRow.Details.Select(PublicMethods.ToFactorTolidDetail).ToList(), tolidRow.Tozihat, tolidRow.MyTozihat, out Int64 ID, out Int64 LastID, out string ResponseMessage, out string title_for_eitad, _CurrentUser))
                                         break;
                                 }
                             }
@@ -329,7 +329,7 @@ namespace LorviTra.BLL.Kala
 
                         // A stored row with no kardex entry for its date is removed. Otherwise it
                         // is overwritten with the rebuilt quantity and value.
-                        var check_mojudi = kardex.FirstOrDefault(q => q.Mojudi.DateShamsi == mojudi_row.DateShamsi)?.Mojudi;
+                        var check_mojudi = kardex.FirstOrDefault(q => q.Date == mojudi_row.DateShamsi)?.Mojudi;
                         if (check_mojudi == null)
                         {
                             _db.KalaMojudiInfos.Remove(mojudi_row);
@@ -347,10 +347,10 @@ namespace LorviTra.BLL.Kala
                     // Kardex dates with no stored row get a new row. The left join matches only
                     // against the rows loaded for this start date.
                     _db.KalaMojudiInfos.AddRange((from kardex_row in kardex
-                                                  join info in kala_mojudi_infos on kardex_row.Mojudi.DateShamsi equals info.DateShamsi into infos
+                                                  join info in kala_mojudi_infos on kardex_row.Date equals info.DateShamsi into infos
                                                   from info in infos.DefaultIfEmpty()
                                                   where info == null
-                                                  select new MojudiKalaInfoM() { KalaID = item.Key, AnbarID = item.Value, DateShamsi = kardex_row.Mojudi.DateShamsi, Mojudi = kardex_row.Mojudi.Qty, ArzeshRiali = kardex_row.Mojudi.Fee, IgnoreBrokerSignal = true }).ToList());
+                                                  select new MojudiKalaInfoM() { KalaID = item.Key, AnbarID = item.Value, DateShamsi = kardex_row.Date, Mojudi = kardex_row.Mojudi.Qty, ArzeshRiali = kardex_row.Mojudi.Fee, IgnoreBrokerSignal = true }).ToList());
 
                     // A null warehouse filter rebuilds the item's totals across all warehouses,
                     // which are stored in the rows whose AnbarID is null.
@@ -362,7 +362,7 @@ namespace LorviTra.BLL.Kala
                     foreach (var mojudi_row in kala_mojudi_infos)
                     {
 
-                        var check_mojudi = kardex.FirstOrDefault(q => q.Mojudi.DateShamsi == mojudi_row.DateShamsi)?.Mojudi;
+                        var check_mojudi = kardex.FirstOrDefault(q => q.Date == mojudi_row.DateShamsi)?.Mojudi;
                         if (check_mojudi == null)
                         {
                             _db.KalaMojudiInfos.Remove(mojudi_row);
@@ -376,10 +376,10 @@ namespace LorviTra.BLL.Kala
                     }
 
                     _db.KalaMojudiInfos.AddRange((from kardex_row in kardex
-                                                  join info in kala_mojudi_infos on kardex_row.Mojudi.DateShamsi equals info.DateShamsi into infos
+                                                  join info in kala_mojudi_infos on kardex_row.Date equals info.DateShamsi into infos
                                                   from info in infos.DefaultIfEmpty()
                                                   where info == null
-                                                  select new MojudiKalaInfoM() { KalaID = item.Key, AnbarID = null, DateShamsi = kardex_row.Mojudi.DateShamsi, Mojudi = kardex_row.Mojudi.Qty, ArzeshRiali = kardex_row.Mojudi.Fee, IgnoreBrokerSignal = true }).ToList());
+                                                  select new MojudiKalaInfoM() { KalaID = item.Key, AnbarID = null, DateShamsi = kardex_row.Date, Mojudi = kardex_row.Mojudi.Qty, ArzeshRiali = kardex_row.Mojudi.Fee, IgnoreBrokerSignal = true }).ToList());
 
                     // This loads the latest total row for the item into the context. Nothing in
                     // this method reads it.
@@ -397,7 +397,7 @@ namespace LorviTra.BLL.Kala
                     // Pairs with a positive item ID are queued under the context's current date
                     // and user. A zero item ID is handled below.
                     var refreshableKalaMojudi = RefreshableKalaMojudi.Where(q => q.Key > 0);
-                    db.RefreshableKalasArzeshRialis.AddRange(refreshableKalaMojudi.Select(q => new DataAccessLib.Models.RefreshableKalasArzeshRialiM() { KalaID = q.Key, DateShamsi = _db.CurrentDate, AnbarID = q.Value, CreateUserID = _db.CurrentUser.ID, CreateDate = _db.CurrentDate }).ToList());
+                    db.RefreshableKalasArzeshRialis.AddRange(refreshableKalaMojudi.Select(q => new DataAccessLib.Models.RefreshableKalasArzeshRialiM() { ID = Guid.NewGuid(), KalaID = q.Key, DateMialdi = tmp_to_dateMiladi, AnbarID = q.Value, CreateUserID = _CurrentUser?.ID ?? 0 }).ToList());
                     // This join runs against the queue table and makes _db look up an entry for
                     // each matching row. It does not change any data.
                     refreshableKalaMojudi.Join(db.RefreshableKalasArzeshRialis, q => new { KalaID = q.Key, AnbarID = q.Value }, q1 => new { q1.KalaID, q1.AnbarID }, (q, q1) => q1).ToList().ForEach(q => _db.Entry(q));

@@ -124,7 +124,7 @@ namespace LorviTra.BLL.Kala {
                             if ((DropDown = db.Details.Where(x => x.IsBedehkar == true).FirstOrDefault()) == null) {
                                 db.Details.Add(new SanadDetailM() {
                                     Fee = Math.Abs(FeesoftoPlease),
-                                    Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(x => x.IsFloatAccount),
+                                    Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(x => x.RelatedAnbar.ID == _AnbarID),
                                     IsBedehkar = false,
                                     Type = TypeMojudiat.None,
                                     Tozihat = "تنزیل انبارگردانی - تاریخ : " + Detail.AnbarGardaniTitle.DateShamsi,
@@ -152,7 +152,7 @@ namespace LorviTra.BLL.Kala {
                             if ((DropDown = db.Details.Where(x => x.IsBedehkar == false).FirstOrDefault()) == null) {
                                 db.Details.Add(new SanadDetailM() {
                                     Fee = Math.Abs(FeesoftoPlease),
-                                    Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(x => x.IsFloatAccount),
+                                    Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(x => x.RelatedAnbar.ID == _AnbarID),
                                     IsBedehkar = true,
                                     Type = TypeMojudiat.None,
                                     Tozihat = "تنزیل انبارگردانی - تاریخ : " + Detail.AnbarGardaniTitle.DateShamsi,
@@ -184,7 +184,7 @@ namespace LorviTra.BLL.Kala {
                             if ((DropDown = db.Details.Where(x => x.IsBedehkar == false).FirstOrDefault()) == null) {
                                 db.Details.Add(new SanadDetailM() {
                                     Fee = Math.Abs(FeesoftoPlease),
-                                    Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(x => x.IsFloatAccount),
+                                    Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeEzafateAnbarha(_db).First(x => x.RelatedAnbar.ID == _AnbarID),
                                     IsBedehkar = false,
                                     Type = TypeMojudiat.None,
                                     Tozihat = "تنزیل انبارگردانی - تاریخ : " + Detail.AnbarGardaniTitle.DateShamsi,
@@ -197,7 +197,7 @@ namespace LorviTra.BLL.Kala {
                             if ((DropDown = db.Details.Where(x => x.IsBedehkar == false).FirstOrDefault()) == null) {
                                 db.Details.Add(new SanadDetailM() {
                                     Fee = Math.Abs(FeesoftoPlease),
-                                    Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(x => x.IsFloatAccount),
+                                    Hesab = LorviTra.BLL.Anbar.CommonStaticMethods.FindHesabhayeKosurateAnbarha(_db).First(x => x.RelatedAnbar.ID == _AnbarID),
                                     IsBedehkar = true,
                                     Type = TypeMojudiat.None,
                                     Tozihat = "تنزیل انبارگردانی - تاریخ : " + Detail.AnbarGardaniTitle.DateShamsi,
@@ -283,7 +283,7 @@ namespace LorviTra.BLL.Kala {
                         // for the same date. IgnoreBrokerSignal is set and saved first, presumably
                         // to keep the table-dependency listener from reacting to this save.
                         Detail.IgnoreBrokerSignal = true;
-                        KalaAnbarList.Add(new KeyValuePair<long, long>(Detail.KalaID, Detail.ToAnbarID));
+                        KalaAnbarList.Add(new KeyValuePair<long, long>(Detail.KalaID, Detail.AnbarID.Value));
                     });
                     if (_db.SaveChanges(true) == int.MinValue) {
                         return false;
@@ -325,25 +325,7 @@ namespace LorviTra.BLL.Kala {
                             try {
                                 if (obj.UpdateFactor(tolidTitle,
                                     TolidList,
-                                    tolidTitle.Details.Select(x => new FactorTolidDetailM() {
-                                        Anbar = x.Anbar,
-                                        Fee = x.Fee,
-                                        ID = x.ID,
-                                        IsMasraf = x.IsMasraf,
-                                        Kala = x.Kala,
-                                        Qty = x.Qty,
-                                        Tot1 = x.Tot1,
-                                        Tot2 = x.Tot2,
-                                        Tot3 = x.Tot3,
-                                        Tot4 = x.Tot4,
-                                        TolidDetailMasrafID = x.TolidDetailMasrafID,
-                                        TolidTitleID = x.TolidTitleID,
-                                        MojudiVaghei = x.MojudiVaghei,
-                                        OrderID = x.OrderID,
-                                        TolidDate = x.TolidDate,
-                                        ZaribMasrafeMavad = x.ZaribMasrafeMavad,
-                                        Tozihat = x.Tozihat
-                                    }).ToList(),
+                                    tolidTitle.Details.Select(PublicMethods.ToFactorTolidDetail).ToList(),
                                     tolidTitle.Tozihat, tolidTitle.MyTozihat, out long KardexKalaOutputID, out long KardexKalaInputID, out string SanadTolidMasraf, out string SanadFaktorTolid,
                                     _CurrentUser,
                                     _KalaID,
@@ -372,7 +354,7 @@ namespace LorviTra.BLL.Kala {
 
                 // Rows with no kardex entry for their date are deleted; the rest take the kardex
                 // quantity and value.
-                var kardek_on_i_desire_date = Kardeks.FirstOrDefault(u => u.DateShamsi == item.DateShamsi)?.Mojudi;
+                var kardek_on_i_desire_date = Kardeks.FirstOrDefault(u => u.Date == item.DateShamsi)?.Mojudi;
                 if (kardek_on_i_desire_date == null) {
                     _db.KalaMojudiInfos.Remove(item);
                 } else {
@@ -388,16 +370,16 @@ namespace LorviTra.BLL.Kala {
             // A left join of kardex days against the rows that already exist. Kardex days with no
             // snapshot row become new rows. When no rows existed before, every kardex day is
             // added.
-            _db.KalaMojudiInfos.AddRange(Kardeks.GroupJoin(MojudiKalaInfoList, r => r.DateShamsi, kmi => kmi.DateShamsi, (r, kmi) => new { r, kmi }).SelectMany(a => a.kmi.DefaultIfEmpty(), (a, kmi) => new { a, kmi }).Where(r => r.kmi == null).Select(a => {
+            _db.KalaMojudiInfos.AddRange(Kardeks.GroupJoin(MojudiKalaInfoList, r => r.Date, kmi => kmi.DateShamsi, (r, kmi) => new { r, kmi }).SelectMany(a => a.kmi.DefaultIfEmpty(), (a, kmi) => new { a, kmi }).Where(r => r.kmi == null).Select(a => {
                 var kmi = new MojudiKalaInfoM();
                 kmi.AnbarID = _AnbarID;
                 kmi.KalaID = _KalaID;
-                kmi.ArzeshRiali = a.a.r.Fee;
-                kmi.Mojudi = a.a.r.Qty;
+                kmi.ArzeshRiali = a.a.r.Mojudi.Fee;
+                kmi.Mojudi = a.a.r.Mojudi.Qty;
                 // Every new row gets the start date as its Miladi date, not its own day, so
                 // DateMiladi and DateShamsi differ on all new rows except those for the first day.
                 kmi.DateMiladi = _FromDateMiladi;
-                kmi.DateShamsi = a.a.r.DateShamsi;
+                kmi.DateShamsi = a.a.r.Date;
                 kmi.IgnoreBrokerSignal = true;
                 return kmi;
             }).ToList());
@@ -410,7 +392,7 @@ namespace LorviTra.BLL.Kala {
             _db.KalaMojudiInfos.Where(u => u.KalaID == _KalaID && u.AnbarID == null && u.DateMiladi >= _FromDateMiladi).Load();
             var MojudiKalaInfoList_All = _db.KalaMojudiInfos.Local.Where(u => u.KalaID == _KalaID && u.AnbarID == null && u.DateMiladi >= _FromDateMiladi).ToList();
             foreach (var item in MojudiKalaInfoList_All) {
-                var kardek_on_i_desire_date_for_all = Kardeks_historyies.FirstOrDefault(u => u.DateShamsi == item.DateShamsi)?.Mojudi;
+                var kardek_on_i_desire_date_for_all = Kardeks_historyies.FirstOrDefault(u => u.Date == item.DateShamsi)?.Mojudi;
                 if (kardek_on_i_desire_date_for_all == null) {
                     _db.KalaMojudiInfos.Remove(item);
                 } else {
@@ -419,14 +401,14 @@ namespace LorviTra.BLL.Kala {
                 }
                 item.IgnoreBrokerSignal = true;
             }
-            _db.KalaMojudiInfos.AddRange(Kardeks_historyies.GroupJoin(MojudiKalaInfoList_All, r => r.DateShamsi, kmi => kmi.DateShamsi, (r, kmi) => new { r, kmi }).SelectMany(a => a.kmi.DefaultIfEmpty(), (a, kmi) => new { a, kmi }).Where(r => r.kmi == null).Select(a => {
+            _db.KalaMojudiInfos.AddRange(Kardeks_historyies.GroupJoin(MojudiKalaInfoList_All, r => r.Date, kmi => kmi.DateShamsi, (r, kmi) => new { r, kmi }).SelectMany(a => a.kmi.DefaultIfEmpty(), (a, kmi) => new { a, kmi }).Where(r => r.kmi == null).Select(a => {
                 var kmi = new MojudiKalaInfoM();
                 kmi.AnbarID = null;
                 kmi.KalaID = _KalaID;
-                kmi.ArzeshRiali = a.a.r.Fee;
-                kmi.Mojudi = a.a.r.Qty;
+                kmi.ArzeshRiali = a.a.r.Mojudi.Fee;
+                kmi.Mojudi = a.a.r.Mojudi.Qty;
                 kmi.DateMiladi = _FromDateMiladi;
-                kmi.DateShamsi = a.a.r.DateShamsi;
+                kmi.DateShamsi = a.a.r.Date;
                 kmi.IgnoreBrokerSignal = true;
                 return kmi;
             }).ToList());

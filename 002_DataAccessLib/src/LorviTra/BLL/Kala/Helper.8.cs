@@ -16,7 +16,7 @@ namespace LorviTra.BLL.Kala
 		/// row and once for the overall row (AnbarID null). Changes are only staged in _db; the
 		/// caller must save. Always returns false.
 		/// </summary>
-		public bool RepairKala_Last_Mojudi_ArzeshRiali_WithoutSave(DataContext _db, string _DateShamsi, DateTime _DateMiladiFactor, long _KalaID, long _AnbarID, Action<MojudiKalaInfoM> _RepairFormula)
+		public bool RepairKala_Last_Mojudi_ArzeshRiali_WithoutSave(DataContext _db, string _DateShamsi, DateTime _DateMiladiFactor, long _KalaID, long _AnbarID, Action<MojudiKalaInfoM> _RepairFormula = null)
 		{
 			// هم تاریخ با فعلی کالا رو پیدا می کنیم
 			_db.KalaMojudiInfos.Where(x => x.KalaID == _KalaID && x.AnbarID == _AnbarID && x.DateMiladi == _DateMiladiFactor).Load();
@@ -46,7 +46,7 @@ namespace LorviTra.BLL.Kala
 			// The warehouse row keeps IgnoreBrokerSignal false and the overall row sets it true,
 			// so only the warehouse-level change is left unflagged.
 			_RowToRepair.IgnoreBrokerSignal = false;
-			_RepairFormula(_RowToRepair);
+			_RepairFormula?.Invoke(_RowToRepair);
 
 			// جدول کاردک کلی کالا نیز به روز رسانی می شود
 			_db.KalaMojudiInfos.Where(x => x.KalaID == _KalaID && x.AnbarID == null && x.DateMiladi == _DateMiladiFactor).Load();
@@ -71,7 +71,7 @@ namespace LorviTra.BLL.Kala
 			// The overall row is always updated, because every invoice touches at least one
 			// warehouse.
 			_RowToRepair.IgnoreBrokerSignal = true;
-			_RepairFormula(_RowToRepair);
+			_RepairFormula?.Invoke(_RowToRepair);
 			// کاردک کلی همیشه حتما به روز رسانی می شود
 			// چون فاکتور حداقل وارد یک دپو می شود
 			return false;
@@ -131,7 +131,7 @@ namespace LorviTra.BLL.Kala
 
 			// فقط نتایجی که مورد نظر ما می باشد
 			if (_Condition != null)
-				return _ResultsList.Skip(_ResultsList.FindIndex(x => x.Tedad >= 0)).Take(_ResultsList.FindLastIndex(x => _Condition(x)) - _ResultsList.FindIndex(x => x.Tedad >= 0) + 1).ToList();
+				return _ResultsList.Skip(_ResultsList.FindIndex(x => (x.IsVorud ? x.Vorud.Qty : x.Khoruj.Qty) >= 0)).Take(_ResultsList.FindLastIndex(x => _Condition(x)) - _ResultsList.FindIndex(x => (x.IsVorud ? x.Vorud.Qty : x.Khoruj.Qty) >= 0) + 1).ToList();
 
 			return _ResultsList;
 		}
