@@ -21,9 +21,10 @@ namespace LorviTra.BLL.Hesab
             {
                 HesabNames.Add(Hesab.Name);
             }
-            // The names are sorted descending by their text before joining. A single account with
-            // no parent yields just its own name, with no separator.
-            return String.Join(Separator, HesabNames.OrderByDescending(s1 => s1).ToList());
+            // The chain is reversed before joining, so the top account comes first. A single
+            // account with no parent yields just its own name, with no separator.
+            HesabNames.Reverse();
+            return String.Join(Separator, HesabNames);
         }
 
 

@@ -204,7 +204,7 @@ namespace LorviTra.BLL.Hesab
                         IsManual = false,
                         IsMovazeneh = true,
                         Details = new ObservableCollection<SanadDetailM>(),
-                        Tozihat = "حساب " + temp.ToString() + " جدیدا ایجاد شده است " + (_Bestani == 0 ? "بدهکار" : "بستانکار") + " می شود." + (string.IsNullOrWhiteSpace(_Tozihat) ? string.Empty : "بابت " + _Tozihat + ".")
+                        Tozihat = "حساب " + temp.ToString() + " جدیدا ایجاد شده است " + (_Bedehi != 0 ? "بدهکار" : "بستانکار") + " می شود." + (string.IsNullOrWhiteSpace(_Tozihat) ? string.Empty : "بابت " + _Tozihat + ".")
                     };
 
                     var hesabSermayehAvalDoreh = PublicMethods.FindHesabSarmayehAvalDoreh(dataContext);
@@ -213,8 +213,8 @@ namespace LorviTra.BLL.Hesab
                     {
                         Fee = (_Bedehi == 0 ? _Bestani : _Bedehi),
                         Hesab = temp,
-                        IsBedehkar = (_Bestani == 0 ? true : false),
-                        Tozihat = string.Format("{0} {1}", (string.IsNullOrWhiteSpace(_Tozihat) ? string.Empty : "بابت " + _Tozihat + "."), (_Bestani == 0 ? "حساب موصوف بدهکار شده است" : "حساب موصوف بستانکار شده است")),
+                        IsBedehkar = (_Bedehi != 0 ? true : false),
+                        Tozihat = string.Format("{0} {1}", (string.IsNullOrWhiteSpace(_Tozihat) ? string.Empty : "بابت " + _Tozihat + "."), (_Bedehi != 0 ? "حساب موصوف بدهکار شده است" : "حساب موصوف بستانکار شده است")),
                         Type = TypeMojudiat.None,
                         OrderID = 1
                     };
@@ -224,7 +224,7 @@ namespace LorviTra.BLL.Hesab
                         Fee = (_Bedehi == 0 ? _Bestani : _Bedehi),
                         Hesab = hesabSermayehAvalDoreh,
                         IsBedehkar = (_Bedehi == 0 ? true : false),
-                        Tozihat = "حساب " + temp.ToString() + " در سال مالی جاری " + (_Bestani == 0 ? "بدهکار" : "بستانکار") + " شده است.",
+                        Tozihat = "حساب " + temp.ToString() + " در سال مالی جاری " + (_Bedehi != 0 ? "بدهکار" : "بستانکار") + " شده است.",
                         Type = TypeMojudiat.None,
                         OrderID = 1
                     };

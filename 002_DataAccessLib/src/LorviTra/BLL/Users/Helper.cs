@@ -78,8 +78,8 @@ namespace LorviTra.BLL.Users
 
                     // Rehashes only when the password value changed since it was loaded, so an
                     // already hashed password is never hashed twice.
-                    if (_db.Entry(_UserInfo).OriginalValues["Password"] !=
-                        _db.Entry(_UserInfo).CurrentValues["Password"])
+                    if (!Equals(_db.Entry(_UserInfo).OriginalValues["Password"],
+                        _db.Entry(_UserInfo).CurrentValues["Password"]))
                     {
                         _UserInfo.Password = CommonLib.HashHelper.HashString(_UserInfo.Password);
                     }
