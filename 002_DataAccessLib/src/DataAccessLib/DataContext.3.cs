@@ -13,6 +13,14 @@ namespace DataAccessLib
     public partial class DataContext : DbContext
     {
         /// <summary>
+        /// Settings rows keep the IDs they are given, because the code reads them by those IDs.
+        /// </summary>
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            modelBuilder.Entity<CommonInfoM>().Property(p => p.ID).HasDatabaseGeneratedOption(DatabaseGeneratedOption.None);
+        }
+
+        /// <summary>
         /// This will be obsolete, use SaveChanges(UserID)
         /// </summary>
         [Obsolete(
@@ -43,7 +51,7 @@ namespace DataAccessLib
             // Runs only after a voucher, or a detail that had a SanadID, was deleted; any voucher
             // left with no detail lines then has its SanadID set to NULL.
             if (SanadID_WasNotNull)
-                Database.ExecuteSqlCommand("UPDATE Tbl_Sanad SET SanadID=NULL WHERE NOT EXISTS(SELECT 1 FROM Tbl_SanadDetail WHERE Tbl_SanadDetail.SanadID=Tbl_Sanad.SanadID)");
+                Database.ExecuteSqlCommand("UPDATE dbo.xccceee1454144ws5f7aa0lb1f SET elicnycu=NULL WHERE NOT EXISTS(SELECT 1 FROM dbo.x7zxccceee14545f7aa0lb1f WHERE dbo.x7zxccceee14545f7aa0lb1f.xccceee14545f7aa0lb1f07=dbo.xccceee1454144ws5f7aa0lb1f.xccceee14545f7aa0lb1fa)");
 
             return _r;
         }
@@ -159,9 +167,9 @@ namespace DataAccessLib
                     if (_IgnoreExceptions)
                         return int.MinValue;
 
-                    // Checks the English provider message for "duplicate" and reports it as a
-                    // duplicate-value error.
-                    if (dbuex.Message.Contains("duplicate"))
+                    // Checks the database's own message, the innermost exception, for "duplicate"
+                    // and reports it as a duplicate-value error.
+                    if (dbuex.GetBaseException().Message.Contains("duplicate"))
                         throw new Exception("يک مقدار تکراريو وارد شده است");
                     throw new Exception(string.Format("خطاي سيستم !!! \n{0}", dbuex.Message));
                 }

@@ -16,6 +16,9 @@ namespace DataAccessLib
         /// </summary>
         protected override void Seed(DataContext context)
         {
+            // The database fills the computed columns of the rows added below.
+            context.Database.ExecuteSqlCommand(ComputedColumns);
+
             #region Users
             // Adds one user only when the context asks for initial users.
             if (context.FillWithInitialUsers)
@@ -2173,13 +2176,14 @@ namespace DataAccessLib
             {
                 // Searches context.Hesabs.Local, which holds entities added in this run but not
                 // yet saved. Nothing has been written to the database at this point, so the
-                // account must be one of those added above.
+                // account must be one of those added above; while no parent "791900" is added,
+                // the title gets no default account.
                 context.KosuratBarnamehTitles.Add(new KosuratBarnamehTitleM()
                 {
                     Title = "بانکها",
                     OrderIndex = 1,
                     DefaultHesabBestankar = context.Hesabs.Local.FirstOrDefault(c => c.Code == "791900")
-                    .HesabChilds.FirstOrDefault(c => c.Code == "7919005"),
+                    ?.HesabChilds.FirstOrDefault(c => c.Code == "7919005"),
                 });
 
                 // Looks up the same parent as the previous title but picks a different child code.
@@ -2188,7 +2192,7 @@ namespace DataAccessLib
                     Title = "نقدی و نامعلوم",
                     OrderIndex = 2,
                     DefaultHesabBestankar = context.Hesabs.Local.FirstOrDefault(c => c.Code == "791900")
-                    .HesabChilds.FirstOrDefault(c => c.Code == "7919004"),
+                    ?.HesabChilds.FirstOrDefault(c => c.Code == "7919004"),
                 });
                 // No default creditor account is set for this title.
                 context.KosuratBarnamehTitles.Add(new KosuratBarnamehTitleM()

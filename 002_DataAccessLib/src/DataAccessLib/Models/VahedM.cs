@@ -29,6 +29,7 @@ namespace DataAccessLib.Models
         }
 
         [Column("xlcpe14545f7aa0lbg1f")]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public byte ID
         {
             get { return _id; }
