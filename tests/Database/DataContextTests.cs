@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Linq;
@@ -50,6 +51,85 @@ namespace DatabaseTests
                 Assert.Equal("انار 1", db.Hesabs.Include(h => h.RelatedAnbar).Single(h => h.Code == "791900001").RelatedAnbar.Name);
                 Assert.Equal(49, db.CommonInfos.Count());
                 Assert.Equal("HesabYekta", db.CommonInfos.Find(63L).Description);
+            }
+        }
+
+        [Fact]
+        public void IgnoreUpgradeAndFillFlagsLeaveTheirPartOut()
+        {
+            using (var db = new DataContext(ConnectionString("dbrun_ignore"), true))
+            {
+                db.Database.Delete();
+                Assert.ThrowsAny<Exception>(() => db.Users.Count());
+                Assert.False(db.Database.Exists());
+            }
+            using (var db = new DataContext(ConnectionString("dbrun_flags")) { FillWithInitialBanks = false, FillWithInitialMainHesabs = false, FillWithInitialTanzimat = false })
+            {
+                db.Database.Delete();
+                Assert.Equal(1, db.Users.Count());
+                Assert.Equal(3, db.Vaheds.Count());
+                Assert.Equal(0, db.Banks.Count());
+                Assert.Equal(0, db.Hesabs.Count());
+                Assert.Equal(0, db.Anbars.Count());
+                Assert.Equal(0, db.CommonInfos.Count());
+            }
+        }
+
+        [Fact]
+        public void SaveChangesStampsReportsDuplicatesAndRejectChangesRollsBack()
+        {
+            string cs = ConnectionString("dbrun_save");
+            using (var db = new DataContext(cs) { FillWithInitialMainHesabs = false, FillWithInitialTanzimat = false })
+            {
+                db.Database.Delete();
+                var bank = db.Banks.First();
+                bank.Name = "بانک تازه";
+                var added = db.Banks.Add(new BankM { Name = "بانک دوم" });
+                db.SaveChanges(7);
+                Assert.Equal(7, bank.LastModifiedUserID);
+                Assert.NotNull(bank.LastModifiedDateTime);
+                Assert.Equal(7, added.CreateUserID);
+                Assert.NotEqual(default(DateTime), added.CreateUtcDateTime);
+
+                db.Vaheds.Add(new VahedM { Name = "عدد" });
+                Assert.Equal("يک مقدار تکراريو وارد شده است", Assert.Throws<Exception>(() => db.SaveChanges(7)).Message);
+            }
+            using (var db = new DataContext(cs))
+            using (var transaction = db.Database.BeginTransaction())
+            {
+                var bank = db.Banks.Single(b => b.Name == "بانک تازه");
+                bank.Name = "بانک سوم";
+                db.SaveChanges(8);
+                bank.Name = "بانک چهارم";
+                var unit = db.Vaheds.Add(new VahedM { Name = "عدد" });
+                Assert.Throws<Exception>(() => db.SaveChanges(8));
+                db.RejectChanges(transaction);
+                Assert.Equal("بانک تازه", bank.Name);
+                Assert.Equal(EntityState.Detached, db.Entry(unit).State);
+            }
+        }
+
+        [Fact]
+        public void VoucherGetsSanadIDAndTotalsAndLoosesSanadIDWithItsLastLine()
+        {
+            using (var db = new DataContext(ConnectionString("dbrun_sanad")) { FillWithInitialBanks = false, FillWithInitialTanzimat = false })
+            {
+                db.Database.Delete();
+                var hesab = db.Hesabs.First(h => h.Code == "1331");
+                var sanad = db.Sanads.Add(new SanadM { SanadID_1 = 120, SanadID_2 = 3, DateShamsi = "1402/01/01", Details = new ObservableCollection<SanadDetailM>() });
+                sanad.Details.Add(new SanadDetailM { Hesab = hesab, Fee = 500, IsBedehkar = true });
+                sanad.Details.Add(new SanadDetailM { Hesab = hesab, Fee = 200, IsBedehkar = false, OrderID = 2 });
+                db.SaveChanges(1);
+                Assert.Equal("120.3", sanad.SanadID);
+                db.Entry(sanad).Reload();
+                Assert.Equal(500m, sanad.TotalBedehkar);
+                Assert.Equal(200m, sanad.TotalBestankar);
+
+                db.SanadDetails.RemoveRange(sanad.Details.ToList());
+                db.SaveChanges(1);
+                db.Entry(sanad).Reload();
+                Assert.Null(sanad.SanadID);
+                Assert.Equal(0m, sanad.TotalBedehkar);
             }
         }
     }
