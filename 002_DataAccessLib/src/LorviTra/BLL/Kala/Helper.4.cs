@@ -115,7 +115,7 @@ namespace LorviTra.BLL.Kala
             _SumVorudGhabli.Qty = __Result.Take(_SkipCount).Where(x => x.IsVorud).Select(x => x.Vorud.Qty).DefaultIfEmpty(0).Sum();
             _SumVorudGhabli.Fee = (_SumVorudGhabli.Qty <= 0 ?
                                        0 :
-                                        __Result.Take(_SkipCount).Where(x => x.IsVorud).Select(x => x.Vorud.Fee).DefaultIfEmpty(0).Sum() / _SumVorudGhabli.Qty);
+                                        __Result.Take(_SkipCount).Where(x => x.IsVorud).Select(x => x.Vorud.Fee * x.Vorud.Qty).DefaultIfEmpty(0).Sum() / _SumVorudGhabli.Qty);
             _SumKhorujGhabli.Qty = __Result.Take(_SkipCount).Where(x => !x.IsVorud).Select(x => x.Khoruj.Qty).DefaultIfEmpty(0).Sum();
 
             // The running average is replayed only when there were prior issues. Otherwise the
@@ -253,7 +253,7 @@ namespace LorviTra.BLL.Kala
             _SumVorudGhabli.QtyBasteBandi = __Result.Take(_SkipCount).Where(x => x.IsVorud).Select(x => x.Vorud.QtyBasteBandi).DefaultIfEmpty(0).Sum();
             _SumVorudGhabli.Fee = (_SumVorudGhabli.Qty <= 0 ?
                                        0 :
-                                        __Result.Take(_SkipCount).Where(x => x.IsVorud).Select(x => x.Vorud.Fee).DefaultIfEmpty(0).Sum() / _SumVorudGhabli.Qty);
+                                        __Result.Take(_SkipCount).Where(x => x.IsVorud).Select(x => x.Vorud.Fee * x.Vorud.Qty).DefaultIfEmpty(0).Sum() / _SumVorudGhabli.Qty);
             _SumKhorujGhabli.Qty = __Result.Take(_SkipCount).Where(x => !x.IsVorud).Select(x => x.Khoruj.Qty).DefaultIfEmpty(0).Sum();
             _SumKhorujGhabli.QtyBasteBandi = __Result.Take(_SkipCount).Where(x => !x.IsVorud).Select(x => x.Khoruj.QtyBasteBandi).DefaultIfEmpty(0).Sum();
 
@@ -350,18 +350,18 @@ namespace LorviTra.BLL.Kala
                 S1.AddRange(IncludeKardeksKala(_db.BargashtAzForushDetails.Where(x => x.RelatedBarnamehDetailID == null && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "BargashtAzForushTitle").ToList()
                     .Select(x => ToKardeksKalaDetail(x, x.BargashtAzForushTitle, x.Anbar, true, TypeMojudiat.BargashtAzForush, x.ArzeshRialiKala)));
             if (_IncludeMasraf || _IncludeTolid)
-                S1.AddRange(IncludeKardeksKala(_db.TolidDetails.Where(x => (x.IsMasraf ? _IncludeMasraf : _IncludeTolid) && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "TolidTitle").ToList()
-                    .Select(x => ToKardeksKalaDetail(x, x.TolidTitle, x.Anbar, !x.IsMasraf, TypeMojudiat.Tolid, x.Qty == 0 ? 0 : x.Tot2 / x.Qty)));
+                S1.AddRange(IncludeKardeksKala(_db.TolidDetails.Where(x => (x.IsMasraf ? _IncludeMasraf : _IncludeTolid) && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "TolidTitle", false).ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.TolidTitle, x.Anbar, !x.IsMasraf, TypeMojudiat.Tolid, x.Qty == 0 ? 0 : x.Tot2 / x.Qty, false)));
             if (_IncludeKasriAnbar || _IncludeEzafeAnbar)
-                S1.AddRange(IncludeKardeksKala(_db.AnbarGardaniDetails.Where(x => (x.IsKasriAnbar ? _IncludeKasriAnbar : _IncludeEzafeAnbar) && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "AnbarGardaniTitle").ToList()
-                    .Select(x => ToKardeksKalaDetail(x, x.AnbarGardaniTitle, x.Anbar, !x.IsKasriAnbar, TypeMojudiat.AnbarGardani, x.Fee)));
+                S1.AddRange(IncludeKardeksKala(_db.AnbarGardaniDetails.Where(x => (x.IsKasriAnbar ? _IncludeKasriAnbar : _IncludeEzafeAnbar) && (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "AnbarGardaniTitle", false).ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.AnbarGardaniTitle, x.Anbar, !x.IsKasriAnbar, TypeMojudiat.AnbarGardani, x.Fee, false)));
             // A transfer leaves FromAnbar and enters Anbar, both at the fee of the source stock.
             if (_IncludeJabejaiiFromAnbar)
-                S1.AddRange(IncludeKardeksKala(_db.JabejaiDetails.Include(x => x.FromAnbar).Where(x => (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.FromAnbarID))), "JabejaiTitle").ToList()
-                    .Select(x => ToKardeksKalaDetail(x, x.JabejaiTitle, x.FromAnbar, false, TypeMojudiat.JabejaiKalaBeineAnbars, x.Fee)));
+                S1.AddRange(IncludeKardeksKala(_db.JabejaiDetails.Include(x => x.FromAnbar).Where(x => (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.FromAnbarID))), "JabejaiTitle", false).ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.JabejaiTitle, x.FromAnbar, false, TypeMojudiat.JabejaiKalaBeineAnbars, x.Fee, false)));
             if (_IncludeJabejaiiToAnbar)
-                S1.AddRange(IncludeKardeksKala(_db.JabejaiDetails.Where(x => (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "JabejaiTitle").ToList()
-                    .Select(x => ToKardeksKalaDetail(x, x.JabejaiTitle, x.Anbar, true, TypeMojudiat.JabejaiKalaBeineAnbars, x.Fee)));
+                S1.AddRange(IncludeKardeksKala(_db.JabejaiDetails.Where(x => (kalaIDs.Count == 0 || kalaIDs.Contains(x.KalaID)) && (anbarIDs.Count == 0 || anbarIDs.Contains(x.AnbarID.Value))), "JabejaiTitle", false).ToList()
+                    .Select(x => ToKardeksKalaDetail(x, x.JabejaiTitle, x.Anbar, true, TypeMojudiat.JabejaiKalaBeineAnbars, x.Fee, false)));
 
             S1 = S1.Where(x => (hesabIDs.Count == 0 || (x.TarafHesab != null && hesabIDs.Contains(x.TarafHesab.ID)))
                             && (string.IsNullOrEmpty(FromDate) || x.Date.CompareTo(FromDate) >= 0)
@@ -392,13 +392,17 @@ namespace LorviTra.BLL.Kala
             return S1;
         }
 
-        private static IQueryable<T> IncludeKardeksKala<T>(IQueryable<T> _Query, string _Title) where T : BaseFactorDetailM
+        /// <summary>
+        /// Invoices and returns have a party and a marketer; production, stock counts and transfers
+        /// have neither (their title does not map Hesab or Bazaryab).
+        /// </summary>
+        private static IQueryable<T> IncludeKardeksKala<T>(IQueryable<T> _Query, string _Title, bool _HasHesab = true) where T : BaseFactorDetailM
         {
-            return _Query.Include("Kala.Vahed").Include("Anbar").Include("BasteBandi").Include("VahedTarkibi")
-                         .Include(_Title + ".Hesab.Moaref").Include(_Title + ".Bazaryab").Include(_Title + ".Mashin");
+            _Query = _Query.Include("Kala.Vahed").Include("Anbar").Include("BasteBandi").Include("VahedTarkibi").Include(_Title + ".Mashin");
+            return _HasHesab ? _Query.Include(_Title + ".Hesab.Moaref").Include(_Title + ".Bazaryab") : _Query;
         }
 
-        private static KardeksKalaDetailM ToKardeksKalaDetail(BaseFactorDetailM x1, DataAccessLib.Interfaces.IFactorTitle _Title, DataAccessLib.Models.AnbarM _Anbar, bool _IsVorud, TypeMojudiat _TypeRec, decimal _Fee)
+        private static KardeksKalaDetailM ToKardeksKalaDetail(BaseFactorDetailM x1, DataAccessLib.Interfaces.IFactorTitle _Title, DataAccessLib.Models.AnbarM _Anbar, bool _IsVorud, TypeMojudiat _TypeRec, decimal _Fee, bool _HasHesab = true)
         {
             var _Column = new KardeksKalaComplexColumnInfoM
             {
@@ -413,16 +417,16 @@ namespace LorviTra.BLL.Kala
             {
                 QtyBasteBandi = x1.QtyBasteBandi,
                 BasteBandi = x1.BasteBandi,
-                Bazaryab = _Title.Bazaryab,
+                Bazaryab = _HasHesab ? _Title.Bazaryab : null,
                 PlakMashin = _Title.Mashin?.ShomarehPlakFull ?? "",
-                Moaref = _Title.Hesab?.Moaref,
+                Moaref = _HasHesab ? _Title.Hesab?.Moaref : null,
                 DarsadPoorsant = x1.DarsadPoorsant,
                 FeePoorsant = x1.FeePoorsant,
-                PoorsantAfzayeshi = _Title.Bazaryab?.PoorsantAfzayeshi,
+                PoorsantAfzayeshi = _HasHesab ? _Title.Bazaryab?.PoorsantAfzayeshi : null,
                 Kala = x1.Kala,
                 Anbar = _Anbar,
                 Vahed = x1.Kala.Vahed,
-                TarafHesab = _Title.Hesab,
+                TarafHesab = _HasHesab ? _Title.Hesab : null,
                 ID = _Title.ID,
                 FactorID = _Title.SanadID,
                 FactorID_1 = _Title.SanadID_1,
