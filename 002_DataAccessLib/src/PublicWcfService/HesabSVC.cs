@@ -35,7 +35,10 @@ namespace PublicWcfService
             {
                 Helper HesabHlp = new Helper();
 
-                var idHesab = ctx.Hesabs.FirstOrDefault(x => x.Code == CodeHesab).ID;
+                var hesab = ctx.Hesabs.FirstOrDefault(x => x.Code == CodeHesab);
+                if (hesab == null)
+                    throw new FaultException("حسابی با کد " + CodeHesab + " یافت نشد");
+                var idHesab = hesab.ID;
                 var kardeksDetail = HesabHlp.GetKardeksDetailOfHesab(ctx, new List<long>() { idHesab },
                     _IsPoorsantForushInDetails, _IsPoorsantBargashtAzForushInDetails, _IsBuyInDetails,
                     _IsSaleInDetails, _IsDaryaftInDetails, _IsPardakhtInDetails, _IsManualSanadInDetails,
@@ -45,8 +48,10 @@ namespace PublicWcfService
 
                 decimal rialbalanceBeforeDeta = _SumBestaniGhabli - _SumBedehiGhabli;
                 _TotalRowsCount = kardeksDetail.Count();
-                for (int i = (_TotalRowsCount - 1); i >= 0; i--)
+                // The balance runs from the oldest row: the last one when descending, the first one when ascending.
+                for (int j = 0; j < _TotalRowsCount; j++)
                 {
+                    int i = _SortDirection == ListSortDirection.Descending ? _TotalRowsCount - 1 - j : j;
                     KardeksDetailM item = kardeksDetail.ElementAt(i);
                     rialbalanceBeforeDeta = rialbalanceBeforeDeta + ((item.IsBedehkar == true) ? -item.Bedehkar : item.Bestankar);
                     item.Albaghi = Math.Abs(rialbalanceBeforeDeta);
@@ -141,6 +146,40 @@ namespace PublicWcfService
         public string Tel { get; set; }
         [DataMember]
         public string Mob { get; set; }
+    }
+
+    [DataContract()]
+    public class HesabPropertyItemM
+    {
+        [DataMember]
+        public Guid ID { get; set; }
+
+        [DataMember]
+        public Guid? DefaultListValueID { get; set; }
+
+        [DataMember]
+        public string DefaultValue { get; set; }
+
+        [DataMember]
+        public string ExtraString { get; set; }
+
+        [DataMember]
+        public int Length { get; set; }
+
+        [DataMember]
+        public string MyTozihat { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+
+        [DataMember]
+        public int OrderIndex { get; set; }
+
+        [DataMember]
+        public byte ValueType { get; set; }
+
+        [DataMember]
+        public List<HesabListPropertyItemM> Items { get; set; }
     }
 
     [DataContract()]
