@@ -47,7 +47,7 @@ namespace DatabaseTests
                 Assert.Equal(new byte[] { 1, 2, 3 }, db.Vaheds.OrderBy(v => v.ID).Select(v => v.ID).ToArray());
                 Assert.Equal(31, db.Banks.Count());
                 Assert.Equal(2, db.GroupKalas.Count());
-                Assert.Equal(139, db.Hesabs.Count());
+                Assert.Equal(145, db.Hesabs.Count());
                 Assert.Equal("انار 1", db.Hesabs.Include(h => h.RelatedAnbar).Single(h => h.Code == "791900001").RelatedAnbar.Name);
                 Assert.Equal(49, db.CommonInfos.Count());
                 Assert.Equal("HesabYekta", db.CommonInfos.Find(63L).Description);

@@ -131,6 +131,29 @@ namespace DataAccessLib
             // Children attached through HesabChilds are added together with their parent.
             if (context.FillWithInitialMainHesabs)
             {
+                #region FixedHesabs
+                // LorviTra finds these by their own code: the groups the bank accounts open their
+                // four accounts under (1, 2, 3, 5), the opening capital that opening balances are
+                // posted against, the sales and purchase roots, and the parent of the cash boxes.
+                foreach (HesabM fixedHesab in new[]
+                {
+                    new HesabM() { Code = "1", Name = "دارایی های جاری", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar_Bestankar },
+                    new HesabM() { Code = "2", Name = "دارایی های ثابت", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiSabet, MahiatHesab = MahiatHesab.Bedehkar_Bestankar },
+                    new HesabM() { Code = "3", Name = "بدهی های جاری", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.BedehiJari, MahiatHesab = MahiatHesab.Bedehkar_Bestankar },
+                    new HesabM() { Code = "5", Name = "سرمایه و حقوق صاحبان سهام", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.SarmayehVaHoghughSahebanSaham, MahiatHesab = MahiatHesab.Bedehkar_Bestankar },
+                    new HesabM() { Code = "3030001", Name = "سرمایه اول دوره", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.SarmayehVaHoghughSahebanSaham, MahiatHesab = MahiatHesab.Bedehkar_Bestankar },
+                    new HesabM() { Code = "600", Name = "فروش", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Daramad, MahiatHesab = MahiatHesab.Bestankar },
+                    new HesabM() { Code = "500", Name = "خرید", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.GheymatTamamShode, MahiatHesab = MahiatHesab.Bedehkar },
+                    new HesabM() { Code = "30303", Name = "صندوق ها", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar, HesabChilds = new ObservableCollection<HesabM>()
+                        { new HesabM() { Code = "30303001", Name = "صندوق", CanDelete = false, CanEdit = false, Tashkhis = Tashkhis.Tasvieh, MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar } } },
+                })
+                {
+                    fixedHesab.CanDelete = fixedHesab.CanEdit = false;
+                    fixedHesab.Tashkhis = Tashkhis.Tasvieh;
+                    context.Hesabs.Add(fixedHesab);
+                }
+                #endregion FixedHesabs
+
                 // Every seeded account has CanDelete and CanEdit set to false and Tashkhis set to
                 // Tasvieh.
                 HesabM hesabTasvieh = new HesabM()
@@ -1797,6 +1820,31 @@ namespace DataAccessLib
                 context.Hesabs.Add(hesab162461);
                 context.Hesabs.Add(hesab162541);
 
+                #region CheckHesabs
+                // The cheque, receipt and payment helpers find these by their own code: the parents
+                // of each bank account's payable-cheques, bank and in-collection accounts, received
+                // and returned customer cheques, bank charges, the receipt and payment discounts,
+                // and the cash box under "103" (a cash account's code starts with "111").
+                foreach (HesabM checkHesab in new[]
+                {
+                    new HesabM() { Code = "2030101", Name = "اسناد پرداختنی بانکها", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.BedehiJari, MahiatHesab = MahiatHesab.Bestankar },
+                    new HesabM() { Code = "2030201", Name = "موجودی نزد بانکها", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar },
+                    new HesabM() { Code = "2030401", Name = "اسناد در جریان وصول بانکها", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar },
+                    new HesabM() { Code = "1030203", Name = "اسناد دریافتنی مشتریان", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar },
+                    new HesabM() { Code = "1040103", Name = "اسناد برگشتی مشتریان", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar },
+                    new HesabM() { Code = "840101", Name = "هزینه کارمزد بانکی", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Hazineh, MahiatHesab = MahiatHesab.Bedehkar },
+                    new HesabM() { Code = "243900", Name = "تخفیفات در دریافت", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Hazineh, MahiatHesab = MahiatHesab.Bedehkar },
+                    new HesabM() { Code = "71", Name = "تخفیفات در پرداخت", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Daramad, MahiatHesab = MahiatHesab.Bestankar },
+                    new HesabM() { Code = "103", Name = "صندوق", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar, HesabChilds = new ObservableCollection<HesabM>()
+                        { new HesabM() { Code = "111001", Name = "صندوق اصلی", CanDelete = false, CanEdit = false, Tashkhis = Tashkhis.Tasvieh, MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar } } },
+                })
+                {
+                    checkHesab.CanDelete = checkHesab.CanEdit = false;
+                    checkHesab.Tashkhis = Tashkhis.Tasvieh;
+                    context.Hesabs.Add(checkHesab);
+                }
+                #endregion CheckHesabs
+
                 #region MainAnbars
                 // Sits inside the chart-of-accounts block because it uses the local HesabM
                 // variables built above. A warehouse is therefore seeded only when
@@ -2163,8 +2211,137 @@ namespace DataAccessLib
                             GoruhSarfasl = hesabParent.GoruhSarfasl,
                         });
                     }
+
+                    #region AnbarHesabs
+                    // The warehouse accounts that LorviTra finds by their parent's fixed code
+                    // (purchase, opening stock, sales, surplus, shortage, both returns, consumption,
+                    // production) and the stock accounts under "95", each parent with a child linked
+                    // to the default warehouse; a new warehouse gets its child under each parent.
+                    foreach (HesabM anbarParent in new[]
+                    {
+                        new HesabM() { Code = "791936", Name = "خرید انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.GheymatTamamShode, MahiatHesab = MahiatHesab.Bedehkar },
+                        new HesabM() { Code = "16284", Name = "موجودی کالای اول دوره انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.GheymatTamamShode, MahiatHesab = MahiatHesab.Bedehkar },
+                        new HesabM() { Code = "791926", Name = "فروش انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Daramad, MahiatHesab = MahiatHesab.Bestankar },
+                        new HesabM() { Code = "159890", Name = "اضافات انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Daramad, MahiatHesab = MahiatHesab.Bestankar },
+                        new HesabM() { Code = "159900", Name = "کسورات انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Hazineh, MahiatHesab = MahiatHesab.Bedehkar },
+                        new HesabM() { Code = "806190", Name = "برگشت از خرید انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.GheymatTamamShode, MahiatHesab = MahiatHesab.Bestankar },
+                        new HesabM() { Code = "806200", Name = "برگشت از فروش انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Daramad, MahiatHesab = MahiatHesab.Bedehkar },
+                        new HesabM() { Code = "806210", Name = "مصرف انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.GheymatTamamShode, MahiatHesab = MahiatHesab.Bestankar },
+                        new HesabM() { Code = "806226", Name = "تولید انبارها", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.GheymatTamamShode, MahiatHesab = MahiatHesab.Bedehkar },
+                        new HesabM() { Code = "95", Name = "موجودی کالای انبارها", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar },
+                    })
+                    {
+                        anbarParent.CanDelete = anbarParent.CanEdit = false;
+                        anbarParent.Tashkhis = Tashkhis.Tasvieh;
+                        anbarParent.HesabChilds = new ObservableCollection<HesabM>()
+                        {
+                            new HesabM()
+                            {
+                                Code = anbarParent.Code + "001",
+                                Name = $"{anbarParent.Name} {defaultAnbar1.Name}",
+                                CanEdit = false,
+                                CanDelete = false,
+                                Tashkhis = Tashkhis.Tasvieh,
+                                RelatedAnbar = defaultAnbar1,
+                                MahiatHesab = anbarParent.MahiatHesab,
+                                MahaleErae = anbarParent.MahaleErae,
+                                GoruhSarfasl = anbarParent.GoruhSarfasl,
+                            }
+                        };
+                        context.Hesabs.Add(anbarParent);
+                    }
+                    // The closing stock account is found by its own code.
+                    context.Hesabs.Add(new HesabM()
+                    {
+                        Code = "16274",
+                        Name = "موجودی کالای پایان دوره",
+                        CanDelete = false,
+                        CanEdit = false,
+                        Tashkhis = Tashkhis.Tasvieh,
+                        MahaleErae = MahaleErae.Taraznameh,
+                        GoruhSarfasl = GoruhSarfasl.DaraiJari,
+                        MahiatHesab = MahiatHesab.Bedehkar,
+                    });
+                    #endregion AnbarHesabs
                 }
                 #endregion MainAnbars
+
+                #region FactorHesabs
+                // The invoice helpers find these by their own code: service revenue, VAT, levy and
+                // discount on sales, services bought and discount on purchases.
+                context.Hesabs.Add(new HesabM()
+                {
+                    Code = "232990",
+                    Name = "درآمد خدمات",
+                    CanDelete = false,
+                    CanEdit = false,
+                    Tashkhis = Tashkhis.Tasvieh,
+
+                    MahaleErae = MahaleErae.Sud_o_Zian,
+                    GoruhSarfasl = GoruhSarfasl.Daramad,
+                    MahiatHesab = MahiatHesab.Bestankar,
+                });
+                context.Hesabs.Add(new HesabM()
+                {
+                    Code = "211030",
+                    Name = "مالیات بر ارزش افزوده",
+                    CanDelete = false,
+                    CanEdit = false,
+                    Tashkhis = Tashkhis.Tasvieh,
+
+                    MahaleErae = MahaleErae.Taraznameh,
+                    GoruhSarfasl = GoruhSarfasl.BedehiJari,
+                    MahiatHesab = MahiatHesab.Bestankar,
+                });
+                context.Hesabs.Add(new HesabM()
+                {
+                    Code = "233400",
+                    Name = "عوارض در فروش",
+                    CanDelete = false,
+                    CanEdit = false,
+                    Tashkhis = Tashkhis.Tasvieh,
+
+                    MahaleErae = MahaleErae.Taraznameh,
+                    GoruhSarfasl = GoruhSarfasl.BedehiJari,
+                    MahiatHesab = MahiatHesab.Bestankar,
+                });
+                context.Hesabs.Add(new HesabM()
+                {
+                    Code = "233900",
+                    Name = "تخفیف در فروش",
+                    CanDelete = false,
+                    CanEdit = false,
+                    Tashkhis = Tashkhis.Tasvieh,
+
+                    MahaleErae = MahaleErae.Sud_o_Zian,
+                    GoruhSarfasl = GoruhSarfasl.Daramad,
+                    MahiatHesab = MahiatHesab.Bedehkar,
+                });
+                context.Hesabs.Add(new HesabM()
+                {
+                    Code = "4-2-2",
+                    Name = "خرید خدمات",
+                    CanDelete = false,
+                    CanEdit = false,
+                    Tashkhis = Tashkhis.Tasvieh,
+
+                    MahaleErae = MahaleErae.Sud_o_Zian,
+                    GoruhSarfasl = GoruhSarfasl.Hazineh,
+                    MahiatHesab = MahiatHesab.Bedehkar,
+                });
+                context.Hesabs.Add(new HesabM()
+                {
+                    Code = "4-1-2",
+                    Name = "تخفیف در خرید",
+                    CanDelete = false,
+                    CanEdit = false,
+                    Tashkhis = Tashkhis.Tasvieh,
+
+                    MahaleErae = MahaleErae.Sud_o_Zian,
+                    GoruhSarfasl = GoruhSarfasl.GheymatTamamShode,
+                    MahiatHesab = MahiatHesab.Bestankar,
+                });
+                #endregion FactorHesabs
             }
             #endregion MainHesabTasvieh
             #endregion Hesabs
