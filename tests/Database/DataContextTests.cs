@@ -47,9 +47,9 @@ namespace DatabaseTests
                 Assert.Equal(new byte[] { 1, 2, 3 }, db.Vaheds.OrderBy(v => v.ID).Select(v => v.ID).ToArray());
                 Assert.Equal(31, db.Banks.Count());
                 Assert.Equal(2, db.GroupKalas.Count());
-                Assert.Equal(145, db.Hesabs.Count());
-                Assert.Equal("انار 1", db.Hesabs.Include(h => h.RelatedAnbar).Single(h => h.Code == "791900001").RelatedAnbar.Name);
-                Assert.Equal(49, db.CommonInfos.Count());
+                var anbarHesab = db.Hesabs.Include(h => h.RelatedAnbar).Include(h => h.Parent).Single(h => h.Code == "791900001");
+                Assert.Equal("انار 1", anbarHesab.RelatedAnbar.Name);
+                Assert.Equal("1871", anbarHesab.Parent.Code);
                 Assert.Equal("HesabYekta", db.CommonInfos.Find(63L).Description);
             }
         }
