@@ -54,10 +54,10 @@ namespace LorviTra.BLL.CommonFactor
                     {
                         switch (_TypeFactor)
                         {
-                            case TypeMojudiat.FactorForush: factor = new FactorForushM { Details = new List<FactorForushDetailM>(), HavalehAnbar_AmaniKhadamatiTitles = new List<HavalehAnbar_AmaniKhadamatiTitleM>() }; break;
-                            case TypeMojudiat.FactorKharid: factor = new FactorKharidM { Details = new List<FactorKharidDetailM>(), HavalehAnbar_AmaniKhadamatiTitles = new List<HavalehAnbar_AmaniKhadamatiTitleM>() }; break;
-                            case TypeMojudiat.BargashtAzForush: factor = new BargashtAzForushM { Details = new List<BargashtAzForushDetailM>() }; break;
-                            case TypeMojudiat.BargashtAzKharid: factor = new BargashtAzKharidM { Details = new List<BargashtAzKharidDetailM>() }; break;
+                            case TypeMojudiat.FactorForush: factor = new FactorForushM { Details = new List<FactorForushDetailM>(), HavalehAnbar_AmaniKhadamatiTitles = new List<HavalehAnbar_AmaniKhadamatiTitleM>(), PishFactorForushs = new List<PishFactorForushM>(), SanadDetails = new List<SanadDetailM>() }; break;
+                            case TypeMojudiat.FactorKharid: factor = new FactorKharidM { Details = new List<FactorKharidDetailM>(), HavalehAnbar_AmaniKhadamatiTitles = new List<HavalehAnbar_AmaniKhadamatiTitleM>(), PishFactorKharids = new List<PishFactorKharidM>(), SanadDetails = new List<SanadDetailM>() }; break;
+                            case TypeMojudiat.BargashtAzForush: factor = new BargashtAzForushM { Details = new List<BargashtAzForushDetailM>(), SanadDetails = new List<SanadDetailM>() }; break;
+                            case TypeMojudiat.BargashtAzKharid: factor = new BargashtAzKharidM { Details = new List<BargashtAzKharidDetailM>(), SanadDetails = new List<SanadDetailM>() }; break;
                             case TypeMojudiat.PishFactorForush: factor = new PishFactorForushM { Details = new List<PishFactorForushDetailM>() }; break;
                             case TypeMojudiat.PishFactorKharid: factor = new PishFactorKharidM { Details = new List<PishFactorKharidDetailM>() }; break;
                             case TypeMojudiat.SafiBarnameh: factor = new ResidAnbar_AmaniKhadamatiTitleM { Details = new List<ResidAnbar_AmaniKhadamatiDetailM>() }; break;
