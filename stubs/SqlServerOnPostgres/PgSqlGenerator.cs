@@ -256,6 +256,13 @@ namespace SqlServerOnPostgres
                             + (keyColumns == 0 ? "" : " GROUP BY " + string.Join(", ", Enumerable.Range(1, keyColumns)));
                         return Select(sql, new Val { Members = members });
                     }
+                case DbNewInstanceExpression single when single.ResultType.EdmType is CollectionType && single.Arguments.Count == 1:
+                    {
+                        // The one-row collection under a top-level Any or Count.
+                        var columns = new List<string>();
+                        var shape = Flatten(V(single.Arguments[0]), columns, new HashSet<string>(), "c");
+                        return Select("SELECT " + string.Join(", ", columns), shape);
+                    }
                 case DbUnionAllExpression _:
                 case DbIntersectExpression _:
                 case DbExceptExpression _:
