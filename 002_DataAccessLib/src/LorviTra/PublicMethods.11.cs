@@ -173,17 +173,17 @@ namespace LorviTra
 
         public static List<Tuple<int, int, int, int>> ReadAllUserMobileFactorAccessModes(DataContext _db, UserM _CurrentUser)
         {
-            // ToList runs the query first so Split and TryParse run in memory; each Value needs at
-            // least four comma-separated parts or the indexing throws, and an unreadable part
-            // falls back to 200, 100, 100 or 50 in order.
+            // ToList runs the query first so Split and TryParse run in memory; as Users.Helper
+            // writes them, Index and Description hold the first two values and Value the last two
+            // as "a,b"; an unreadable part falls back to 100, 100 or 50 in order.
             return _db.UsersSettings.Where(p => p.UserID == _CurrentUser.ID && p.Key == (int)Enums.ProgramSettings.AllaccessInfo).ToList().Select(p => {
 
                 var components = p.Value.Split(',');
                 return new Tuple<int, int, int, int>(
-                    int.TryParse(components[0], out int i0) ? i0 : 200,
-                    int.TryParse(components[1], out int i1) ? i1 : 100,
-                    int.TryParse(components[2], out int i2) ? i2 : 100,
-                    int.TryParse(components[3], out int i3) ? i3 : 50);
+                    p.Index,
+                    int.TryParse(p.Description, out int i1) ? i1 : 100,
+                    int.TryParse(components[0], out int i2) ? i2 : 100,
+                    int.TryParse(components[1], out int i3) ? i3 : 50);
             }).ToList();
         }
 

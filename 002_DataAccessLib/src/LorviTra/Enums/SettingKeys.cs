@@ -58,11 +58,12 @@ namespace LorviTra
 
     /// <summary>
     /// UsersSettings keys. All the key enums share the one Key column, so their values are
-    /// distinct from each other and from the literal keys used by the Read/Set methods.
+    /// distinct from each other and from the literal keys used by the Read/Set methods;
+    /// بازیابسنادفروش is key 75, which ReadEnableBazaryabForush reads.
     /// </summary>
     public enum EnumKeyUserSetting
     {
-        بازیابسنادفروش = 221,
+        بازیابسنادفروش = 75,
         کاربرپالتاکسنت = 222,
         کاربرپالتاصلی = 223,
         کاربرعکس = 224,

@@ -88,11 +88,11 @@ namespace LorviTra.BLL.Hesab
                     bool complete = false;
                     for (index = 0; index < allhesabs.Count; index++)
                     {
-                        // Top-level codes are the prefix plus a zero-based index; the first
-                        // position where the sorted list differs from prefix+index is taken as the
-                        // gap, e.g. prefix "1" with codes 10,11,13 yields 12, and with 10,11,12
-                        // the loop ends and 13 is used.
-                        code = codePrefix + index;
+                        // Top-level codes are the prefix plus a two-digit zero-based index; the
+                        // first position where the sorted list differs from prefix+index is taken
+                        // as the gap, e.g. prefix "1" with codes 100,101,103 yields 102, and with
+                        // 100,101,102 the loop ends and 103 is used.
+                        code = codePrefix + index.ToString("00");
                         if (allhesabs[index] != code)
                         {
                             complete = true;
@@ -100,7 +100,7 @@ namespace LorviTra.BLL.Hesab
                         }
                     }
                     if (!complete)
-                        code = codePrefix + index;
+                        code = codePrefix + index.ToString("00");
                 }
                 else
                 {
@@ -114,10 +114,10 @@ namespace LorviTra.BLL.Hesab
                     bool complete = false;
                     for (index = 0; index < allhesabs.Count; index++)
                     {
-                        // Child codes are the parent code plus a one-based index, so under parent
-                        // "101" with children 1011,1012 the next is 1013. The comparison relies on
-                        // ordinal string ordering of the existing codes.
-                        code = parent.Code + (index + 1);
+                        // Child codes are the parent code plus a three-digit one-based index, so
+                        // under parent "101" with children 101001,101002 the next is 101003. The
+                        // fixed width keeps the ordinal string order of the codes numeric.
+                        code = parent.Code + (index + 1).ToString("000");
                         if (allhesabs[index] != code)
                         {
                             complete = true;
@@ -125,7 +125,7 @@ namespace LorviTra.BLL.Hesab
                         }
                     }
                     if (!complete)
-                        code = parent.Code + (index + 1);
+                        code = parent.Code + (index + 1).ToString("000");
                 }
                     
             }

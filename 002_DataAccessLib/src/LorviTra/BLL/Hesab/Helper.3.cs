@@ -67,11 +67,11 @@ namespace LorviTra.BLL.Hesab
 					.Where(R => R.SumBedehiGhabl > 0)
 					.Select(R => R.SumBedehiGhabl)
 					.DefaultIfEmpty(0).Sum();
-				// Rows whose running value is zero or negative go to the carried credit, which
-				// keeps its negative sign.
+				// Rows whose running value is zero or negative go to the carried credit, as a
+				// positive amount like the carried debit.
 				_SumBestaniGhabli = DetailedKardex.Take(_SkipCount)
 					.Where(R => R.SumBedehiGhabl <= 0)
-					.Select(R => R.SumBedehiGhabl)
+					.Select(R => -R.SumBedehiGhabl)
 					.DefaultIfEmpty(0).Sum();
 			}
 			/*۲- حذف تعدادی رکورد بدون محاسبه قبلی و رکورد هایی که نیاز  نداریم*/
@@ -97,7 +97,7 @@ namespace LorviTra.BLL.Hesab
 				.Select(R => R.SumBedehiGhabl).DefaultIfEmpty(0).Sum();
 			_SumBestaniGhabli = DetailedKardex.Take(DetailedKardex.FindIndex(i => _Condition(i)))
 				.Where(R => R.SumBedehiGhabl <= 0)
-				.Select(R => R.SumBedehiGhabl).DefaultIfEmpty(0).Sum();
+				.Select(R => -R.SumBedehiGhabl).DefaultIfEmpty(0).Sum();
 			// The Where is deferred, so _Condition runs again only when the caller enumerates the
 			// result.
 			return DetailedKardex.Where(_Condition);
