@@ -380,6 +380,9 @@ namespace AccountsTests
                 Check(new KeyValuePair<string, string>("u", "p"), () => PublicMethods.SetDefaltSmsServiceLoginInfo(db, "u", "p", user), () => PublicMethods.ReadDefaultSmsServiceLoginInfo(db));
                 Check(db.Anbars.First().ID, () => PublicMethods.SetDefaultAnbarID(db.Anbars.First().ID, db, user), () => PublicMethods.ReadDefaultAnbar(db, user).ID);
                 Check(4L, () => PublicMethods.SetDefaultPosID(4, db, user), () => PublicMethods.ReadDefaultPosID(db, user));
+                Check("111001", () => PublicMethods.SetDefaultSandoghCode("111001", db, user), () => PublicMethods.ReadDefaultSandogh(db, user).Code);
+                Check(6L, () => PublicMethods.Pardakht_SetDefaultHesabBankiID(6, cs, user), () => PublicMethods.Pardakht_ReadDefaultHesabBankiID(db, user));
+                Check(7L, () => PublicMethods.Daryaft_SetDefaultHesabBankiID(7, cs, user), () => PublicMethods.Daryaft_ReadDefaultHesabBankiID(db, user));
                 Check(5, () => PublicMethods.SetDefaultDaysBeforCheckDateForAlert(5, db, user), () => PublicMethods.ReadDefaultDaysBeforCheckDateForAlert(db, user));
                 Check(LorviTra.Enums.FactorForushSizeEnum.ISO_A4, () => PublicMethods.SetDefaultFactorForushPageSize(LorviTra.Enums.FactorForushSizeEnum.ISO_A4, db, user), () => PublicMethods.ReadDefaultFactorForushPageSize(db, user));
                 Check(template, () => PublicMethods.SetOlguyeChapFactorA4(1, "a.mrt", db, user), () => PublicMethods.ReadOlguyeChapFactorA4(db, user));
