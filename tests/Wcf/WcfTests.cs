@@ -77,9 +77,11 @@ namespace Tests.Wcf
         {
             Assert.True(f.Post("1403/02/05", "1311", "1312", 1000, out long sanadId, out string shomarehSanad, out string error), error);
             Assert.True(sanadId > 0);
-            Assert.False(string.IsNullOrEmpty(shomarehSanad));
             using (var ctx = new DataContext(f.ConnectionString))
+            {
                 Assert.Equal(2, ctx.SanadDetails.Count(x => x.SanadTitleID == sanadId));
+                Assert.Equal(ctx.Sanads.Count().ToString(), shomarehSanad);
+            }
 
             Assert.False(f.Post("1403/02/05", "1311", "no-such-code", 1000, out sanadId, out shomarehSanad, out error));
             Assert.Equal("انتخاب حساب ردیف 2", error);

@@ -16,13 +16,17 @@ namespace DataAccessLib
 
         /// <summary>
         /// The columns the model marks as computed by the database (PostgreSQL): the create times
-        /// CDT1/CDT2 of every table, SanadID from SanadID_1 and SanadID_2, the voucher totals
+        /// CDT1/CDT2 of every table, SanadID from SanadID_1 and SanadID_2 (a new document with
+        /// SanadID_1 = 0 gets the next number of its table), the voucher totals
         /// from the voucher lines and the Serial of SamaneForushFactorForushM. Each statement may
         /// run again on a database that has them.
         /// </summary>
         public const string ComputedColumns = @"
 CREATE OR REPLACE FUNCTION dbo.set_sanadid() RETURNS trigger AS $$
 BEGIN
+    IF TG_OP = 'INSERT' AND NEW.elicnycu1 = 0 THEN
+        EXECUTE format('SELECT COALESCE(MAX(elicnycu1), 0) + 1 FROM %I.%I', TG_TABLE_SCHEMA, TG_TABLE_NAME) INTO NEW.elicnycu1;
+    END IF;
     NEW.elicnycu := CASE WHEN NEW.elicnycu2 = 0 THEN NEW.elicnycu1::text ELSE NEW.elicnycu1 || '.' || NEW.elicnycu2 END;
     RETURN NEW;
 END $$ LANGUAGE plpgsql;
