@@ -54,14 +54,14 @@ namespace LorviTra.BLL.CommonFactor
                     {
                         switch (_TypeFactor)
                         {
-                            case TypeMojudiat.FactorForush: factor = new FactorForushM { SanadID_1 = NextSanadID_1(db.Sales), Details = new List<FactorForushDetailM>(), HavalehAnbar_AmaniKhadamatiTitles = new List<HavalehAnbar_AmaniKhadamatiTitleM>(), PishFactorForushs = new List<PishFactorForushM>(), SanadDetails = new List<SanadDetailM>() }; break;
-                            case TypeMojudiat.FactorKharid: factor = new FactorKharidM { SanadID_1 = NextSanadID_1(db.Buys), Details = new List<FactorKharidDetailM>(), HavalehAnbar_AmaniKhadamatiTitles = new List<HavalehAnbar_AmaniKhadamatiTitleM>(), PishFactorKharids = new List<PishFactorKharidM>(), SanadDetails = new List<SanadDetailM>() }; break;
-                            case TypeMojudiat.BargashtAzForush: factor = new BargashtAzForushM { SanadID_1 = NextSanadID_1(db.BargashtAzForushs), Details = new List<BargashtAzForushDetailM>(), SanadDetails = new List<SanadDetailM>() }; break;
-                            case TypeMojudiat.BargashtAzKharid: factor = new BargashtAzKharidM { SanadID_1 = NextSanadID_1(db.BargashtAzKharids), Details = new List<BargashtAzKharidDetailM>(), SanadDetails = new List<SanadDetailM>() }; break;
-                            case TypeMojudiat.PishFactorForush: factor = new PishFactorForushM { SanadID_1 = NextSanadID_1(db.PishFactorForushs), Details = new List<PishFactorForushDetailM>() }; break;
-                            case TypeMojudiat.PishFactorKharid: factor = new PishFactorKharidM { SanadID_1 = NextSanadID_1(db.PishFactorKharids), Details = new List<PishFactorKharidDetailM>() }; break;
-                            case TypeMojudiat.SafiBarnameh: factor = new ResidAnbar_AmaniKhadamatiTitleM { SanadID_1 = NextSanadID_1(db.ResidAnbar_AmaniKhadamatiTitles), Details = new List<ResidAnbar_AmaniKhadamatiDetailM>() }; break;
-                            case TypeMojudiat.HavalehAmaniKhadamati: factor = new HavalehAnbar_AmaniKhadamatiTitleM { SanadID_1 = NextSanadID_1(db.HavalehAnbar_AmaniKhadamatiTitles), Details = new List<HavalehAnbar_AmaniKhadamatiDetailM>() }; break;
+                            case TypeMojudiat.FactorForush: factor = new FactorForushM { Details = new List<FactorForushDetailM>(), HavalehAnbar_AmaniKhadamatiTitles = new List<HavalehAnbar_AmaniKhadamatiTitleM>(), PishFactorForushs = new List<PishFactorForushM>(), SanadDetails = new List<SanadDetailM>() }; break;
+                            case TypeMojudiat.FactorKharid: factor = new FactorKharidM { Details = new List<FactorKharidDetailM>(), HavalehAnbar_AmaniKhadamatiTitles = new List<HavalehAnbar_AmaniKhadamatiTitleM>(), PishFactorKharids = new List<PishFactorKharidM>(), SanadDetails = new List<SanadDetailM>() }; break;
+                            case TypeMojudiat.BargashtAzForush: factor = new BargashtAzForushM { Details = new List<BargashtAzForushDetailM>(), SanadDetails = new List<SanadDetailM>() }; break;
+                            case TypeMojudiat.BargashtAzKharid: factor = new BargashtAzKharidM { Details = new List<BargashtAzKharidDetailM>(), SanadDetails = new List<SanadDetailM>() }; break;
+                            case TypeMojudiat.PishFactorForush: factor = new PishFactorForushM { Details = new List<PishFactorForushDetailM>() }; break;
+                            case TypeMojudiat.PishFactorKharid: factor = new PishFactorKharidM { Details = new List<PishFactorKharidDetailM>() }; break;
+                            case TypeMojudiat.SafiBarnameh: factor = new ResidAnbar_AmaniKhadamatiTitleM { Details = new List<ResidAnbar_AmaniKhadamatiDetailM>() }; break;
+                            case TypeMojudiat.HavalehAmaniKhadamati: factor = new HavalehAnbar_AmaniKhadamatiTitleM { Details = new List<HavalehAnbar_AmaniKhadamatiDetailM>() }; break;
                             default: throw new Exception("این نوع فاکتور پشتیبانی نمی شود");
                         }
                     }
@@ -149,7 +149,6 @@ namespace LorviTra.BLL.CommonFactor
                     {
                         sanad = Sanad ?? new SanadM
                         {
-                            SanadID_1 = (db.Sanads.Max(m => (long?)m.SanadID_1) ?? 0) + 1,
                             FormType = _TypeFactor == TypeMojudiat.FactorForush ? FormTypeE.Forush : _TypeFactor == TypeMojudiat.FactorKharid ? FormTypeE.Kharid : _TypeFactor == TypeMojudiat.BargashtAzForush ? FormTypeE.BargashtAzForush : FormTypeE.BargashtAzKharid,
                             IsManual = false,
                             IsMovazeneh = true,
@@ -233,15 +232,6 @@ namespace LorviTra.BLL.CommonFactor
                     return false;
                 }
             }
-        }
-
-        /// <summary>
-        /// The number of a new document: one after the last of its kind, as the pair SanadID_1 and
-        /// SanadID_2 is unique in each kind's table.
-        /// </summary>
-        private static long NextSanadID_1<T>(IQueryable<T> _Set) where T : class, IFactorTitle
-        {
-            return (_Set.Max(m => (long?)m.SanadID_1) ?? 0) + 1;
         }
 
         /// <summary>
