@@ -1825,6 +1825,7 @@ namespace DataAccessLib
                 // of each bank account's payable-cheques, bank and in-collection accounts, received
                 // and returned customer cheques, bank charges, the receipt and payment discounts,
                 // and the cash box under "103" (a cash account's code starts with "111").
+                HesabM hesab103 = new HesabM() { Code = "103", Name = "صندوق", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar };
                 foreach (HesabM checkHesab in new[]
                 {
                     new HesabM() { Code = "2030101", Name = "اسناد پرداختنی بانکها", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.BedehiJari, MahiatHesab = MahiatHesab.Bestankar },
@@ -1835,8 +1836,8 @@ namespace DataAccessLib
                     new HesabM() { Code = "840101", Name = "هزینه کارمزد بانکی", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Hazineh, MahiatHesab = MahiatHesab.Bedehkar },
                     new HesabM() { Code = "243900", Name = "تخفیفات در دریافت", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Hazineh, MahiatHesab = MahiatHesab.Bedehkar },
                     new HesabM() { Code = "71", Name = "تخفیفات در پرداخت", MahaleErae = MahaleErae.Sud_o_Zian, GoruhSarfasl = GoruhSarfasl.Daramad, MahiatHesab = MahiatHesab.Bestankar },
-                    new HesabM() { Code = "103", Name = "صندوق", MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar, HesabChilds = new ObservableCollection<HesabM>()
-                        { new HesabM() { Code = "111001", Name = "صندوق اصلی", CanDelete = false, CanEdit = false, Tashkhis = Tashkhis.Tasvieh, MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar } } },
+                    hesab103,
+                    new HesabM() { Code = "111001", Name = "صندوق اصلی", Parent = hesab103, MahaleErae = MahaleErae.Taraznameh, GoruhSarfasl = GoruhSarfasl.DaraiJari, MahiatHesab = MahiatHesab.Bedehkar },
                 })
                 {
                     checkHesab.CanDelete = checkHesab.CanEdit = false;

@@ -110,7 +110,7 @@ namespace LorviTra.BLL.Check
                                         Hesab = HesabAsnadeBargashti,
                                         IsBedehkar = false,
                                         Type = TypeMojudiat.None,
-                                        Tozihat = string.Format("{0} چک به هدف گذاشتن در حساب گودان - سند مانده حساب های گذاشته شده در حساب بانکی {1} به تاریخ {2} و کارمزد {3}", Checks.Count(), CommonStaticMethods.CalcRas(Checks.Select(c => c.Check), DateShamsi), CommonStaticMethods.CalcTotalFee(Checks.Select(c => c.Check)).ToString("N0"), Hesab),
+                                        Tozihat = string.Format("{0} چک به هدف گذاشتن در حساب گودان - سند مانده حساب های گذاشته شده در حساب بانکی {1} به تاریخ {2} و کارمزد {3}", Checks.Count(), Hesab, CommonStaticMethods.CalcRas(Checks.Select(c => c.Check), DateShamsi), CommonStaticMethods.CalcTotalFee(Checks.Select(c => c.Check)).ToString("N0")),
                                         OrderID = OrderID
                                     };
                                     SanadM.Details.Add(Asnadeh_BargashtiDetail);
@@ -152,7 +152,7 @@ namespace LorviTra.BLL.Check
                                         Hesab = HesabAsnadeDaryafti,
                                         IsBedehkar = false,
                                         Type = TypeMojudiat.None,
-                                        Tozihat = string.Format("{0} چک به هدف گذاشتن در حساب گودان - سند مانده حساب های گذاشته شده در حساب بانکی {1} به تاریخ {2} و کارمزد {3}", Checks.Count(), CommonStaticMethods.CalcRas(Checks.Select(c => c.Check), DateShamsi), CommonStaticMethods.CalcTotalFee(Checks.Select(c => c.Check)).ToString("N0"), Hesab),
+                                        Tozihat = string.Format("{0} چک به هدف گذاشتن در حساب گودان - سند مانده حساب های گذاشته شده در حساب بانکی {1} به تاریخ {2} و کارمزد {3}", Checks.Count(), Hesab, CommonStaticMethods.CalcRas(Checks.Select(c => c.Check), DateShamsi), CommonStaticMethods.CalcTotalFee(Checks.Select(c => c.Check)).ToString("N0")),
                                         OrderID = OrderID
                                     };
                                     SanadM.Details.Add(Asnadeh_DaryaftiDetail);

@@ -264,10 +264,9 @@ namespace LorviTra.BLL.Check
             }
 
 
-            // Rebuilds the list with only Check carried over, so values set on the other
-            // properties of the input items are dropped. ToList makes the later enumerations all
-            // read the same list.
-            Checks = Checks.Select(x => new CheckViewM3 { Check = x.Check }).ToList();
+            // Rebuilds each row on this context (stored or new cheque, cash account, trimmed
+            // notes). ToList makes the later enumerations all read the same list.
+            Checks = Checks.Select(x => DefaultCheckView(x)).ToList();
 
 
 

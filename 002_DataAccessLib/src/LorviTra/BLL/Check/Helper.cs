@@ -43,7 +43,7 @@ namespace LorviTra.BLL.Check
                 }        
                 else
                 {
-                    var _DetailsSanad = _Sanad.Details.Where(c => c.ID == _SD.ID).First();
+                    var _DetailsSanad = _Sanad.Details.Where(c => c.OrderID == _SD.OrderID && c.IsBedehkar != _SD.IsBedehkar).First();
                     DataContext.SanadDetails.Remove(_SD);
 
                     // The query runs against the database, so the detail removed above is still
@@ -54,9 +54,9 @@ namespace LorviTra.BLL.Check
                         DataContext.Checks.Remove(DataContext.Checks.Find(_CheckID));
                     }
 
-                    // The fee is taken off the detail found by ID on the loaded voucher; when that
-                    // detail's fee falls to zero it is also removed, and the voucher goes with it
-                    // once it has no details left.
+                    // The fee is taken off the opposite-side line of the same OrderID on the loaded
+                    // voucher; when that line's fee falls to zero it is also removed, and the voucher
+                    // goes with it once it has no details left.
                     _DetailsSanad.Fee -= _SD.Fee;
 
                     if (_DetailsSanad.Fee == 0)
@@ -200,7 +200,7 @@ namespace LorviTra.BLL.Check
                 };
 
             // When the holder is our own, the cheque was issued by us. The reversal debits the
-            // first payable-cheques account of debit type and credits the chosen account.
+            // payable-cheques account of the cheque's bank account and credits the chosen account.
             using (var _DbTransaction = DataContext.Database.BeginTransaction())
             {
                 #region Bastan Hesab Moshtery
@@ -208,7 +208,7 @@ namespace LorviTra.BLL.Check
                 _Sanad2.Details.Add(new SanadDetailM()
                 {
                     Fee = _Check.Fee,
-                    Hesab =  CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(DataContext).First(c => c.MahiatHesab == MahiatHesab.Bedehkar),
+                    Hesab =  CommonStaticMethods.FindHesabhayeAsnadePardakhtaniBankha(DataContext).First(c => c.RelatedHesabBankiID == _Check.SahebHesabID),
                     IsBedehkar = true,
                     OrderID = 1,
                     Tozihat = _tozihat?.Trim(),
