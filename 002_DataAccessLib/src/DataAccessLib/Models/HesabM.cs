@@ -1798,6 +1798,7 @@ namespace DataAccessLib.Models {
         /// The child side of the Parent/ParentID tree. Clone hands the same collection instance to
         /// the copy, so adding to a clone's HesabChilds also changes the source's.
         /// </summary>
+        [InverseProperty("Parent")]
         public virtual ICollection<HesabM> HesabChilds {
             get {
                 return this._HesabChilds;

@@ -390,9 +390,11 @@ namespace DataAccessLib.Models
         public long HesabID { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
 
         /// <summary>
-        /// Not marked NotMapped, yet its getter throws. Enumerating properties through reflection
-        /// or serialization will hit the exception.
+        /// A transfer has no voucher: the member is there for IFactorTitle only, is not mapped, and
+        /// its getter throws. Enumerating properties through reflection or serialization will hit
+        /// the exception.
         /// </summary>
+        [NotMapped]
         public List<SanadDetailM> SanadDetails
         {
             get { throw new NotSupportedException(); }

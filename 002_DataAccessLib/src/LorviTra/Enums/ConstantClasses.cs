@@ -14,12 +14,12 @@ namespace LorviTra
     }
 
     /// <summary>
-    /// Code prefix of the per-warehouse stock accounts (the children of 777 are linked to one
-    /// warehouse each).
+    /// Code prefix of the per-warehouse stock accounts (the children of 95 are linked to one
+    /// warehouse each), as the stock-take voucher finds them.
     /// </summary>
     public static class HesabCodeManager
     {
-        public const string Anbar = "777";
+        public const string Anbar = "95";
     }
 
     /// <summary>

@@ -49,8 +49,8 @@ namespace LorviTra.BLL.AnbarGardani
                 foreach (var item in db.AnbarGardaniDetails.Where(x => x.AnbarGardaniTitle.ID == FormQuery.ID))
                 {
 
-                    // A stock row is queued for a later full refresh only when the repair
-                    // succeeds, and each product/warehouse pair is queued once.
+                    // A stock row is queued for a later full refresh when the quick repair reports
+                    // failure, and each product/warehouse pair is queued once.
                     if (!_KalaHelper.RepairKala_Last_Mojudi_ArzeshRiali_WithoutSave(db, FormQuery.DateShamsi, _AnbariDate, item.KalaID, item.AnbarID.Value, q_MojudiAnbar =>
                     {
                         if (!item.IsKasriAnbar)
@@ -137,6 +137,7 @@ namespace LorviTra.BLL.AnbarGardani
                 {
                     q_AnbarGardani = new AnbarGardaniTitleM()
                     {
+                        SanadID_1 = (db.AnbarGardanies.Max(m => (long?)m.SanadID_1) ?? 0) + 1,
                         Details = new ObservableCollection<AnbarGardaniDetailM>()
                     };
                 }
@@ -202,6 +203,7 @@ namespace LorviTra.BLL.AnbarGardani
                 if (Sanad == null)
                 {
                     q_frmSanad = new SanadM();
+                    q_frmSanad.SanadID_1 = (db.Sanads.Max(m => (long?)m.SanadID_1) ?? 0) + 1;
                     q_frmSanad.FormType = _FormType;
                     q_frmSanad.SanadType = TypeMojudiat.AnbarGardani;
                     q_frmSanad.IsMovazeneh = true;

@@ -98,8 +98,7 @@ namespace LorviTra.BLL.Jabejai
         public bool InsertFactor(string DateShamsi, long Serial, List<SanadJabejaiKalaInAnbarsM> Details, string Tozihat, string MyTozihat, out long FactorID, out string ShomarehFactor, out string ErrorMessage, UserM _CurrentUser, List<KeyValuePair<long, long>> RefreshableKalaMojudi=null, JabejaiTitleM _Factor = null)
         {
             DateShamsi = CommonLib.DateHelper.CorrectShamsiDateFormat(DateShamsi);
-            // The out parameter replaces DateShamsi with the converter's message. From this point
-            // it holds whatever the converter returns, not the input date.
+            // The out parameter gives DateShamsi back in the padded "yyyy/MM/dd" form.
             DateTime q_SaveFactorDate = CommonLib.DateHelper.ShamsiToMiladi(DateShamsi, out DateShamsi).Value;
             RefreshableKalaMojudi = RefreshableKalaMojudi ?? new List<KeyValuePair<long, long>>();
             var h = new Kala.Helper();
@@ -108,7 +107,7 @@ namespace LorviTra.BLL.Jabejai
             // in, the call is part of UpdateFactor's transaction.
             using (var dbt = _Factor == null ? db.Database.BeginTransaction() : null)
             {
-                var FactorJabejai = _Factor ?? new JabejaiTitleM() { Details = new ObservableCollection<JabejaiDetailM>() };
+                var FactorJabejai = _Factor ?? new JabejaiTitleM() { SanadID_1 = (db.Jabejais.Max(m => (long?)m.SanadID_1) ?? 0) + 1, Details = new ObservableCollection<JabejaiDetailM>() };
                 FactorJabejai.DateShamsi = DateShamsi;
                 FactorJabejai.Serial = Serial;
                 FactorJabejai.Tozihat = Tozihat;
@@ -205,7 +204,7 @@ namespace LorviTra.BLL.Jabejai
             Kala.Helper h = new Kala.Helper();
             DateShamsi = CommonLib.DateHelper.CorrectShamsiDateFormat(DateShamsi);
             var oldMinDate = CommonLib.DateHelper.ShamsiToMiladi(FactorJabejai.DateShamsi, out ErrorMessage).Value;
-            // As in InsertFactor, DateShamsi is overwritten by the converter's out parameter.
+            // As in InsertFactor, the converter's out parameter gives the padded date back.
             var NewMinDate = CommonLib.DateHelper.ShamsiToMiladi(DateShamsi, out DateShamsi).Value;
             // Recalculation starts from the earlier of the old and new dates. Moving a document
             // either way then still refreshes every affected stock record.

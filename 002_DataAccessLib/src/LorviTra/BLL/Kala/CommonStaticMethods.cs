@@ -173,10 +173,9 @@ namespace LorviTra.BLL.Kala
             KardeksKalaComplexColumnInfoM Khoruj = new KardeksKalaComplexColumnInfoM();
             Helper h = new Helper();
 
-            var kk = h.GetKardeksDetailOfKala(_db, Kala, _Anbars, Vorud, Khoruj, out long RowsCount, _IncludeKharid: _IncludeKharid, _IncludeForush: _IncludeForush, _IncludeBargashtAzKharid: _IncludeBargashtAzKharid, _IncludeBargashtAzForush: _IncludeBargashtAzForush, _IncludeMasraf: _IncludeMasraf, _IncludeTolid: _IncludeTolid, _IncludeKasriAnbar: _IncludeKasriAnbar, _IncludeEzafeAnbar: _IncludeEzafeAnbar, _IncludeJabejaiiFromAnbar: _IncludeJabejaiiFromAnbar, _IncludeJabejaiiToAnbar: _IncludeJabejaiiToAnbar, FromDate: FromDate, ToDate: ToDate).ToList();
-            // A state is built only when exactly one row comes back. Vorud and Khoruj are taken to
-            // hold the totals of the movements before that row, which the helper fills in. Any
-            // other count yields an empty state.
+            var kk = h.GetKardeksDetailOfKala(_db, Kala, _Anbars, Vorud, Khoruj, out long RowsCount, _SkipCount: -1, _TopRecords: 1, _IncludeKharid: _IncludeKharid, _IncludeForush: _IncludeForush, _IncludeBargashtAzKharid: _IncludeBargashtAzKharid, _IncludeBargashtAzForush: _IncludeBargashtAzForush, _IncludeMasraf: _IncludeMasraf, _IncludeTolid: _IncludeTolid, _IncludeKasriAnbar: _IncludeKasriAnbar, _IncludeEzafeAnbar: _IncludeEzafeAnbar, _IncludeJabejaiiFromAnbar: _IncludeJabejaiiFromAnbar, _IncludeJabejaiiToAnbar: _IncludeJabejaiiToAnbar, FromDate: FromDate, ToDate: ToDate).ToList();
+            // Only the last row comes back, and the helper fills Vorud and Khoruj with the totals
+            // of the movements before it. With no movement the state is empty.
             if (kk.Count == 1)
             {
                 KardeksKalaComplexColumnInfoM Mojudi = new KardeksKalaComplexColumnInfoM

@@ -103,7 +103,7 @@ namespace LorviTra.BLL.Kala
         {
             decimal TotMablaghVorud = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
                 Where(x => x.Vorud.Qty != 0).
-                Select(x => (decimal?)(x.Vorud.Fee)).
+                Select(x => (decimal?)(x.Vorud.Fee * x.Vorud.Qty)).
                 DefaultIfEmpty().
                 Sum() ?? 0;
 
@@ -114,7 +114,7 @@ namespace LorviTra.BLL.Kala
                 Sum() ?? 1;
 
             // With no incoming rows, the sum is 0 and the count falls back to 1, so the result is
-            // 0. Otherwise it is the sum of the row fees divided by the total incoming quantity.
+            // 0. Otherwise it is the sum of the row amounts divided by the total incoming quantity.
             return TotMablaghVorud / TotTedadVorud;
         }
 
@@ -196,7 +196,7 @@ namespace LorviTra.BLL.Kala
         {
             decimal TotMablaghVorud = GetKalaVorudAndKhorujWithoutCalc(_db, new List<long> { _Kala.ID }, null, null, true, true, true, true, true, true, true, true, true, true, "", "", SortDirectionE.Ascending).
                 Where(x => x.Khoruj.Qty != 0).
-                Select(x => (decimal?)(x.Khoruj.Fee)).
+                Select(x => (decimal?)(x.Khoruj.Fee * x.Khoruj.Qty)).
                 DefaultIfEmpty().
                 Sum() ?? 0;
 

@@ -22,9 +22,9 @@ namespace LorviTra.BLL.Kala
         }
         public decimal GetTotFeeKhoruj(DataContext _db, KalaM _Kala, IEnumerable<long> _AnbarIDs = null, string _FromDate = "", string _ToDate = "")
         {
-            // This adds each outgoing row's Fee as stored, without multiplying by Tedad.
+            // This adds each outgoing row's amount, its quantity times its fee.
             return GetKalaVorudAndKhorujWithoutCalc(_db, new System.Collections.Generic.List<long> { _Kala.ID }, _AnbarIDs, null, false, true, true, false, true, true, true, true, true, true, _FromDate, _ToDate, SortDirectionE.Ascending, null).Where(g1 => g1.IsVorud == false)
-                                                                      .Select(g1 => g1.Khoruj.Fee).DefaultIfEmpty(0).Sum();
+                                                                      .Select(g1 => g1.Khoruj.Fee * g1.Khoruj.Qty).DefaultIfEmpty(0).Sum();
         }
     }
 }

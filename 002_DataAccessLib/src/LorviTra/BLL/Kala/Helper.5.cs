@@ -251,8 +251,8 @@ namespace LorviTra.BLL.Kala
                             return c.Date.CompareTo(FromDate) >= 0
                                         && c.Date.CompareTo(ToDate) <= 0;
                         case false:
-                            // When only one bound is given, only that exact day is returned.
-                            return c.Date.CompareTo((FromDate != "" ? FromDate : ToDate)) == 0;
+                            // When only one bound is given, the range is open on the other side.
+                            return FromDate != "" ? c.Date.CompareTo(FromDate) >= 0 : c.Date.CompareTo(ToDate) <= 0;
                     }
                     return false;
                 })

@@ -51,11 +51,10 @@ namespace LorviTra.BLL.Kala
                     // sees rows added but not yet saved. The rows are copied with ToList because
                     // the loop below removes some of them from the set.
                     _db.KalaMojudiInfos.Where(q => q.KalaID == item.Key && q.AnbarID == item.Value && (_FromDateShamsi == "" || q.DateMiladi >= tmp_to_dateMiladi)).Load();
-                    var kala_mojudi_infos = _db.KalaMojudiInfos.Local.Where(q => q.KalaID == item.Key && q.AnbarID == item.Value && (_FromDateShamsi == "" || q.DateMiladi >= tmp_to_dateMiladi)).ToList();
-                    // The stored daily rows are walked as a cursor. When a row's date equals the
-                    // pending date of a document kind, that kind is processed and its cursor moves
-                    // to the next later date. This relies on the rows coming in date order, and
-                    // the shown query sets no ordering.
+                    var kala_mojudi_infos = _db.KalaMojudiInfos.Local.Where(q => q.KalaID == item.Key && q.AnbarID == item.Value && (_FromDateShamsi == "" || q.DateMiladi >= tmp_to_dateMiladi)).OrderBy(q => q.DateMiladi).ToList();
+                    // The stored daily rows are walked in date order as a cursor. When a row's date
+                    // equals the pending date of a document kind, that kind is processed and its
+                    // cursor moves to the next later date.
                     foreach (var mojudi_row in kala_mojudi_infos)
                     {
                         if (anbargardani == mojudi_row.DateShamsi)
@@ -307,10 +306,10 @@ namespace LorviTra.BLL.Kala
                                         row.Fee = tolidRow.Details.Where(q => q.IsMasraf == false).Sum(q => (decimal?)(q.Fee * q.Qty)).GetValueOrDefault() / tolidRow.Details.Where(q => q.IsMasraf == false && q.Kala != null && q.Kala.IsTolid == KalaTolidStateEnum.Tolid).Sum(q => (decimal?)q.Qty).GetValueOrDefault() * row.ZaribMasrafeMavad / row.Qty;
                                     }
                                     var tolideHelper = new LorviTra.BLL.Tolid.Helper(_db);
-                                    // A successful UpdateFactor stops the scan. tolidRow then
-                                    // stays non-null, and the check below ends the whole daily-row
-                                    // loop for this item.
-                                    if (tolideHelper.UpdateFactor(tolidRow, tolide, tolidRow.Details.Select(PublicMethods.ToFactorTolidDetail).ToList(), tolidRow.Tozihat, tolidRow.MyTozihat, out Int64 ID, out Int64 LastID, out string ResponseMessage, out string title_for_eitad, _CurrentUser))
+                                    // A failed UpdateFactor stops the scan. tolidRow then stays
+                                    // non-null, and the check below ends the whole daily-row loop
+                                    // for this item.
+                                    if (!tolideHelper.UpdateFactor(tolidRow, tolide, tolidRow.Details.Select(PublicMethods.ToFactorTolidDetail).ToList(), tolidRow.Tozihat, tolidRow.MyTozihat, out Int64 ID, out Int64 LastID, out string ResponseMessage, out string title_for_eitad, _CurrentUser))
                                         break;
                                 }
                             }
@@ -350,7 +349,7 @@ namespace LorviTra.BLL.Kala
                                                   join info in kala_mojudi_infos on kardex_row.Date equals info.DateShamsi into infos
                                                   from info in infos.DefaultIfEmpty()
                                                   where info == null
-                                                  select new MojudiKalaInfoM() { KalaID = item.Key, AnbarID = item.Value, DateShamsi = kardex_row.Date, Mojudi = kardex_row.Mojudi.Qty, ArzeshRiali = kardex_row.Mojudi.Fee, IgnoreBrokerSignal = true }).ToList());
+                                                  select new MojudiKalaInfoM() { KalaID = item.Key, AnbarID = item.Value, DateMiladi = DateHelper.ShamsiToMiladi(kardex_row.Date, out _).Value, DateShamsi = kardex_row.Date, Mojudi = kardex_row.Mojudi.Qty, ArzeshRiali = kardex_row.Mojudi.Fee, IgnoreBrokerSignal = true }).ToList());
 
                     // A null warehouse filter rebuilds the item's totals across all warehouses,
                     // which are stored in the rows whose AnbarID is null.
@@ -379,7 +378,7 @@ namespace LorviTra.BLL.Kala
                                                   join info in kala_mojudi_infos on kardex_row.Date equals info.DateShamsi into infos
                                                   from info in infos.DefaultIfEmpty()
                                                   where info == null
-                                                  select new MojudiKalaInfoM() { KalaID = item.Key, AnbarID = null, DateShamsi = kardex_row.Date, Mojudi = kardex_row.Mojudi.Qty, ArzeshRiali = kardex_row.Mojudi.Fee, IgnoreBrokerSignal = true }).ToList());
+                                                  select new MojudiKalaInfoM() { KalaID = item.Key, AnbarID = null, DateMiladi = DateHelper.ShamsiToMiladi(kardex_row.Date, out _).Value, DateShamsi = kardex_row.Date, Mojudi = kardex_row.Mojudi.Qty, ArzeshRiali = kardex_row.Mojudi.Fee, IgnoreBrokerSignal = true }).ToList());
 
                     // This loads the latest total row for the item into the context. Nothing in
                     // this method reads it.

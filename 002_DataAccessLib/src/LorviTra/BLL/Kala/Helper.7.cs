@@ -138,7 +138,7 @@ namespace LorviTra.BLL.Kala {
                                 db.Details.Add(new SanadDetailM() {
                                     Fee = Math.Abs(FeesoftoPlease),
                                     Hesab = _db.Hesabs.Where(x => x.Code.StartsWith(HesabCodeManager.Anbar) && x.Code.Length > 3).ToArray()
-                                        .FirstOrDefault(x => HesabCodeManager.Anbar.CompareTo(x.Code) > 0),
+                                        .FirstOrDefault(x => HesabCodeManager.Anbar.CompareTo(x.Code) < 0),
                                     IsBedehkar = false,
                                     AnbarGardaniID = Detail.AnbarGardaniTitleID,
                                     Tozihat = AnbarGardaniTooza,
@@ -171,7 +171,7 @@ namespace LorviTra.BLL.Kala {
                                 db.Details.Add(new SanadDetailM() {
                                     Fee = Math.Abs(FeesoftoPlease),
                                     Hesab = _db.Hesabs.Where(x => x.Code.StartsWith(HesabCodeManager.Anbar) && x.Code.Length > 3).ToArray()
-                                        .FirstOrDefault(x => HesabCodeManager.Anbar.CompareTo(x.Code) > 0),
+                                        .FirstOrDefault(x => HesabCodeManager.Anbar.CompareTo(x.Code) < 0),
                                     IsBedehkar = true,
                                     AnbarGardaniID = Detail.AnbarGardaniTitleID,
                                     Tozihat = AnbarGardaniTooza,
@@ -236,10 +236,8 @@ namespace LorviTra.BLL.Kala {
                     // The kardex is rebuilt from the count date only. Snapshots that were already
                     // visited keep the values set before this rebuild.
                     Kardeks = GetMojudiKalaRuzaneh_TebgheKardeks(_db, _KalaID, new[] { _AnbarID }, AnbarGardaniList, "");
-                    // The query restarts from FromDateShamsi, not from the date just handled, so
-                    // it returns that same date again. Later count dates are therefore never
-                    // matched in this loop.
-                    AnbarGardaniList = _db.AnbarGardaniDetails.Where(u => u.AnbarID == _AnbarID && u.KalaID == _KalaID && u.AnbarGardaniTitle.DateShamsi.CompareTo(FromDateShamsi) >= 0)
+                    // The next count date is the first one after the date just handled.
+                    AnbarGardaniList = _db.AnbarGardaniDetails.Where(u => u.AnbarID == _AnbarID && u.KalaID == _KalaID && u.AnbarGardaniTitle.DateShamsi.CompareTo(AnbarGardaniList) > 0)
                         .Include(x => x.AnbarGardaniTitle).OrderBy(u => u.AnbarGardaniTitle.DateShamsi).FirstOrDefault()?.AnbarGardaniTitle.DateShamsi ?? string.Empty;
                 }
 
@@ -267,15 +265,13 @@ namespace LorviTra.BLL.Kala {
                     }
                     Kardeks = GetMojudiKalaRuzaneh_TebgheKardeks(_db, _KalaID, new[] { _AnbarID }, BargashtAzForushList, "");
                     BargashtAzForushList = _db.BargashtAzForushDetails
-                            .Where(u => u.AnbarID == _AnbarID && u.KalaID == _KalaID && u.BargashtAzForushTitle.DateShamsi.CompareTo(FromDateShamsi) >= 0).Include(x => x.BargashtAzForushTitle)
+                            .Where(u => u.AnbarID == _AnbarID && u.KalaID == _KalaID && u.BargashtAzForushTitle.DateShamsi.CompareTo(BargashtAzForushList) > 0).Include(x => x.BargashtAzForushTitle)
                             .OrderBy(u => u.BargashtAzForushTitle.DateShamsi).FirstOrDefault()?.BargashtAzForushTitle.DateShamsi ?? string.Empty;
                 }
 
                 if (JabejaiList == item.DateShamsi) {
                     var KalaAnbarList = new List<KeyValuePair<long, long>>();
-                    // The Shamsi date string is overwritten in place through the out parameter.
-                    // Later comparisons on JabejaiTitle.DateShamsi and the kardex call use
-                    // whatever string this call returns.
+                    // The out parameter gives the date back in the padded "yyyy/MM/dd" form.
                     CommonLib.DateHelper.ShamsiToMiladi(JabejaiList, out JabejaiList);
                     var query = _db.JabejaiDetails.Where(u => u.FromAnbarID == _AnbarID && u.KalaID == _KalaID && u.JabejaiTitle.DateShamsi == JabejaiList).Include(x => x.Anbar).Include(x => x.JabejaiTitle).OrderBy(x => x.JabejaiTitleID).ThenBy(x => x.ID).ToList();
                     query.ForEach(Detail => {
@@ -291,7 +287,7 @@ namespace LorviTra.BLL.Kala {
                     RepairKalas_Mojudi_ArzeshRiali_TebgheKardeks_WithSave(_db, KalaAnbarList, false, true, _CurrentUser, JabejaiList);
                     Kardeks = GetMojudiKalaRuzaneh_TebgheKardeks(_db, _KalaID, new[] { _AnbarID }, JabejaiList, "");
                     JabejaiList = _db.JabejaiDetails
-                        .Where(u => u.FromAnbarID == _AnbarID && u.KalaID == _KalaID && u.JabejaiTitle.DateShamsi.CompareTo(FromDateShamsi) >= 0).Include(x => x.JabejaiTitle).OrderBy(u => u.JabejaiTitle.DateShamsi).FirstOrDefault()?.JabejaiTitle.DateShamsi ?? string.Empty;
+                        .Where(u => u.FromAnbarID == _AnbarID && u.KalaID == _KalaID && u.JabejaiTitle.DateShamsi.CompareTo(JabejaiList) > 0).Include(x => x.JabejaiTitle).OrderBy(u => u.JabejaiTitle.DateShamsi).FirstOrDefault()?.JabejaiTitle.DateShamsi ?? string.Empty;
                 }
 
                 if (TolidList == item.DateShamsi) {
@@ -323,16 +319,15 @@ namespace LorviTra.BLL.Kala {
                                 item2.Fee = tolidTitle.Details.Where(x => x.IsMasraf == false).Select(x => x.Tot1).DefaultIfEmpty().Sum() / tolidTitle.Details.Where(x => x.IsMasraf == true).Select(x => x.Qty).DefaultIfEmpty().Sum() * item2.ZaribMasrafeMavad / item2.Qty;
                             }
                             try {
-                                if (obj.UpdateFactor(tolidTitle,
+                                if (!obj.UpdateFactor(tolidTitle,
                                     TolidList,
                                     tolidTitle.Details.Select(PublicMethods.ToFactorTolidDetail).ToList(),
                                     tolidTitle.Tozihat, tolidTitle.MyTozihat, out long KardexKalaOutputID, out long KardexKalaInputID, out string SanadTolidMasraf, out string SanadFaktorTolid,
                                     _CurrentUser,
                                     _KalaID,
                                     _AnbarID)) {
-                                    // A successful UpdateFactor ends the loop while tolidTitle is
-                                    // still set, and that makes the check below return false. The
-                                    // loop runs to the null case only when no title is updated.
+                                    // A failed UpdateFactor ends the loop while tolidTitle is
+                                    // still set, and that makes the check below return false.
                                     break;
                                 }
                             } catch {
@@ -345,7 +340,7 @@ namespace LorviTra.BLL.Kala {
                     // kardex and the next production date are then refreshed.
                     if (tolidTitle == null) {
                         Kardeks = GetMojudiKalaRuzaneh_TebgheKardeks(_db, _KalaID, new[] { _AnbarID }, item.DateShamsi, "");
-                        var query = _db.TolidDetails.Where(x => x.IsMasraf && x.AnbarID == _AnbarID && x.KalaID == _KalaID && x.TolidTitle.DateShamsi.CompareTo(FromDateShamsi) >= 0).Include(x => x.TolidTitle).OrderBy(x => x.TolidTitle.DateShamsi);
+                        var query = _db.TolidDetails.Where(x => x.IsMasraf && x.AnbarID == _AnbarID && x.KalaID == _KalaID && x.TolidTitle.DateShamsi.CompareTo(TolidList) > 0).Include(x => x.TolidTitle).OrderBy(x => x.TolidTitle.DateShamsi);
                         TolidList = query.FirstOrDefault()?.TolidTitle.DateShamsi ?? string.Empty;
                     } else {
                         return false;
@@ -376,9 +371,7 @@ namespace LorviTra.BLL.Kala {
                 kmi.KalaID = _KalaID;
                 kmi.ArzeshRiali = a.a.r.Mojudi.Fee;
                 kmi.Mojudi = a.a.r.Mojudi.Qty;
-                // Every new row gets the start date as its Miladi date, not its own day, so
-                // DateMiladi and DateShamsi differ on all new rows except those for the first day.
-                kmi.DateMiladi = _FromDateMiladi;
+                kmi.DateMiladi = DateHelper.ShamsiToMiladi(a.a.r.Date, out _).Value;
                 kmi.DateShamsi = a.a.r.Date;
                 kmi.IgnoreBrokerSignal = true;
                 return kmi;
@@ -407,7 +400,7 @@ namespace LorviTra.BLL.Kala {
                 kmi.KalaID = _KalaID;
                 kmi.ArzeshRiali = a.a.r.Mojudi.Fee;
                 kmi.Mojudi = a.a.r.Mojudi.Qty;
-                kmi.DateMiladi = _FromDateMiladi;
+                kmi.DateMiladi = DateHelper.ShamsiToMiladi(a.a.r.Date, out _).Value;
                 kmi.DateShamsi = a.a.r.Date;
                 kmi.IgnoreBrokerSignal = true;
                 return kmi;

@@ -151,15 +151,15 @@ namespace LorviTra.BLL.Tolid
             long IgnoreSignalBrokerKalaID = -1, long IgnoreSignalBrokerAnbarID = -1)
         {
             DateShamsi = DateHelper.CorrectShamsiDateFormat(DateShamsi);
-            // The error text replaces DateShamsi through the out parameter. Value throws when the
-            // date cannot be converted.
+            // The out parameter gives DateShamsi back in the padded "yyyy/MM/dd" form. Value throws
+            // when the date cannot be converted.
             var DateMiladi = (DateHelper.ShamsiToMiladi(DateShamsi, out DateShamsi)).Value;
             RefreshableKalaMojudi = RefreshableKalaMojudi ?? new List<KeyValuePair<long, long>>();
             var helper = new LorviTra.BLL.Kala.Helper();
             using (var transaction = q_Tolid == null ? db.Database.BeginTransaction() : null)
             {
 
-                q_Tolid = q_Tolid == null ? new TolidTitleM() { Details = new ObservableCollection<TolidDetailM>() } : q_Tolid;
+                q_Tolid = q_Tolid == null ? new TolidTitleM() { SanadID_1 = (db.Tolids.Max(m => (long?)m.SanadID_1) ?? 0) + 1, Details = new ObservableCollection<TolidDetailM>() } : q_Tolid;
                 // The form type has to be set before the date is recorded.
                 q_Tolid.FormType = TypeMojudiat.Tolid;//باید قبل از ثبت تاریخ بدست آورد.
                 q_Tolid.DateShamsi = DateShamsi;
@@ -272,7 +272,7 @@ namespace LorviTra.BLL.Tolid
 
                 // When no voucher is passed in, a new automatic, balanced voucher is created. When
                 // one is passed in, its existing header is reused.
-                Sanad = Sanad == null ? new SanadM() { FormType = _FormType, IsManual = false, Details = new ObservableCollection<SanadDetailM>(), IsMovazeneh = true } : Sanad;
+                Sanad = Sanad == null ? new SanadM() { SanadID_1 = (db.Sanads.Max(m => (long?)m.SanadID_1) ?? 0) + 1, FormType = _FormType, IsManual = false, Details = new ObservableCollection<SanadDetailM>(), IsMovazeneh = true } : Sanad;
                 Sanad.DateShamsi = DateShamsi;
                 Sanad.Tozihat = $"حواله تولید از تاریخ {DateShamsi}";
                 Sanad.MyTozihat = MyTozihat;
