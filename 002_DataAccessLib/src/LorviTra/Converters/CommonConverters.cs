@@ -14,7 +14,7 @@ namespace LorviTra.Converters
                 Kala = detail.Kala,
                 Anbar = detail.Anbar,
                 Fee = detail.Fee,
-                Qty = detail.Qty,
+                Qty = detail.Qty / (detail.VahedTarkibi == null ? 1 : detail.VahedTarkibi.Nesbat),
                 Sharh = detail.Tozihat,
                 DarsadAvarez = detail.DarsadAvarez,
                 DarsadMaliat = detail.DarsadMaliat,
