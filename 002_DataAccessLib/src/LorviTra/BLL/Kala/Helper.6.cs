@@ -393,9 +393,9 @@ namespace LorviTra.BLL.Kala
                 // queue rows are saved independently of anything pending in _db.
                 using (var db = new DataAccessLib.DataContext(_db.Database.Connection.ConnectionString, false))
                 {
-                    // Pairs with a positive item ID are queued under the context's current date
-                    // and user. A zero item ID is handled below.
-                    var refreshableKalaMojudi = RefreshableKalaMojudi.Where(q => q.Key > 0);
+                    // Pairs with a positive item ID, not queued yet for this date, are queued under
+                    // the context's current date and user. A zero item ID is handled below.
+                    var refreshableKalaMojudi = RefreshableKalaMojudi.Where(q => q.Key > 0 && !db.RefreshableKalasArzeshRialis.Any(r => r.KalaID == q.Key && r.AnbarID == q.Value && r.DateMialdi == tmp_to_dateMiladi)).ToList();
                     db.RefreshableKalasArzeshRialis.AddRange(refreshableKalaMojudi.Select(q => new DataAccessLib.Models.RefreshableKalasArzeshRialiM() { ID = Guid.NewGuid(), KalaID = q.Key, DateMialdi = tmp_to_dateMiladi, AnbarID = q.Value, CreateUserID = _CurrentUser?.ID ?? 0 }).ToList());
                     // This join runs against the queue table and makes _db look up an entry for
                     // each matching row. It does not change any data.
