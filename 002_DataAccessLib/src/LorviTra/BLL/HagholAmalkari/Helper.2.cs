@@ -105,6 +105,13 @@ namespace LorviTra.BLL.HagholAmalkari
                     m.Kosurats.Clear();
                     string amnames = string.Join(TextSeperatorAmers, _AmerInfos.Select(x => x.Key.Name));
                     sanad = Sanad ?? new SanadM() { FormType = FormTypeE.Barnameh, IsManual = false, Details = new ObservableCollection<SanadDetailM>(), SanadType = TypeMojudiat.Barnameh };
+                    if (Sanad != null && db.Entry(Sanad).State == EntityState.Unchanged)
+                    {
+                        // The saved DeleteBarnameh left the reused voucher without lines, and the
+                        // save took its number away: read it again and give the number back.
+                        db.Entry(Sanad).Reload();
+                        db.Entry(Sanad).Property(x => x.SanadID_1).IsModified = true;
+                    }
                     sanad.DateShamsi = DateShamsi;
                     sanad.Tozihat = $"بابت مبلغ نقدی برنامه کارگران به حساب کارگران{amnames}";
                     sanad.MyTozihat = MyTozihat;
