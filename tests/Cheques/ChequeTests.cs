@@ -236,7 +236,8 @@ namespace ChequeTests
             var paid = data.OwnCheque(800, "1402/02/01");
             var bounced = data.OwnCheque(900, "1402/02/01");
             var pending = data.OwnCheque(600, "1402/02/01");
-            data.Pay(supplier, "1402/01/10", paid, bounced, pending);
+            var refunded = data.OwnCheque(400, "1402/02/01");
+            data.Pay(supplier, "1402/01/10", paid, bounced, pending, refunded);
             var own = data.OwnCheque(700, "1402/01/12");
             using (var db = new DataContext(data.ConnectionString))
             using (var helper = new CheckHelper(data.ConnectionString))
@@ -251,6 +252,13 @@ namespace ChequeTests
 
                 Assert.True(helper.SetCheckToBargasht(bouncedID, supplier.ID, "1402/02/02", "برگشت", out sanadID, out _, out error, data.User), error);
                 data.AssertLines(db, sanadID, Line(data.PardakhtaniID, true, 900), Line(supplier.ID, false, 900, bouncedID));
+
+                // The supplier gives a cheque of ours back: a refund receipt.
+                long refundedID = data.CheckID(db, refunded.ShenasehSayyadi);
+                var back = new NewDaryaftCheckItemM { ShenasehSayyadi = refunded.ShenasehSayyadi, Check = db.Checks.Include(c => c.SahebHesab.Bank).Single(c => c.ID == refundedID) };
+                using (var daryaft = new DaryaftHelper(data.ConnectionString))
+                    Assert.True(daryaft.InsertDaryaft(supplier, "1402/02/02", new List<FiveColumnM<int, decimal, HesabM, decimal, string>>(), new[] { back }, "", 0, "", "", false, null, out sanadID, out _, out error, data.User, FormTypeE.EsterdadYaOudatCheck), error);
+                data.AssertLines(db, sanadID, Line(data.PardakhtaniID, true, 400), Line(supplier.ID, false, 400, refundedID));
 
                 // A cleared cheque is not cleared again, nor is a cheque held by the supplier cashed.
                 Assert.False(helper.SetMyCheckAsPass("1402/02/03", new[] { new CheckViewM3 { Check = helper.FindCheck(paidID) } }, out sanadID, out _, false, out error, data.User));

@@ -21,7 +21,8 @@ namespace LorviTra.BLL.Check
 
 		public static HesabM[] FindHesabhayeMoeinBankha(DataContext _db)
 		{
-			return (from w in _db.Hesabs.Include((HesabM w) => w.RelatedHesabBanki)
+			// Also loads the bank: the cheque state checks match these accounts by bank name.
+			return (from w in _db.Hesabs.Include((HesabM w) => w.RelatedHesabBanki.Bank)
 			where w.RelatedHesabBanki != null && w.Parent != null && w.Parent.Code == "2030201"
 			select w).ToArray<HesabM>();
 		}
