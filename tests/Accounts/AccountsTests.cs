@@ -165,19 +165,10 @@ namespace AccountsTests
 
                 var duplicates = helper.GetDuplicatedSanads().Single(p => p.Key == "1402/02/20").Value;
                 Assert.Equal(new[] { id, twin }, duplicates.Select(p => p.Key).OrderBy(k => k));
-            }
-            // The voucher is edited and deleted as a form opened on it does, with a helper of its own
-            // that reads the number the database gave it.
-            using (var helper = new SanadHelper(data.ConnectionString))
-            using (var db = new DataContext(data.ConnectionString))
-            {
-                var h = new[] { "771001", "771002", "771003" }.Select(c => db.Hesabs.Single(x => x.Code == c)).ToArray();
-                var first = h[0].ID;
-                var id = db.Sanads.Single(s => s.Tozihat == "دستی" && s.Details.Any(d => d.OrderID == 1 && d.HesabID == first)).ID;
-                var twin = db.Sanads.Single(s => s.Tozihat == "دستی" && s.ID != id).ID;
-                Assert.NotEqual(db.Sanads.Find(id).SanadID, db.Sanads.Find(twin).SanadID);
+                Assert.NotEqual(number, db.Sanads.Find(twin).SanadID);
+
                 Assert.True(helper.UpdateManualSanad(id, "1402/2/21", new ObservableCollection<NewAddEditManualSanadM>
-                    { AccountsDatabase.Row(1, h[2], 120, 0), AccountsDatabase.Row(2, h[1], 0, 120) }, out string message, "ویرایش", null), message);
+                    { AccountsDatabase.Row(1, h[2], 120, 0), AccountsDatabase.Row(2, h[1], 0, 120) }, out message, "ویرایش", null), message);
                 Assert.True(helper.DeleteSanad(twin, out message, null), message);
             }
             using (var db = new DataContext(data.ConnectionString))

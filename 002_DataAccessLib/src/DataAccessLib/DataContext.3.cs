@@ -8,6 +8,7 @@ namespace DataAccessLib
     using System.Data.Entity.Validation;
     using System.Data.SqlClient;
     using System.Linq;
+    using DataAccessLib.Interfaces;
     using DataAccessLib.Models;
 
     public partial class DataContext : DbContext
@@ -46,7 +47,11 @@ namespace DataAccessLib
             if (UserID != 0)
                 SetAudit(UserID);
             // Passing false means failures surface as exceptions instead of int.MinValue.
+            // The database numbers a new document saved with SanadID_1 = 0; its numbers are read
+            // back so that later saves through this context match the row.
+            var numbered = ChangeTracker.Entries<ISanadID>().Where(e => e.State == EntityState.Added && e.Entity.SanadID_1 == 0).ToList();
             int _r = SaveChanges(false);
+            numbered.ForEach(e => e.Reload());
 
             // Runs only after a voucher, or a detail that had a SanadID, was deleted; any voucher
             // left with no detail lines then has its SanadID set to NULL.
