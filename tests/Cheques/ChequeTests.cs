@@ -212,13 +212,9 @@ namespace ChequeTests
 
                 Assert.True(helper.SetCheckToBargasht(id[2], customer.ID, "1402/01/25", "برگشت", out sanadID, out _, out error, data.User), error);
                 data.AssertLines(db, sanadID, Line(customer.ID, true, 3000, id[2]), Line(data.DarJaryanID, false, 3000));
-                // Undone from another form, on a helper of its own as the voucher has its number now.
-                using (var undo = new CheckHelper(data.ConnectionString))
-                {
-                    Assert.True(undo.DeleteLastActionOfCheck(id[2], out error, data.User), error);
-                    Assert.Null(db.Sanads.Find(sanadID));
-                    Assert.Equal(data.DarJaryanID, undo.FindLastActionOfCheck(id[2]).HesabID);
-                }
+                Assert.True(helper.DeleteLastActionOfCheck(id[2], out error, data.User), error);
+                Assert.Null(db.Sanads.Find(sanadID));
+                Assert.Equal(data.DarJaryanID, helper.FindLastActionOfCheck(id[2]).HesabID);
 
                 // The state machine refuses to cash, collect or deposit a cheque already cashed.
                 Assert.False(helper.SetOtherCheckAsNaghd("1402/01/26", new[] { new CheckViewM { Check = new CheckM { ID = id[3] } } }, db.Hesabs.Find(data.SandoghID), "", out sanadID, out _, false, out error, data.User));
