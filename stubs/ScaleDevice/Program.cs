@@ -1,3 +1,4 @@
+// Stand-in for a weighing scale (the device): runs the ScaleDevice stand-in on loopback until killed.
 using System;
 using System.Threading;
 
