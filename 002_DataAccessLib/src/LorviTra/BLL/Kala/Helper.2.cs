@@ -187,6 +187,15 @@ namespace LorviTra.BLL.Kala
             // numbering. Rows it drops therefore leave no gaps in Radif.
             if (_PreCondition != null)
                 S1 = S1.Where<KardeksKalaDetailM>(_PreCondition).ToList();
+            return SortAndNumberKardeks(S1, _SortDir);
+            #endregion
+        }
+
+        /// <summary>
+        /// Sorts the goods-ledger rows and numbers them (Radif) in that order.
+        /// </summary>
+        private static List<KardeksKalaDetailM> SortAndNumberKardeks(List<KardeksKalaDetailM> S1, SortDirectionE _SortDir)
+        {
             // Rows are grouped by goods ID and then name, and within each goods ordered by date
             // and then creation time. IsVorud sorts false before true, so in ascending order a
             // sale comes before a delivery with the same date and time, and descending reverses
@@ -220,7 +229,6 @@ namespace LorviTra.BLL.Kala
             });
             return
                 kardeksKalaDetailMList;
-            #endregion
         }
 
 

@@ -368,28 +368,8 @@ namespace LorviTra.BLL.Kala
                             && (string.IsNullOrEmpty(ToDate) || x.Date.CompareTo(ToDate) <= 0)).ToList();
             if (_PreCondition != null)
                 S1 = S1.Where(_PreCondition).ToList();
-            // The same order as the commission goods ledger: goods, date, creation time, issues
-            // before receipts, then document and line.
-            S1 = _SortDir == SortDirectionE.Descending
-                ? S1.OrderBy(k => k.Kala.ID)
-                    .ThenBy(k => k.Kala.Name)
-                    .ThenByDescending(k => k.Date)
-                    .ThenByDescending(k => k.CreateUtcDateTime)
-                    .ThenByDescending(k => k.IsVorud)
-                    .ThenByDescending(k => k.ID)
-                    .ThenByDescending(k => k.OrderID)
-                    .ToList()
-                : S1.OrderBy(k => k.Kala.ID)
-                    .ThenBy(k => k.Kala.Name)
-                    .ThenBy(k => k.Date)
-                    .ThenBy(k => k.CreateUtcDateTime)
-                    .ThenBy(k => k.IsVorud)
-                    .ThenBy(k => k.ID)
-                    .ThenBy(k => k.OrderID)
-                    .ToList();
-            var count = 0;
-            S1.ForEach(k => k.Radif = ++count);
-            return S1;
+            // The same order and numbering as the commission goods ledger.
+            return SortAndNumberKardeks(S1, _SortDir);
         }
 
         /// <summary>
