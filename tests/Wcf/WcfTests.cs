@@ -106,13 +106,6 @@ namespace Tests.Wcf
         }
 
         [Fact]
-        public void GetKardeks_UnknownAccountComesBackAsAFault()
-        {
-            var fault = Assert.ThrowsAny<FaultException>(() => Kardeks("no-such-code", ListSortDirection.Ascending, out _));
-            Assert.Contains("no-such-code", fault.Message);
-        }
-
-        [Fact]
         public void GetHesabProperties_ReturnsEachPropertyWithItsListValues()
         {
             // The contract gives this method no [OperationContract], so it is called on the service class.

@@ -35,10 +35,7 @@ namespace PublicWcfService
             {
                 Helper HesabHlp = new Helper();
 
-                var hesab = ctx.Hesabs.FirstOrDefault(x => x.Code == CodeHesab);
-                if (hesab == null)
-                    throw new FaultException("حسابی با کد " + CodeHesab + " یافت نشد");
-                var idHesab = hesab.ID;
+                var idHesab = ctx.Hesabs.FirstOrDefault(x => x.Code == CodeHesab).ID;
                 var kardeksDetail = HesabHlp.GetKardeksDetailOfHesab(ctx, new List<long>() { idHesab },
                     _IsPoorsantForushInDetails, _IsPoorsantBargashtAzForushInDetails, _IsBuyInDetails,
                     _IsSaleInDetails, _IsDaryaftInDetails, _IsPardakhtInDetails, _IsManualSanadInDetails,

@@ -169,7 +169,7 @@ namespace WpfCustomControlLibraries
         private void Load()
         {
             //new 一个内容用于展示
-            Grid container = new Grid() { Name = "UCShowDialog$ShowDialogContainer" };
+            Grid container = new Grid() { Name = "UCShowDialog_ShowDialogContainer" };
 
             //绑定是否显示
             container.SetBinding(Grid.DataContextProperty, new Binding("IsShowDialog")
@@ -296,7 +296,7 @@ namespace WpfCustomControlLibraries
             // Removes every child named as an overlay container, so repeated Load calls never
             // stack overlays. Each child is cast to FrameworkElement, so MainContent must be a
             // FrameworkElement or this cast throws.
-            while ((firstOrDefault = this.Children.Cast<FrameworkElement>().FirstOrDefault(f1 => f1.Name == "UCShowDialog$ShowDialogContainer")) != null)
+            while ((firstOrDefault = this.Children.Cast<FrameworkElement>().FirstOrDefault(f1 => f1.Name == "UCShowDialog_ShowDialogContainer")) != null)
             {
                 this.Children.Remove(firstOrDefault);
             }
