@@ -230,7 +230,9 @@ namespace AccountsTests
             using (var db = new DataContext(data.ConnectionString))
             using (var helper = new SanadHelper(data.ConnectionString))
             {
-                var h = data.AddHesabs(db, "774001", "774002");
+                var h = data.AddHesabs(db, "774001", "774002", "774");
+                h[0].Parent = h[2];
+                db.SaveChanges(1);
                 var rows = Enumerable.Range(1, 41).Select(i => AccountsDatabase.Row(i, h[0], 0, 10)).Concat(new[] { AccountsDatabase.Row(42, h[1], 410, 0) });
                 Assert.True(helper.SaveNewManualSanad("1402/05/01", rows, out string message, out _, out _, "", null), message);
 
@@ -239,7 +241,7 @@ namespace AccountsTests
                 var page = (List<KardeksDetailForPrintM>)report.BusinessObjectsStore["KardexDetailForPrinitList"];
                 Assert.Equal((410m, (byte)2), (page.Single().Albaghi, page.Single().Tashkhis));
                 Assert.Equal(400m, report.Dictionary.Variables["SumAlbaghi"]);
-                Assert.Equal("حساب 774001", report.Dictionary.Variables["HesabName"]);
+                Assert.Equal("حساب 774 > حساب 774001", report.Dictionary.Variables["HesabName"]);
                 Assert.True(report.IsRendered);
             }
         }

@@ -15,8 +15,8 @@ using PardakhtHelper = LorviTra.BLL.Pardakht.Helper;
 namespace ChequeTests
 {
     /// <summary>
-    /// One seeded database for the cheque tests: our bank account with its payable-cheques, bank and
-    /// in-collection accounts under the seeded parents. Each test opens its own customers.
+    /// One seeded database for the cheque tests: our bank account, opened as the program opens it,
+    /// with its payable-cheques, bank and in-collection accounts. Each test opens its own customers.
     /// </summary>
     public class ChequeDatabase
     {
@@ -33,17 +33,12 @@ namespace ChequeTests
                 db.Database.Delete();
                 db.Database.Initialize(true);
                 var bank = db.Banks.Single(b => b.Name == "ملت");
-                var hesabBanki = db.HesabhayeBanki.Add(new HesabBankiM { Bank = bank, IsMySelf = true, ShomarehHesab = "1001", NameSahebHesab = "خودم", Shobe = "", Tozihat = "" });
-                var linked = new[] { "2030101", "2030201", "2030401" }.Select(code =>
-                {
-                    var parent = db.Hesabs.Single(h => h.Code == code);
-                    // CanSetCheckToBargasht matches an in-collection account by its bank's name.
-                    return db.Hesabs.Add(new HesabM { Code = code + "01", Name = code == "2030401" ? bank.Name : parent.Name + " ملت", Parent = parent, RelatedHesabBanki = hesabBanki, MahiatHesab = parent.MahiatHesab });
-                }).ToArray();
-                db.SaveChanges(1);
                 User = db.Users.Single();
-                BankID = bank.ID; HesabBankiID = hesabBanki.ID;
-                PardakhtaniID = linked[0].ID; MoeinID = linked[1].ID; DarJaryanID = linked[2].ID;
+                using (var helper = new LorviTra.BLL.HesabBanki.Helper(ConnectionString))
+                    Assert.True(helper.InsertMyHesabBanki("1001", "خودم", bank, "", 0, "", User, out string error), error);
+                BankID = bank.ID; HesabBankiID = db.HesabhayeBanki.Single(h => h.ShomarehHesab == "1001").ID;
+                var linked = new[] { "2030101", "2030201", "2030401" }.Select(code => db.Hesabs.Single(h => h.RelatedHesabBankiID == HesabBankiID && h.Parent.Code == code).ID).ToArray();
+                PardakhtaniID = linked[0]; MoeinID = linked[1]; DarJaryanID = linked[2];
                 SandoghID = db.Hesabs.Single(h => h.Code == "111001").ID;
                 DaryaftiID = db.Hesabs.Single(h => h.Code == "1030203").ID;
                 BargashtiID = db.Hesabs.Single(h => h.Code == "1040103").ID;
@@ -206,12 +201,13 @@ namespace ChequeTests
 
                 Assert.True(helper.VosulOtherChecks("1402/01/20", new[] { new CheckViewM3 { Check = helper.FindCheck(id[1]) } }, out sanadID, out _, false, out error, data.User), error);
                 data.AssertLines(db, sanadID, Line(data.MoeinID, true, 2000, id[1]), Line(data.DarJaryanID, false, 2000));
+                Assert.Equal(new[] { id[0], id[1] }, helper.GetAsnadeVosulShode(db).Select(v => v.Check.ID).Where(i => id.Contains(i)).OrderBy(i => i).ToArray());
 
                 Assert.True(helper.SetOtherCheckAsNaghd("1402/01/20", new[] { new CheckViewM { Check = new CheckM { ID = id[3] } } }, db.Hesabs.Find(data.SandoghID), "", out sanadID, out _, false, out error, data.User), error);
                 data.AssertLines(db, sanadID, Line(data.SandoghID, true, 4000, id[3]), Line(data.DaryaftiID, false, 4000));
 
-                Assert.True(helper.SetCheckToBargasht(id[2], customer.ID, "1402/01/25", "برگشت", out sanadID, out _, out error, data.User), error);
-                data.AssertLines(db, sanadID, Line(customer.ID, true, 3000, id[2]), Line(data.DarJaryanID, false, 3000));
+                Assert.True(helper.SetCheckToBargasht(id[2], data.BargashtiID, "1402/01/25", "برگشت", out sanadID, out _, out error, data.User), error);
+                data.AssertLines(db, sanadID, Line(data.BargashtiID, true, 3000, id[2]), Line(data.DarJaryanID, false, 3000));
                 Assert.True(helper.DeleteLastActionOfCheck(id[2], out error, data.User), error);
                 Assert.Null(db.Sanads.Find(sanadID));
                 Assert.Equal(data.DarJaryanID, helper.FindLastActionOfCheck(id[2]).HesabID);

@@ -78,18 +78,17 @@ namespace LorviTra
                 Detail.Fee = Details.Where(q => q.IsZaribMasraf == true && q.IsFee == false).Select(q => q.Fee).DefaultIfEmpty(0).Sum() / TotalZarib *
                     Detail.Zarib / Detail.QtyTolid;
             }
-            // The row with the highest ID absorbs the rounding gap. It must run after the loop,
-            // because it reads the Fee values the loop has just written.
-            FactorTolidDetailM LastDetail = Details.Where(q => q.IsFee == false).OrderByDescending(q => q.ID).FirstOrDefault();
+            // The produced row with the highest ID absorbs the rounding gap. It must run after the
+            // loop, because it reads the Fee values the loop has just written.
+            FactorTolidDetailM LastDetail = Details.Where(q => q.IsZaribMasraf == false).OrderByDescending(q => q.ID).FirstOrDefault();
             if (LastDetail != null)
             {
-                // The Fee here is the fee-flagged factor total minus what the other non-factor
-                // rows already received, divided by this row's quantity. Note that the first sum
-                // takes IsFee true rows while the loop above took IsFee false rows.
+                // The Fee here is the loop's pool minus what the other produced rows already
+                // received (their Fee times their quantity), divided by this row's quantity.
                 LastDetail.Fee =
                     (
-                    Details.Where(q => q.IsFee == true && q.IsZaribMasraf == true).Select(q => q.Fee).DefaultIfEmpty(0).Sum() -
-                    Details.Where(q => q.IsZaribMasraf == false && q != LastDetail).Select(q => q.Fee).DefaultIfEmpty(0).Sum()
+                    Details.Where(q => q.IsZaribMasraf == true && q.IsFee == false).Select(q => q.Fee).DefaultIfEmpty(0).Sum() -
+                    Details.Where(q => q.IsZaribMasraf == false && q != LastDetail).Select(q => q.Fee * q.QtyTolid).DefaultIfEmpty(0).Sum()
                     )
                     /
                     LastDetail.QtyTolid;

@@ -108,6 +108,9 @@ namespace LorviTra.Helpers
                 repPath = defRepPath.Key != 1 ? AppDomain.CurrentDomain.BaseDirectory + (inDetail ? @"ReportFile\HesabReportInDetails.mrt" : @"ReportFile\HesabReport.mrt") : defRepPath.Value;
 
                 PublicMethods.GetCommonReportVariables(_ConnectionString, user, ref vars);
+                // Parent is not lazy-loaded: the chain is read before the name is built.
+                for (var h = curHesab; h.ParentID != null; h = h.Parent)
+                    context.Entry(h).Reference(x => x.Parent).Load();
                 vars.Add("HesabName", curHesab.GetHesabNameWithParentsNames());
                 vars.Add("NameHesab", curHesab.Name);
                 vars.Add("CodeHesab", curHesab.Code);

@@ -332,12 +332,11 @@ namespace LorviTra.BLL.Check
                     long bargashtyID = CommonStaticMethods.FindHesabAsnadeBargashtiMoshtery(DataContext).ID;
                     if (lastAction.IsBedehkar)
                     {
-                        // A received cheque last debited to a bank's in-collection account can
-                        // only bounce back from an account whose bank name matches that account's
-                        // name.
+                        // A received cheque last debited to an account other than returned
+                        // cheques can only bounce back from a bank's in-collection account.
                         if (lastAction.HesabID != bargashtyID || Hesab_Bedehkar_BestankarID == bargashtyID)
                         {
-                            if (bothHesabhayeDarJary.Where(h => h.RelatedHesabBanki.Bank.Name == lastAction.Hesab.Name).Count() == 0)
+                            if (bothHesabhayeDarJary.Where(h => h.ID == lastAction.HesabID).Count() == 0)
                             {
                                 ErrorMsg = "حسابی که انتخاب کرده اید باید شامل به حساب " + lastAction.Hesab.Name + " باشد";
                                 return false;

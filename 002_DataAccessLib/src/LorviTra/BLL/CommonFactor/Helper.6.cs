@@ -116,11 +116,16 @@ namespace LorviTra.BLL.CommonFactor
 
                         if (hasSanad)
                         {
-                            // Goods coming in raise the moving average with their net unit cost;
-                            // goods going out only lower the quantity.
-                            decimal feeVorud = _TypeFactor == TypeMojudiat.FactorKharid ? (d.Qty == 0 ? 0 : d.Tot2 / d.Qty) : d.ArzeshRialiKala;
+                            // Goods coming in raise the moving average with their value: a purchase
+                            // its net unit cost, a sale return the stock value at the invoice's date,
+                            // which a sale also keeps; goods going out only lower the quantity.
+                            if (_TypeFactor == TypeMojudiat.FactorKharid)
+                                d.FeeKardeksKala = d.Qty == 0 ? 0 : d.Tot2 / d.Qty;
                             if (!Helper_Kala.RepairKala_Last_Mojudi_ArzeshRiali_WithoutSave(db, DateShamsi, DateMiladi, d.KalaID, d.AnbarID.Value, q_MojudiAnbar =>
                             {
+                                if (q_MojudiAnbar.AnbarID != null && (_TypeFactor == TypeMojudiat.FactorForush || _TypeFactor == TypeMojudiat.BargashtAzForush))
+                                    d.ArzeshRialiKala = q_MojudiAnbar.ArzeshRiali;
+                                decimal feeVorud = _TypeFactor == TypeMojudiat.FactorKharid ? d.FeeKardeksKala : d.ArzeshRialiKala;
                                 if (vorudi)
                                 {
                                     q_MojudiAnbar.ArzeshRiali = q_MojudiAnbar.Mojudi <= 0m ? feeVorud : ((q_MojudiAnbar.Mojudi * q_MojudiAnbar.ArzeshRiali) + (d.Qty * feeVorud)) / (q_MojudiAnbar.Mojudi + d.Qty);

@@ -38,8 +38,8 @@ namespace LorviTra.BLL.HesabBanki
             _bank = _dbContext.Banks.Find(_bank.ID);
             using (var transaction = _dbContext.Database.BeginTransaction())
             {
-                // IsMySelf marks this as one of the business's own accounts. Each of the four
-                // ledger sub-accounts created below points back to it through RelatedHesabBanki.
+                // IsMySelf marks this as one of the business's own accounts. Each of the ledger
+                // sub-accounts created below points back to it through RelatedHesabBanki.
                 HesabBankiM hesab = new HesabBankiM()
                 {
                     Bank = _bank,
@@ -192,6 +192,26 @@ namespace LorviTra.BLL.HesabBanki
                         MahiatHesab = main4.MahiatHesab,
                         MahaleErae = main4.MahaleErae,
                         GoruhSarfasl = main4.GoruhSarfasl
+                    });
+                }
+                // The cheque calls read the account's payable cheques, bank balance and cheques in
+                // collection from its children of these three, linked through RelatedHesabBanki.
+                foreach (var main in new[] { "2030101", "2030201", "2030401" }.Select(code => _dbContext.Hesabs.First(x => x.Code == code)))
+                {
+                    if (main.HesabChilds == null)
+                        main.HesabChilds = new System.Collections.ObjectModel.ObservableCollection<HesabM>();
+                    main.HesabChilds.Add(new HesabM()
+                    {
+                        Code = main.HesabChilds.Count == 0 ? main.Code + "01" : (long.Parse(main.HesabChilds.OrderByDescending(x => long.Parse(x.Code)).First().Code) + 1).ToString("000"),
+                        Name = main.Name + " " + _bank.Name + ((string.IsNullOrWhiteSpace(_Shobe)) ? string.Empty : " شعبه " + _Shobe) +
+                    " " + _Shomareh_hesab,
+                        CanEdit = false,
+                        CanDelete = false,
+                        Tashkhis = Tashkhis.Tasvieh,
+                        RelatedHesabBanki = hesab,
+                        MahiatHesab = main.MahiatHesab,
+                        MahaleErae = main.MahaleErae,
+                        GoruhSarfasl = main.GoruhSarfasl
                     });
                 }
                 //Insert Sanad Avale Doreh
