@@ -267,7 +267,7 @@ namespace AccountsTests
         }
 
         [Fact]
-        public void OwnBankAccountOpensItsFourAccountsAndOpeningVoucherAndIsRenamedAndDeleted()
+        public void OwnBankAccountOpensItsLinkedAccountsAndOpeningVoucherAndIsRenamedAndDeleted()
         {
             using (var helper = new HesabBankiHelper(data.ConnectionString))
             {
@@ -283,8 +283,8 @@ namespace AccountsTests
                 {
                     var first = db.HesabhayeBanki.Single(b => b.ShomarehHesab == "123-45");
                     var second = db.HesabhayeBanki.Single(b => b.ShomarehHesab == "678");
-                    Assert.Equal(new[] { "101", "201", "301", "501" }, db.Hesabs.Where(x => x.RelatedHesabBankiID == first.ID).Select(x => x.Code).OrderBy(c => c));
-                    Assert.Equal(new[] { "102", "202", "302", "502" }, db.Hesabs.Where(x => x.RelatedHesabBankiID == second.ID).Select(x => x.Code).OrderBy(c => c));
+                    Assert.Equal(new[] { "101", "201", "203010101", "203020101", "203040101", "301", "501" }, db.Hesabs.Where(x => x.RelatedHesabBankiID == first.ID).Select(x => x.Code).OrderBy(c => c));
+                    Assert.Equal(new[] { "102", "202", "203010102", "203020102", "203040102", "302", "502" }, db.Hesabs.Where(x => x.RelatedHesabBankiID == second.ID).Select(x => x.Code).OrderBy(c => c));
                     var lines = db.SanadDetails.Include(d => d.Hesab).Where(d => d.SanadTitle.Details.Any(x => x.Hesab.Code == "101")).ToList();
                     Assert.Equal(new[] { ("101", true), ("3030001", false) }, lines.OrderBy(d => d.Hesab.Code).Select(d => (d.Hesab.Code, d.IsBedehkar)));
                     Assert.All(lines, d => Assert.Equal(1000m, d.Fee));
@@ -298,7 +298,7 @@ namespace AccountsTests
                 {
                     Assert.Equal("حسابهای بانکی ملت شعبه بازار 123-45", db.Hesabs.Single(x => x.Code == "101").Name);
                     Assert.False(db.HesabhayeBanki.Any(b => b.ShomarehHesab == "678"));
-                    Assert.False(db.Hesabs.Any(x => x.Code == "102"));
+                    Assert.False(db.Hesabs.Any(x => x.Code == "102" || x.Code == "203010102"));
                 }
             }
         }
