@@ -41,6 +41,9 @@ namespace LorviTra.BLL.CommonFactor
             bool vorudi = _TypeFactor == TypeMojudiat.FactorKharid || _TypeFactor == TypeMojudiat.BargashtAzForush;
             // The account of the invoice is debited on sales and purchase returns, credited otherwise.
             bool hesabIsBedehkar = _TypeFactor == TypeMojudiat.FactorForush || _TypeFactor == TypeMojudiat.BargashtAzKharid;
+            // Sales and sales returns: their lines are valued at the stock's value, and their
+            // discount has its own account.
+            bool forushi = _TypeFactor == TypeMojudiat.FactorForush || _TypeFactor == TypeMojudiat.BargashtAzForush;
 
             using (var trans = _CreateTransaction ? db.Database.BeginTransaction() : null)
             {
@@ -123,7 +126,7 @@ namespace LorviTra.BLL.CommonFactor
                                 d.FeeKardeksKala = d.Qty == 0 ? 0 : d.Tot2 / d.Qty;
                             if (!Helper_Kala.RepairKala_Last_Mojudi_ArzeshRiali_WithoutSave(db, DateShamsi, DateMiladi, d.KalaID, d.AnbarID.Value, q_MojudiAnbar =>
                             {
-                                if (q_MojudiAnbar.AnbarID != null && (_TypeFactor == TypeMojudiat.FactorForush || _TypeFactor == TypeMojudiat.BargashtAzForush))
+                                if (q_MojudiAnbar.AnbarID != null && forushi)
                                     d.ArzeshRialiKala = q_MojudiAnbar.ArzeshRiali;
                                 decimal feeVorud = _TypeFactor == TypeMojudiat.FactorKharid ? d.FeeKardeksKala : d.ArzeshRialiKala;
                                 if (vorudi)
@@ -183,7 +186,6 @@ namespace LorviTra.BLL.CommonFactor
 
                         // Discount sits opposite the goods, tax and levy beside them; a special
                         // account of the invoice replaces the fixed one.
-                        bool forushi = _TypeFactor == TypeMojudiat.FactorForush || _TypeFactor == TypeMojudiat.BargashtAzForush;
                         if (takhfif != 0)
                             sanad.Details.Add(NewFactorSanadDetail(factor, (hesabIsBedehkar ? factor.SpacialHesabBedehkarTakhfifID : factor.SpacialHesabBestankarTakhfifID)
                                 ?? (forushi ? FactorForush.CommonStaticMethods.FindHesabTakhfifDarForush(db) : FactorKharid.CommonStaticMethods.FindHesabTakhfifDarKharid(db)).ID, takhfif, hesabIsBedehkar, TypeMojudiat.Takhfif, "تخفیف " + onvan, OrderID));
