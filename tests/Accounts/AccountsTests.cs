@@ -297,6 +297,7 @@ namespace AccountsTests
                 using (var db = new DataContext(data.ConnectionString))
                 {
                     Assert.Equal("حسابهای بانکی ملت شعبه بازار 123-45", db.Hesabs.Single(x => x.Code == "101").Name);
+                    Assert.Equal(db.Hesabs.Single(x => x.Code == "2030401").Name + " ملت شعبه بازار 123-45", db.Hesabs.Single(x => x.Code == "203040101").Name);
                     Assert.False(db.HesabhayeBanki.Any(b => b.ShomarehHesab == "678"));
                     Assert.False(db.Hesabs.Any(x => x.Code == "102" || x.Code == "203010102"));
                 }

@@ -299,7 +299,7 @@ namespace LorviTra.BLL.HesabBanki
                 hesab.ShomarehHesab = _Shomareh_hesab;
                 hesab.NameSahebHesab = _NameSahebHesab;
                 // Each linked sub-account is found by its parent group code. First throws if the
-                // account has no sub-account under one of the four groups. Names are built exactly
+                // account has no sub-account under one of the seven groups. Names are built exactly
                 // as on insert so both stay in step.
                 _dbContext.Hesabs.Where(x => x.RelatedHesabBanki.ID == hesab.ID && x.Parent != null && x.Parent.Code == "2").
                     First().Name = "قرض الحسنه بانک " + _bank.Name + ((string.IsNullOrWhiteSpace(_Shobe)) ? string.Empty : " شعبه " + _Shobe) +
@@ -312,6 +312,10 @@ namespace LorviTra.BLL.HesabBanki
                     " " + _Shomareh_hesab;
                 _dbContext.Hesabs.Where(x => x.RelatedHesabBanki.ID == hesab.ID && x.Parent != null && x.Parent.Code == "5").
                     First().Name = "درآمد سود حسابهای بانکی " + _bank.Name + ((string.IsNullOrWhiteSpace(_Shobe)) ? string.Empty : " شعبه " + _Shobe) +
+                    " " + _Shomareh_hesab;
+                foreach (var main in new[] { "2030101", "2030201", "2030401" }.Select(code => _dbContext.Hesabs.First(x => x.Code == code)))
+                    _dbContext.Hesabs.Where(x => x.RelatedHesabBanki.ID == hesab.ID && x.Parent != null && x.Parent.Code == main.Code).
+                        First().Name = main.Name + " " + _bank.Name + ((string.IsNullOrWhiteSpace(_Shobe)) ? string.Empty : " شعبه " + _Shobe) +
                     " " + _Shomareh_hesab;
                 try
                 {
