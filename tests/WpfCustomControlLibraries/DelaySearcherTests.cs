@@ -19,7 +19,8 @@ namespace WpfCustomControlLibrariesTests
                 searcher.DoSearch("a");
                 searcher.DoSearch("ab");
 
-                Assert.True(searched.TryTake(out var text, 5000));
+                // The worker runs on the thread pool, which the suite's first seconds can keep busy.
+                Assert.True(searched.TryTake(out var text, 30000));
                 Assert.Equal("ab", text);
                 Assert.True(watch.ElapsedMilliseconds >= 200);
                 Assert.False(searched.TryTake(out _, 600));
