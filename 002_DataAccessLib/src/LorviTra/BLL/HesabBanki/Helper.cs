@@ -14,6 +14,9 @@ namespace LorviTra.BLL.HesabBanki
     public class Helper : IDisposable
     {
         private DataContext _dbContext;
+        // The parents of an own bank account's payable-cheques, bank-balance and in-collection
+        // accounts, opened and renamed with the account.
+        private static readonly string[] CheckHesabParentCodes = { "2030101", "2030201", "2030401" };
         public Helper(string _ConnectionString)
         {
             _dbContext = new DataContext(_ConnectionString, false);
@@ -196,7 +199,7 @@ namespace LorviTra.BLL.HesabBanki
                 }
                 // The cheque calls read the account's payable cheques, bank balance and cheques in
                 // collection from its children of these three, linked through RelatedHesabBanki.
-                foreach (var main in new[] { "2030101", "2030201", "2030401" }.Select(code => _dbContext.Hesabs.First(x => x.Code == code)))
+                foreach (var main in CheckHesabParentCodes.Select(code => _dbContext.Hesabs.First(x => x.Code == code)))
                 {
                     if (main.HesabChilds == null)
                         main.HesabChilds = new System.Collections.ObjectModel.ObservableCollection<HesabM>();
@@ -313,7 +316,7 @@ namespace LorviTra.BLL.HesabBanki
                 _dbContext.Hesabs.Where(x => x.RelatedHesabBanki.ID == hesab.ID && x.Parent != null && x.Parent.Code == "5").
                     First().Name = "درآمد سود حسابهای بانکی " + _bank.Name + ((string.IsNullOrWhiteSpace(_Shobe)) ? string.Empty : " شعبه " + _Shobe) +
                     " " + _Shomareh_hesab;
-                foreach (var main in new[] { "2030101", "2030201", "2030401" }.Select(code => _dbContext.Hesabs.First(x => x.Code == code)))
+                foreach (var main in CheckHesabParentCodes.Select(code => _dbContext.Hesabs.First(x => x.Code == code)))
                     _dbContext.Hesabs.Where(x => x.RelatedHesabBanki.ID == hesab.ID && x.Parent != null && x.Parent.Code == main.Code).
                         First().Name = main.Name + " " + _bank.Name + ((string.IsNullOrWhiteSpace(_Shobe)) ? string.Empty : " شعبه " + _Shobe) +
                     " " + _Shomareh_hesab;
