@@ -332,11 +332,11 @@ namespace CommonLib
 
          SqlCommand _SqlCommand = new SqlCommand();
          string SqlDataFilePath_Command = @"select data_space_id, * from sys.filegroups
-                                            select SUBSTRING(physical_name, 0, LEN(physical_name) - CHARINDEX('\',REVERSE(physical_name))) as sql_data_path from sys.database_files where data_space_id = 1";
+                                            select SUBSTRING(physical_name, 1, LEN(physical_name) - CHARINDEX('\',REVERSE(physical_name))) as sql_data_path from sys.database_files where data_space_id = 1";
 
          // Takes the folder of the first file outside data space 1, which holds the primary data,
          // so this is normally the log file.
-         string SqlLogFilePath_Command = @"select SUBSTRING(physical_name, 0, LEN(physical_name) - CHARINDEX('\',REVERSE(physical_name))) as sql_log_path from sys.database_files where data_space_id != 1";
+         string SqlLogFilePath_Command = @"select SUBSTRING(physical_name, 1, LEN(physical_name) - CHARINDEX('\',REVERSE(physical_name))) as sql_log_path from sys.database_files where data_space_id != 1";
 
          _SqlCommand.CommandText = SqlDataFilePath_Command;
          _SqlCommand.CommandType = CommandType.Text;
@@ -344,6 +344,7 @@ namespace CommonLib
          _SqlConnection.Open();
 
          SqlDataReader _SqlDataReader = _SqlCommand.ExecuteReader();
+         _SqlDataReader.NextResult();
          _SqlDataReader.Read();
          var sql_data_path = _SqlDataReader.GetString(0);
          _SqlDataReader.Close();
@@ -603,18 +604,18 @@ namespace CommonLib
       /// </summary>
       public static (bool IsValid, string Message) ValidateConnectionString(string connectionString)
       {
-         using (var connection = new SqlConnection(connectionString))
+         try
          {
-            try
+            using (var connection = new SqlConnection(connectionString))
             {
                connection.Open();
                connection.Close();
                return (true, string.Empty);
             }
-            catch (Exception e)
-            {
-               return (false, "خطا در اتصال به سرور: " + e.Message);
-            }
+         }
+         catch (Exception e)
+         {
+            return (false, "خطا در اتصال به سرور: " + e.Message);
          }
       }
 
