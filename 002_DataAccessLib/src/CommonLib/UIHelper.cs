@@ -120,7 +120,8 @@ namespace CommonLib
 
                 if (presenter == null)
                 {
-                    _DGV.ScrollIntoView(DataGridRow, _DGV.Columns[column]);
+                    _DGV.ScrollIntoView(DataGridRow.Item, _DGV.Columns[column]);
+                    _DGV.UpdateLayout();
                     presenter = FindVisualChild<DataGridCellsPresenter>(DataGridRow);
                 }
                 // The column index is resolved against the presenter's own generator, so it
