@@ -93,8 +93,8 @@ namespace DataAccessLib
 					    UPDATE CursorCode
 					    SET RowID = CursorCode.RowID,
 							IDOfTafsily = CursorCode.IDOfTafsily,
-							NameOfTafsily = CursorCode.CodeNameOfTafsily,
-							Code = CursorCode.CodeCodeOfTafsily
+							NameOfTafsily = TriggerOnCode.NameOfTafsily,
+							Code = TriggerOnCode.Code
 
 						FROM inserted as TriggerOnCode join CursorCode On CursorCode.IDOfTafsily = TriggerOnCode.ID ",
                "create trigger CursorSanad_AfterInsert on Sanad After Insert as insert into CursorSanad select RowID,ID,Date,Number,ShomareEbtedaii,Mande from inserted",
@@ -105,10 +105,10 @@ namespace DataAccessLib
 					    UPDATE CursorSanad
 					    SET RowID = CursorSanad.RowID,
 						    IDOfTafsily = CursorSanad.IDOfTafsily,
-						    Date = CursorSanad.SanadDate,
-						    Number = CursorSanad.SanadNumber,
-						    Mande = CursorSanad.SanadMande,
-						    ShomareEbtedaii = CursorSanad.SanadShomareEbtedaii
+						    Date = TriggerOnSanad.Date,
+						    Number = TriggerOnSanad.Number,
+						    Mande = TriggerOnSanad.Mande,
+						    ShomareEbtedaii = TriggerOnSanad.ShomareEbtedaii
 						FROM inserted as TriggerOnSanad join CursorSanad On CursorSanad.IDOfTafsily = TriggerOnSanad.ID",
                "create trigger CursorSelect_AfterInsert on Tafsily After Insert as insert into CursorSelect select RowID,ID,IDOfGroupOfTafsily,Code,Name  from inserted",
                @"CREATE TRIGGER [dbo].[CursorSelect_AfterUpdate]
@@ -117,10 +117,10 @@ namespace DataAccessLib
 					AS
 					    UPDATE CursorSelect 
 					    SET RowID = CursorSelect.RowID,
-						    IDOfGroupOfTafsily = CursorSelect.SelectIDOfGroupOfTafsily,
+						    IDOfGroupOfTafsily = TriggerOnTafsily.IDOfGroupOfTafsily,
 						    IDOfTafsily = CursorSelect.IDOfTafsily,
-						    Code = CursorSelect.SelectCode,
-						    Name = CursorSelect.SelectName 
+						    Code = TriggerOnTafsily.Code,
+						    Name = TriggerOnTafsily.Name 
 						FROM inserted as TriggerOnTafsily join CursorSelect On CursorSelect.IDOfTafsily = TriggerOnTafsily.ID",
                "create trigger CursorTafsily_AfterInsert on Tafsily After Insert as insert into CursorTafsily select RowID,ID,Code,Name  from inserted",
                @"CREATE TRIGGER [dbo].[CursorTafsily_AfterUpdate]
@@ -130,8 +130,8 @@ namespace DataAccessLib
 					    UPDATE CursorTafsily
 					    SET RowID = CursorTafsily.RowID,
                         IDOfTafsily = CursorTafsily.IDOfTafsily,
-					    Code = CursorTafsily.TafsilyCode,
-					    Name = CursorTafsily.TafsilyName
+					    Code = TriggerOnTafsily.Code,
+					    Name = TriggerOnTafsily.Name
 						FROM inserted as TriggerOnTafsily join CursorTafsily On CursorTafsily.IDOfTafsily = TriggerOnTafsily.ID",
                 @"CREATE PROCEDURE [dbo].[GetDataByQuery] ( @query nvarchar(Max))
 					AS
