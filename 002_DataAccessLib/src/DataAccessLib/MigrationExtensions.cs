@@ -31,7 +31,7 @@ namespace DataAccessLib
                         @is_nullable bit
 
                 DECLARE cur CURSOR FAST_FORWARD FOR 
-                SELECT object_schema_name(o.object_id) + '.' +  o.name as TABLE_NAME,Cols.name as COL_NAME, Types.name as TYPE , Cols.max_length,Cols.is_nullable, isnull(IDX.name,KCU.COLUMN_NAME) as PK_NAME 
+                SELECT object_schema_name(o.object_id) + '.' +  o.name as TABLE_NAME,Cols.name as COL_NAME, Types.name as TYPE , Cols.max_length,Cols.is_nullable, MAX(isnull(IDX.name,KCU.COLUMN_NAME)) as PK_NAME 
                 FROM sys.objects o 
                 inner join sys.all_columns as cols on cols.object_id=o.object_id
                 left outer join sys.types as Types on Types.user_type_id = cols.user_type_id
@@ -41,6 +41,7 @@ namespace DataAccessLib
                 WHERE (O.type='U' and cols.name not like '%BinaryData%')
                 AND ((Types.name='nvarchar' and (cols.max_length>0 and cols.max_length >= CASE WHEN @replaceLength * 2 > 0 OR @findLength > @replaceLength THEN @replaceLength * 2 ELSE 10 END) and (cols.max_length= 0 or cols.max_length >= @replaceLength * 2))
                 OR (Types.name ='varchar' and (cols.max_length>0 and cols.max_length >= @replaceLength) and (cols.max_length=0 or cols.max_length >= @replaceLength))) and not (Types.name = 'varchar' and Cols.max_length = 8000)
+                GROUP BY object_schema_name(o.object_id) + '.' +  o.name, Cols.name, Types.name, Cols.max_length, Cols.is_nullable
                 ORDER BY TABLE_NAME,COL_NAME
 
                 OPEN cur
