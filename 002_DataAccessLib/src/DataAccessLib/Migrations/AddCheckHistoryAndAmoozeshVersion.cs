@@ -25,7 +25,7 @@ namespace DataAccessLib.Migrations
                         IsActive = c.Boolean(nullable: false),
                         LabelStockId = c.Long(nullable: false),
                         ProductName = c.String(maxLength: 100),
-                        Image = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "image"),
+                        Image = c.Binary(nullable: false, storeType: "image"),
                         Gerenal_date = c.DateTime(nullable: false),
                         Add_Datetime = c.DateTime(nullable: false),
                         Check_Datetime = c.DateTime(),
@@ -68,6 +68,10 @@ END");
             DropIndex("dbo.CheckHistoryModels", new[] { "ProductId" });
             DropIndex("dbo.CheckHistoryModels", new[] { "LabelStockId" });
             DropTable("dbo.CheckHistoryModels");
+            Sql(@"IF COL_LENGTH('dbo.LabelStock', 'Version') IS NOT NULL AND COL_LENGTH('dbo.LabelStock', 'LableStockVersion') IS NULL
+BEGIN
+    EXEC sp_rename 'dbo.LabelStock.Version', 'LableStockVersion', 'COLUMN';
+END");
             CreateIndex("dbo.LabelStock", "Product_Id");
             AddForeignKey("dbo.LabelStock", "Product_Id", "dbo.Product", "Id");
         }
