@@ -41,7 +41,7 @@ namespace DataAccessLib.Migrations
         {
             // Down reverses Up in the opposite order. Ghest_Id is restored first, and its index
             // and foreign key are recreated last.
-            AddColumn("dbo.Out_EntryAnbar", "Ghest_Id", c => c.Long(nullable: false));
+            AddColumn("dbo.Out_EntryAnbar", "Ghest_Id", c => c.Long());
             DropForeignKey("dbo.Description_mFile", "Description_Id", "dbo.Ghest_TasfyehMonfaali");
             DropIndex("dbo.Description_mFile", new[] { "Description_Id" });
             DropColumn("dbo.InitialInventory", "Id");
