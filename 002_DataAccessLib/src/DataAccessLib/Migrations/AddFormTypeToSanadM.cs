@@ -40,7 +40,6 @@ namespace DataAccessLib.Migrations
         public override void Down()
         {
             DropColumn("dbo.SanadM", "SanadMFormTypeEnumDB");
-            RenameIndex(table: "dbo.SanadM", name: "IX_ViraystarId", newName: "IX_ErsaliButton");
             RenameColumn("dbo.SanadM", "ShowOnlyPrintButton", "ErsaliButton");
         }
     }
