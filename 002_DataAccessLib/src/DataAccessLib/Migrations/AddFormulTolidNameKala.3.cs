@@ -35,14 +35,14 @@ namespace DataAccessLib.Migrations
             AlterColumn("dbo.LogPaymentSale", "SrvcCode", c => c.Int());
             AlterColumn("dbo.GoodsTypes", "TafsiliIncrese_AutoId", c => c.Int());
             AlterColumn("dbo.GoodsTypes", "TafsiliDecrese_AutoId", c => c.Int());
-            // Tafsili_ID is first set to NOT NULL here and set again to nullable int further down.
+            // Tafsili_ID is first set to nullable int here and set again to nullable int further down.
             // Alters run in sequence, so the later call decides the column's final shape.
-            AlterColumn("dbo.GoodsTypes", "Tafsili_ID", c => c.Int(nullable: false));
+            AlterColumn("dbo.GoodsTypes", "Tafsili_ID", c => c.Int());
             AlterColumn("dbo.GoodsTypes", "Tafsili_AutoId", c => c.Int());
             AlterColumn("dbo.GoodsTypes", "Parent_PuritnId", c => c.Int());
-            // GoodTypeMali_Id goes through the same two steps as Tafsili_ID, first NOT NULL here
+            // GoodTypeMali_Id goes through the same two steps as Tafsili_ID, first nullable int here
             // and then nullable int below. The later alter wins.
-            AlterColumn("dbo.GoodsTypes", "GoodTypeMali_Id", c => c.Int(nullable: false));
+            AlterColumn("dbo.GoodsTypes", "GoodTypeMali_Id", c => c.Int());
             AlterColumn("dbo.@Form", "SrvcCode", c => c.Int());
             AlterColumn("dbo._Form", "SrvcCode", c => c.Int());
             AlterColumn("dbo.HistoryJat", "SrvcCode", c => c.Int());
