@@ -13,22 +13,20 @@ namespace DataAccessLib.Migrations
         
         public override void Up()
         {
-            AddColumn("dbo.NameKala", "FormulTolid", c => c.String());
+            RenameColumn("dbo.NameKala", "formulTolid", "FormulTolid");
             AddColumn("dbo.Kala", "MablaghAvarez", c => c.Decimal(nullable: false, precision: 18, scale: 2));
             AddColumn("dbo.Kala", "MablaghBedehkar", c => c.Decimal(nullable: false, precision: 18, scale: 2));
             AddColumn("dbo.Kala", "LabelFormulTolid", c => c.String());
-            DropColumn("dbo.NameKala", "formulTolid");
             DropColumn("dbo.Kala", "FormulTolid");
         }
         
         public override void Down()
         {
             AddColumn("dbo.Kala", "FormulTolid", c => c.String());
-            AddColumn("dbo.NameKala", "formulTolid", c => c.String());
+            RenameColumn("dbo.NameKala", "FormulTolid", "formulTolid");
             DropColumn("dbo.Kala", "LabelFormulTolid");
             DropColumn("dbo.Kala", "MablaghBedehkar");
             DropColumn("dbo.Kala", "MablaghAvarez");
-            DropColumn("dbo.NameKala", "FormulTolid");
         }
     }
 }
