@@ -17,7 +17,7 @@ namespace DataAccessLib.Migrations
 
         public override void Down()
         {
-            this.Sql("DECLARE @sql NVARCHAR(MAX);\r\n                SELECT @sql = COALESCE(@sql + '; ', '') + 'ALTER TABLE [' + OBJECT_NAME(parent_object_id) + '] DROP CONSTRAINT [' + name + ']'\r\n                FROM sys.foreign_keys\r\n                WHERE OBJECT_NAME(referenced_object_id) = 'Mpasa'\r\n                EXEC sp_executesql @sql;\r\n                IF COL_LENGTH('[dbo].[Mshasb]', 'movaghatId') IS NOT NULL\r\n                ALTER TABLE [dbo].[Mshasb] DROP COLUMN [movaghatId]", false, null);
+            this.Sql("DECLARE @sql NVARCHAR(MAX);\r\n                SELECT @sql = COALESCE(@sql + '; ', '') + 'ALTER TABLE [' + OBJECT_NAME(fk.parent_object_id) + '] DROP CONSTRAINT [' + fk.name + ']'\r\n                FROM sys.foreign_keys fk\r\n                WHERE OBJECT_NAME(fk.referenced_object_id) = 'Mpasa'\r\n                AND fk.parent_object_id = OBJECT_ID('[dbo].[Mshasb]')\r\n                AND EXISTS (SELECT 1 FROM sys.foreign_key_columns fkc WHERE fkc.constraint_object_id = fk.object_id AND COL_NAME(fkc.parent_object_id, fkc.parent_column_id) = 'movaghatId')\r\n                EXEC sp_executesql @sql;\r\n                IF COL_LENGTH('[dbo].[Mshasb]', 'movaghatId') IS NOT NULL\r\n                ALTER TABLE [dbo].[Mshasb] DROP COLUMN [movaghatId]", false, null);
         }
 
         string IMigrationMetadata.Id => "202303062250379_AddHesabKarmozdVosulAsnadeMoshtary";
