@@ -642,8 +642,9 @@ namespace DataAccessLib.Migrations
             CreateIndex("dbo.Accounts", "Code", name: "Index2");
             CreateIndex("dbo.Kalas", "KalaGroupBuyConsumeAccount", name: "Index17");
             // Every row already in OtherReceiptAndPayments gets the same default in
-            // EkhtarDecumentNumber when that column is added above. So this unique index can only
-            // be built while the table holds at most one row; with more rows this step fails.
+            // EkhtarDecumentNumber when that column is added above. So existing rows are first
+            // numbered 1, 2, 3 and so on, which lets this unique index be built on any row count.
+            Sql("WITH n AS (SELECT EkhtarDecumentNumber, ROW_NUMBER() OVER (ORDER BY (SELECT NULL)) AS rn FROM dbo.OtherReceiptAndPayments) UPDATE n SET EkhtarDecumentNumber = rn");
             CreateIndex("dbo.OtherReceiptAndPayments", "EkhtarDecumentNumber", unique: true, name: "Index7");
         }
         
