@@ -208,8 +208,8 @@ namespace DataAccessLib.Migrations
             // through that key have an index to use.
             CreateIndex("dbo.Stimul_EtekaalKalaSermayei", "clsCodeModiriatamForooshName");
             AddForeignKey("dbo.Stimul_EtekaalKalaSermayei", "clsCodeModiriatamForooshName", "dbo.Stimul_TblGhalabSanadForosh", "clsCodeModiriatForoosh", cascadeDelete: false);
-            Sql(@"ALTER INDEX [INDEX_REFRESH] ON [dbo].[Refreshes] ADD CONSTRAINT PK_REFRESH PRIMARY KEY(clsbjgh)");
-            Sql(@"ALTER TABLE [dbo].[Refreshes] DROP CONSTRAINT PK_REFRESH");
+            Sql(@"ALTER TABLE [dbo].[Refreshes] DROP CONSTRAINT [PK_dbo.Refreshes]");
+            Sql(@"ALTER TABLE [dbo].[Refreshes] ADD CONSTRAINT PK_REFRESH PRIMARY KEY(clsbjgh)");
         }
     }
 }
