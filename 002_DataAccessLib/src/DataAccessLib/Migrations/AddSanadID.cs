@@ -13,7 +13,7 @@ namespace DataAccessLib.Migrations
             AddColumn("dbo.SanadhesabDari", "OldDocCode", c => c.String(maxLength: 50, defaultValue: ""));
             // Rows with no matching Sanad keep SanadID 0 and take OldID and OwnerCode as their old
             // document number and code; RowNO copies removable.
-            Sql("UPDATE V SET SanadID = O.ID, OldDocNo =  O.OldDocNo, OldDocCode =  O.DocCode, RowNO =  V.removable  FROM dbo.SanadhesabDari V LEFT join Sanad O on V.OldID = O.OldID and O.Flag = V.Flag WHERE V.OldDocName = O.OldDocName AND V.oldID > 0; Update dbo.SanadhesabDari SET OldDocNo = OldID, OldDocCode = OwnerCode WHERE SanadID = 0");
+            Sql("UPDATE V SET SanadID = ISNULL(O.ID, 0), OldDocNo =  O.OldDocNo, OldDocCode =  O.DocCode, RowNO =  V.removable  FROM dbo.SanadhesabDari V LEFT join Sanad O on V.OldID = O.OldID and O.Flag = V.Flag AND V.OldDocName = O.OldDocName WHERE V.oldID > 0; Update dbo.SanadhesabDari SET OldDocNo = OldID, OldDocCode = OwnerCode WHERE SanadID = 0");
             // These unique indexes are created only after the fill; if the filled values repeat,
             // index creation fails.
             CreateIndex("dbo.SanadhesabDari", new[] { "SanadID", "RowNO" }, unique: true, name: "IX_OldIDFlag");
