@@ -28,7 +28,7 @@ namespace DataAccessLib.Migrations
             AddColumn("dbo.Kala", "AnbarGerdanKala_ID", c => c.Long());
             CreateIndex("dbo.Kala", "AnbarGerdanKala_ID");
             AddForeignKey("dbo.Kala", "AnbarGerdanKala_ID", "dbo.Anbar", "ID");
-            // GCRecord is added through raw SQL, not AddColumn, so Down does not drop it.
+            // GCRecord is added through raw SQL, not AddColumn; Down drops it with DropColumn.
             Sql("Alter Table [dbo].[Anbar] add [GCRecord] int NULL ;");
             // Picks for each Kala the warehouse with the highest Mojodi from the function's
             // result. The @ variables are not declared in this batch, so SQL Server needs them to
@@ -54,6 +54,7 @@ namespace DataAccessLib.Migrations
             DropIndex("dbo.Setting", new[] { "User_ID" });
             DropIndex("dbo.Kala", new[] { "AnbarGerdanKala_ID" });
             DropColumn("dbo.Kala", "AnbarGerdanKala_ID");
+            DropColumn("dbo.Anbar", "GCRecord");
             DropTable("dbo.Setting");
         }
     }
