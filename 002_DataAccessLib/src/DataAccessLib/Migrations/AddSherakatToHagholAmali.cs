@@ -57,7 +57,7 @@ namespace DataAccessLib.Migrations
             AddColumn("dbo.HagholAmali", "Mablagh", c => c.String(maxLength: 500));
             AddColumn("dbo.HagholAmali", "Pardakhtkarkard_Code", c => c.Long(false));
             Sql("Update HagholAmali Set Mablagh = 1");
-            Sql("Update HagholAmali Set Pardakhtkarkard_Code = '00000005-6000-0000-0000-000000000000'");
+            Sql("Update HagholAmali Set Pardakhtkarkard_Code = Sherkat_Id");
             Sql("Update HagholAmali Set dateShamsi = DateMiladi + 1000000");
             Sql("Update HagholAmali Set DateMiladi = CreateDateTime");
             Sql("Update HagholAmali Set ProvinceGuid = (select ProvinceGuid from sherkat where HagholAmali.SherkatGuid = Sherkat.Guid)");
