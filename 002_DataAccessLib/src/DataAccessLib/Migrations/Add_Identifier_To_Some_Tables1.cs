@@ -40,7 +40,6 @@ namespace DataAccessLib.Migrations
                     })
                 .PrimaryKey(t => t.userLoginDataId)
                 .ForeignKey("acc.Suppliers", t => t.SupplierID)
-                .ForeignKey("acc.PreInvoiceGroups", t => t.Uid)
                 .ForeignKey("acc.Buyers", t => t.BuyerID)
                 .ForeignKey("core.InvoiceTypes", t => t.InvoiceTypeID)
                 .Index(t => t.Uid)
@@ -49,8 +48,8 @@ namespace DataAccessLib.Migrations
                 .Index(t => t.InvoiceTypeID);
             
             // Created after angular.PreinvoiceTransferBuyIds even though that table references it;
-            // EF applies the foreign keys declared in CreateTable only after both tables exist, so
-            // keep them in this same Up call.
+            // the foreign key to this table is therefore added right after it is created, once
+            // both tables exist.
             CreateTable(
                 "acc.PreInvoiceGroups",
                 c => new
@@ -70,6 +69,7 @@ namespace DataAccessLib.Migrations
                         other_fields = c.String(maxLength: 300),
                     })
                 .PrimaryKey(t => t.Uid);
+            AddForeignKey("angular.PreinvoiceTransferBuyIds", "Uid", "acc.PreInvoiceGroups", "Uid");
             
             // Every Identifier column is non-nullable with a newid() default, so existing rows
             // each receive a fresh value when the column is added; without the default the add
