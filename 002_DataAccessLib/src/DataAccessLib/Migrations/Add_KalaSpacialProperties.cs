@@ -94,8 +94,8 @@ namespace DataAccessLib.Migrations
             // KalaGroup gets ItemWorkType but not ItemType, while Kala_Full gets ItemType only.
             AddColumn("Kala.KalaGroup", "ItemWorkType", c => c.Int(nullable: false));
 
-            Sql(@"INSERT INTO Model.KalaBatch (Id, PublicId, KalaId, Count, HasExpDate, IsPublished, IsReturn)
-                    SELECT NEWID(), 0, Id, 0, 0, NULL, NULL
+            Sql(@"INSERT INTO Model.KalaBatch (Id, PublicId, KalaId, Count, HasExpDate, IsPublished)
+                    SELECT NEWID(), 0, Id, 0, 0, 0
                     FROM Kala.Kala");
         }
         
