@@ -291,7 +291,6 @@ namespace DataAccessLib.Migrations
             DropIndex("dbo.Ajories", new[] { "MainSystemId" });
             DropIndex("dbo.Ajories", new[] { "SubSystemId" });
             DropIndex("dbo.Detail", new[] { "EghdamId" });
-            DropIndex("dbo.Detail", new[] { "EghdamId" });
             AlterColumn("dbo.Yaddaghts", "NetToPay", c => c.Int());
             AlterColumn("dbo.Yaddaghts", "Expense", c => c.Int());
             AlterColumn("dbo.Ziroakhts", "MablaghSanad", c => c.Int());
