@@ -19,7 +19,7 @@ namespace DataAccessLib.Migrations
                         DateModified = c.DateTime(nullable: false, defaultValueSql: "<default_sql>"),
                         DateDeleted = c.DateTime(nullable: false, defaultValueSql: "<default_sql>"),
                         DateDeletedLocal = c.DateTime(),
-                        SourceIp = c.DateTime(),
+                        SourceIp = c.String(),
                         CreatorUserId = c.Int(nullable: false),
                         ModifierUserId = c.Int(),
                         DeleterUserId = c.Int(),
