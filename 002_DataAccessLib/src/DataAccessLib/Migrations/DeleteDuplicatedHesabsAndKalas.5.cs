@@ -60,7 +60,6 @@ namespace DataAccessLib.Migrations
                         PriceKhales = c.Long(),
                     })
                     .PrimaryKey(t => t.Id)
-                    .ForeignKey("dbo.TblHesabDaftarKol", t => t.Code)
                     .Index(t => t.Code);
                 
                 CreateTable(
@@ -182,8 +181,8 @@ namespace DataAccessLib.Migrations
                         PriceKhales = c.Long(),
                     })
                     .PrimaryKey(t => t.Id)
-                    .ForeignKey("dbo.TblHesabDaftarKol", t => t.Code)
-                    .Index(t => t.Code);
+                    .ForeignKey("dbo.TblHesabDaftarKol", t => t.hesabKolCode)
+                    .Index(t => t.hesabKolCode);
                 
                 CreateTable(
                     "dbo.TblKala",
@@ -455,10 +454,9 @@ namespace DataAccessLib.Migrations
         public override void Down()
         {
             DropForeignKey("dbo.TblKala", "KalaGroupCode", "dbo.TblKalaGroup");
-            DropForeignKey("dbo.TblHesabDaftarKol", "Code", "dbo.TblHesabDaftarKol");
-            DropForeignKey("dbo.TblHesabDaftarMoin", "Code", "dbo.TblHesabDaftarKol");
+            DropForeignKey("dbo.TblHesabDaftarMoin", "hesabKolCode", "dbo.TblHesabDaftarKol");
             DropIndex("dbo.TblKala", new[] { "KalaGroupCode" });
-            DropIndex("dbo.TblHesabDaftarMoin", new[] { "Code" });
+            DropIndex("dbo.TblHesabDaftarMoin", new[] { "hesabKolCode" });
             DropIndex("dbo.TblHesabDaftarKol", new[] { "Code" });
             DropTable("dbo.TblFactor_BargashtiForooshBadon");
             DropTable("dbo.TblFactor_BargashtiForoosh");
