@@ -140,6 +140,11 @@ namespace DataAccessLib.Migrations
             AlterColumn("dbo.Etraf", "ID", c => c.Long(nullable: false));
             AlterColumn("dbo.Taraz", "ID", c => c.Long(nullable: false));
             AlterColumn("dbo.Kamils", "ID", c => c.Long(nullable: false));
+            AddPrimaryKey("dbo.Kalas", "ID");
+            AddPrimaryKey("dbo.Hesabs", "ID");
+            AddPrimaryKey("dbo.Etraf", "ID");
+            AddPrimaryKey("dbo.Taraz", "ID");
+            AddPrimaryKey("dbo.Kamils", "ID");
             // Columns are dropped in the reverse order of their creation in Up. Any creator and
             // last-editor values stored since Up are lost.
             DropColumn("dbo.Kalas", "CreateID");
