@@ -15,20 +15,19 @@ namespace DataAccessLib.Migrations
             // every row regardless of F_16. So if the smallest F_01 in a group belongs to a row
             // whose F_16 is not 1, every F_16 = 1 row in that group is deleted. A row whose F_02
             // is NULL is never deleted here, because NULL NOT IN (...) is never true.
-            Sql(@"delete from dbo.[Table_146_DetailTypeDef] where [F_16] = 1 and F_01 not in (select MIN(F_01) as F_01 from dbo.[Table_146_DetailTypeDef] group by [F_02]) AND [F_02] NOT IN(N'حسابهای موقت',N'موجودی آماده',N'موجودی در راه',N'حساب داری',N'تعدیل موجودی',N'تعدیل امانت موجودی',N'موجودی اولیه انبار',N'بهای خرید داخلی مصرفی',N'بهای خرید خارجی مصرفی',N'ضایعات',N'تعدیل تولید صنعتی',N'پخش خالص فروش مصرفی',N'جایزه فروش',N'جایزه فروش داخلی',N'خالص فروش داخلی',N'خالص فروش خارجی',N'ارزش افزوده فروش کالا',N'بازاریابی و تبلیغات',N'برگشت تسهیم کالا',N'تخفیفات فروش کالا',N'تخفیف نقدی فروش کالا',N'تسهیم کالا',N'تعدیل فروش کالا',N'حساب واسط گزارشگری',N'اصلاح انحراف بودجه',N'خالص فروش صادراتی')");
-            // Same duplicate rule as the statement above, with a different list of names left
-            // untouched. Each statement spares only the names in its own list. A row spared by an
-            // earlier statement is judged again here against this list.
-            Sql(@"delete from dbo.[Table_146_DetailTypeDef] where [F_16] = 1 and F_01 not in (select MIN(F_01) as F_01 from dbo.[Table_146_DetailTypeDef] group by [F_02]) AND [F_02] NOT IN(N'سایر درآمدها',N'سایر هزینه ها',N'مبادی ترخیص',N'تسویه گمرک و متفرقه',N'شعب',N'تنخواه دار',N'ارزش افزوده',N'تعدیل ارزش افزوده',N'درآمد حاشیه قیمت',N'هزینه حاشیه قیمت',N'اصلاح مالیات',N'پورسانت کالاهای مرجوعی',N'هزینه پیش پرداخت دیمورچ ورودی',N'ضمانت نامه بانکی عوارض گمرکی')");
-            // Same duplicate rule again, sparing only this list. One name also appears in the
-            // first statement's list, so it is spared by both.
-            Sql(@"delete from dbo.[Table_146_DetailTypeDef] where [F_16] = 1 and F_01 not in (select MIN(F_01) as F_01 from dbo.[Table_146_DetailTypeDef] group by [F_02]) AND [F_02] NOT IN(N'موجودی اولیه کالا',N'موجودی اولیه انبار',N'بهای تمام شده کالای فروش رفته',N'بهای خرید ایران ساخت',N'بهای خرید خارجی',N'بهای تمام شده کالای مرجوعی',N'حمل داخلی خرید کالا',N'حمل داخلی کالای فروش رفته',N'حمل داخلی کالای مرجوعی خرید',N'حمل داخلی کالای مرجوعی فروش',N'حمل خرید ایران ساخت',N'حمل کالای فروش رفته',N'حمل کالای مرجوعی خرید',N'حمل کالای مرجوعی فروش',N'حمل کالای مرجوعی فروش داخلی',N'ضایعات کالای فروش رفته',N'بهای تمام شده تولید صنعتی',N'بهای تمام شده کالای تولید شده',N'بهای خرید ملی مصرفی',N'تعدیل بهای تمام شده کالای فروش رفته',N'تعدیل بهای تمام شده کالای مرجوعی',N'تعدیل تولید',N'اختلاف قیمت تمام شده',N'بار ورودی کالای مرجوعی فروش داخلی',N'حمل مصرفی')");
-            // Same duplicate rule, sparing only this list of names.
-            Sql(@"delete from dbo.[Table_146_DetailTypeDef] where [F_16] = 1 and F_01 not in (select MIN(F_01) as F_01 from dbo.[Table_146_DetailTypeDef] group by [F_02]) AND [F_02] NOT IN(N'بستانکاران',N'بدهکاران',N'حسابهای دریافتنی کارکنان',N'سایر حسابها و اسناد دریافتنی',N'وام وحسن انجام کار',N'حسابهای دریافتنی اشخاص',N'دربست زنجان',N'امداد زحمتکشان',N'نمونه یک',N'خانم',N'نمونه دو',N'نمونه سه',N'نمونه چهار',N'نمونه پنج',N'دربستی کرمانشاه',N'نمونه شش',N'نمونه هفت',N'نمونه هشت',N'نمونه نه',N'نمونه ده',N'نمونه یازده',N'مسابقه اسفند',N'دی ماه سال جاری به بعد',N'حساب تسویه گمرکی واردات',N'معوق',N'معوقفیلم',N'واردات از مبدا ترخیص',N'اختلاف واردات',N'نمونه دوازده',N'نمونه سیزده',N'مسابقه ساعت طلایی',N'تنخواه دار مرکزی',N'مسابقه مهرماه',N'دریافتنی جانبی فروش',N'برگشت از ارزیاب (هزینه کردی)',N'حساب واسط فروش داخلی',N'تخفیف نقدی')");
-            // Last pass of the duplicate rule, sparing only these three names. After this point
-            // each F_02 group keeps its lowest F_01 row, plus any F_16 = 1 row whose name was in
-            // the list of every pass that looked at it.
-            Sql(@"delete from dbo.[Table_146_DetailTypeDef] where [F_16] = 1 and F_01 not in (select MIN(F_01) as F_01 from dbo.[Table_146_DetailTypeDef] group by [F_02]) AND [F_02] NOT IN(N'چک',N'چک عودت',N'چک واگذاری')");
+            Sql(@"delete from dbo.[Table_146_DetailTypeDef] where [F_16] = 1 and F_01 not in (select MIN(F_01) as F_01 from dbo.[Table_146_DetailTypeDef] group by [F_02]) AND [F_02] NOT IN(N'حسابهای موقت',N'موجودی آماده',N'موجودی در راه',N'حساب داری',N'تعدیل موجودی',N'تعدیل امانت موجودی',N'موجودی اولیه انبار',N'بهای خرید داخلی مصرفی',N'بهای خرید خارجی مصرفی',N'ضایعات',N'تعدیل تولید صنعتی',N'پخش خالص فروش مصرفی',N'جایزه فروش',N'جایزه فروش داخلی',N'خالص فروش داخلی',N'خالص فروش خارجی',N'ارزش افزوده فروش کالا',N'بازاریابی و تبلیغات',N'برگشت تسهیم کالا',N'تخفیفات فروش کالا',N'تخفیف نقدی فروش کالا',N'تسهیم کالا',N'تعدیل فروش کالا',N'حساب واسط گزارشگری',N'اصلاح انحراف بودجه',N'خالص فروش صادراتی')" +
+            // Same statement, with a further list of names left untouched. A name found in any
+            // of these lists is spared.
+                @" AND [F_02] NOT IN(N'سایر درآمدها',N'سایر هزینه ها',N'مبادی ترخیص',N'تسویه گمرک و متفرقه',N'شعب',N'تنخواه دار',N'ارزش افزوده',N'تعدیل ارزش افزوده',N'درآمد حاشیه قیمت',N'هزینه حاشیه قیمت',N'اصلاح مالیات',N'پورسانت کالاهای مرجوعی',N'هزینه پیش پرداخت دیمورچ ورودی',N'ضمانت نامه بانکی عوارض گمرکی')" +
+            // Same statement, sparing this list too. One name also appears in the first list,
+            // which is harmless.
+                @" AND [F_02] NOT IN(N'موجودی اولیه کالا',N'موجودی اولیه انبار',N'بهای تمام شده کالای فروش رفته',N'بهای خرید ایران ساخت',N'بهای خرید خارجی',N'بهای تمام شده کالای مرجوعی',N'حمل داخلی خرید کالا',N'حمل داخلی کالای فروش رفته',N'حمل داخلی کالای مرجوعی خرید',N'حمل داخلی کالای مرجوعی فروش',N'حمل خرید ایران ساخت',N'حمل کالای فروش رفته',N'حمل کالای مرجوعی خرید',N'حمل کالای مرجوعی فروش',N'حمل کالای مرجوعی فروش داخلی',N'ضایعات کالای فروش رفته',N'بهای تمام شده تولید صنعتی',N'بهای تمام شده کالای تولید شده',N'بهای خرید ملی مصرفی',N'تعدیل بهای تمام شده کالای فروش رفته',N'تعدیل بهای تمام شده کالای مرجوعی',N'تعدیل تولید',N'اختلاف قیمت تمام شده',N'بار ورودی کالای مرجوعی فروش داخلی',N'حمل مصرفی')" +
+            // Same statement, sparing this list of names too.
+                @" AND [F_02] NOT IN(N'بستانکاران',N'بدهکاران',N'حسابهای دریافتنی کارکنان',N'سایر حسابها و اسناد دریافتنی',N'وام وحسن انجام کار',N'حسابهای دریافتنی اشخاص',N'دربست زنجان',N'امداد زحمتکشان',N'نمونه یک',N'خانم',N'نمونه دو',N'نمونه سه',N'نمونه چهار',N'نمونه پنج',N'دربستی کرمانشاه',N'نمونه شش',N'نمونه هفت',N'نمونه هشت',N'نمونه نه',N'نمونه ده',N'نمونه یازده',N'مسابقه اسفند',N'دی ماه سال جاری به بعد',N'حساب تسویه گمرکی واردات',N'معوق',N'معوقفیلم',N'واردات از مبدا ترخیص',N'اختلاف واردات',N'نمونه دوازده',N'نمونه سیزده',N'مسابقه ساعت طلایی',N'تنخواه دار مرکزی',N'مسابقه مهرماه',N'دریافتنی جانبی فروش',N'برگشت از ارزیاب (هزینه کردی)',N'حساب واسط فروش داخلی',N'تخفیف نقدی')" +
+            // Last list of the statement, sparing these three names too. After this point each
+            // F_02 group keeps its lowest F_01 row, plus any F_16 = 1 row whose name is in any of
+            // the lists.
+                @" AND [F_02] NOT IN(N'چک',N'چک عودت',N'چک واگذاری')");
             // Foreign keys are dropped first, then their indexes, then the columns further down.
             // SQL Server refuses to drop a column that an index or constraint still depends on, so
             // this order has to be kept.
@@ -465,11 +464,10 @@ namespace DataAccessLib.Migrations
             AddColumn("dbo.Table_190_DidgahInfo", "F_166_CapTypeCode", c => c.Decimal(precision: 18, scale: 0));
             AddColumn("dbo.Table_190_DidgahInfo", "F_162_SumMaliat", c => c.Decimal(precision: 18, scale: 0));
             AddColumn("dbo.Table_190_DidgahInfo", "F_153_EndSalKhatemehHesabha", c => c.DateTime());
-            // These two are re-added as non-nullable decimals, so existing rows get 0. The foreign
-            // keys re-created at the end of Down then require a Table_146_DetailTypeDef row with
-            // F_01 = 0, or the constraint fails.
-            AddColumn("dbo.Table_190_DidgahInfo", "F_143_PishDDetailCC", c => c.Decimal(nullable: false, precision: 18, scale: 0));
-            AddColumn("dbo.Table_190_DidgahInfo", "F_142_PishDACC", c => c.Decimal(nullable: false, precision: 18, scale: 0));
+            // These two are re-added as nullable decimals, so existing rows get NULL and the
+            // foreign keys re-created at the end of Down accept them.
+            AddColumn("dbo.Table_190_DidgahInfo", "F_143_PishDDetailCC", c => c.Decimal(precision: 18, scale: 0));
+            AddColumn("dbo.Table_190_DidgahInfo", "F_142_PishDACC", c => c.Decimal(precision: 18, scale: 0));
             AddColumn("dbo.Table_190_DidgahInfo", "F_138_Com_Name", c => c.String(maxLength: 100));
             AddColumn("dbo.Table_190_DidgahInfo", "F_137_SayerAgahiNo", c => c.Decimal(precision: 18, scale: 0));
             AddColumn("dbo.Table_190_DidgahInfo", "F_131_Regestration_No", c => c.Decimal(precision: 18, scale: 0));
@@ -495,7 +493,6 @@ namespace DataAccessLib.Migrations
             AddColumn("dbo.Table_190_DidgahInfo", "F_189_TarikhSabtAgahi", c => c.DateTime());
             AddColumn("dbo.Table_190_DidgahInfo", "F_167_DidgahKolCode", c => c.Decimal(precision: 18, scale: 0));
             AddColumn("dbo.Table_190_DidgahInfo", "F_165_TarikhTasis", c => c.DateTime());
-            AddColumn("dbo.Table_190_DidgahInfo", "F_137_SayerAgahiNo", c => c.String(maxLength: 30));
             AddColumn("dbo.Table_168_ShakhsiInfo", "F_202_GroupCoding", c => c.Int());
             AddColumn("dbo.Table_168_ShakhsiInfo", "F_159_Sh_ShomareShaba", c => c.String(maxLength: 55));
             AddColumn("dbo.Table_168_ShakhsiInfo", "F_158_Sh_ShomareBardash", c => c.String(maxLength: 55));
