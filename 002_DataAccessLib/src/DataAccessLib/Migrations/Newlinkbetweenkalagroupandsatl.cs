@@ -38,11 +38,7 @@ namespace DataAccessLib.Migrations
         
         public override void Down()
         {
-            // Drops a key and index on KalaGroupShomareSatal.Kala_ID, which Up never creates; if
-            // no such key exists, Down may fail here.
-            DropForeignKey("dbo.KalaGroupShomareSatal", "Kala_ID", "dbo.Kala");
             DropForeignKey("dbo.Kala", "KalaGroupShomareSatal_ID", "dbo.KalaGroupShomareSatal");
-            DropIndex("dbo.KalaGroupShomareSatal", new[] { "Kala_ID" });
             DropIndex("dbo.Kala", new[] { "KalaGroupShomareSatal_ID" });
             DropColumn("dbo.Kala", "KalaGroupShomareSatal_ID");
             // The table is dropped last, after the Kala foreign key, index and column that point
