@@ -13,7 +13,7 @@ namespace DataAccessLib.Migrations
             Sql("Update Khadamat set Khadamat.Price = ISNULL(Ghest.Price, 0) from Khadamat left outer join Ghest on Khadamat.Ghest_ID = Ghest.ID where Khadamat.Price <> 0 and (Khadamat.price <> ISNULL( Ghest.Price, 0) or Khadamat.Qty<>Ghest.Qty);");
             // Sets Ghest.Qty to the Takhfif Qty when it is nonzero, otherwise to the Fee Qty, or 0
             // if there is no Fee.
-            Sql("Update Ghest set Ghest.Qty = ISNULL(nullif( Takhfif.Qty, 0), ISNULL( Fee.Qty, 0)) from Ghest left outer join Takhfif on Takhfif.Ghest_ID = Ghest.ID left outer join Fee on Fee.Ghest_ID = Ghest.ID and Ghest.Qty <> 0 and ISNULL(ISNULL(nullif( Takhfif.Qty, 0), ISNULL( Fee.Qty, 0)), 0) <> Ghest.Qty;");
+            Sql("Update Ghest set Ghest.Qty = ISNULL(nullif( Takhfif.Qty, 0), ISNULL( Fee.Qty, 0)) from Ghest left outer join Takhfif on Takhfif.Ghest_ID = Ghest.ID left outer join Fee on Fee.Ghest_ID = Ghest.ID where Ghest.Qty <> 0 and ISNULL(ISNULL(nullif( Takhfif.Qty, 0), ISNULL( Fee.Qty, 0)), 0) <> Ghest.Qty;");
         }
         
         /// <summary>
