@@ -15,9 +15,9 @@ namespace DataAccessLib.Migrations
         
         public override void Up()
         {
-            Sql("   INSERT   INTO [dbo].[KalaBarcode]\r\n           ([Id],\r\n            [Barcode],\r\n            [KalaId],\r\n            [KalaTedadAmdFaktorId],\r\n            [Del],\r\n            [RowVersion])\r\n     SELECT  NEWID(),Barcode , 2946, 152, 0, cast(CONVERT(int, RowVersion) as binary(10))\t\r\n     FROM       [ValneMexTest].[dbo].[Kala] where Id = 2946");
-            Sql("   INSERT   INTO [dbo].[KalaBarcode]\r\n           ([Id],\r\n            [Barcode],\r\n            [KalaId],\r\n            [KalaTedadAmdFaktorId],\r\n            [Del],\r\n            [RowVersion])\r\n     SELECT  NEWID(),Barcode , 3508, 153, 0, cast(CONVERT(int, RowVersion) as binary(10))\t\r\n     FROM       [ValneMexTest].[dbo].[Kala] where Id = 3508");
-            Sql("   INSERT   INTO [dbo].[KalaBarcode]\r\n           ([Id],\r\n            [Barcode],\r\n            [KalaId],\r\n            [KalaTedadAmdFaktorId],\r\n            [Del],\r\n            [RowVersion])\r\n     SELECT  NEWID(),Barcode , 3509, 154, 0, cast(CONVERT(int, RowVersion) as binary(10))\t\r\n     FROM       [ValneMexTest].[dbo].[Kala] where Id = 3509");
+            Sql("   INSERT   INTO [dbo].[KalaBarcode]\r\n           ([Id],\r\n            [Barcode],\r\n            [KalaId],\r\n            [KalaTedadAmdFaktorId],\r\n            [Del],\r\n            [RowVersion])\r\n     SELECT  NEWID(),Barcode , 2946, 152, 0, cast(CONVERT(int, RowVersion) as binary(10))\t\r\n     FROM       [dbo].[Kala] where Id = 2946");
+            Sql("   INSERT   INTO [dbo].[KalaBarcode]\r\n           ([Id],\r\n            [Barcode],\r\n            [KalaId],\r\n            [KalaTedadAmdFaktorId],\r\n            [Del],\r\n            [RowVersion])\r\n     SELECT  NEWID(),Barcode , 3508, 153, 0, cast(CONVERT(int, RowVersion) as binary(10))\t\r\n     FROM       [dbo].[Kala] where Id = 3508");
+            Sql("   INSERT   INTO [dbo].[KalaBarcode]\r\n           ([Id],\r\n            [Barcode],\r\n            [KalaId],\r\n            [KalaTedadAmdFaktorId],\r\n            [Del],\r\n            [RowVersion])\r\n     SELECT  NEWID(),Barcode , 3509, 154, 0, cast(CONVERT(int, RowVersion) as binary(10))\t\r\n     FROM       [dbo].[Kala] where Id = 3509");
             
         }
 
