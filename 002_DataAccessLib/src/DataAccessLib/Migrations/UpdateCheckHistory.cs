@@ -12,7 +12,7 @@ namespace DataAccessLib.Migrations
 
         public override void Up()
         {
-            this.Sql("UPDATE dbo.CheckHistory SET StatusId = 2 WHERE StatusId = 1 AND ExpireDate <= (SELECT TOP 1 ExpireDate FROM dbo.CheckHistory ORDER BY ExpireDate DESC)", false, null);
+            this.Sql("UPDATE dbo.CheckHistory SET StatusId = 2 WHERE StatusId = 1 AND ExpireDate <= GETDATE()", false, null);
             this.Sql("IF OBJECT_ID('[dbo].[HistoryStatus]') IS NULL\r\n\t\t\t    BEGIN\r\n\t\t\t    CREATE TABLE [dbo].[HistoryStatus](\r\n                [Id] INT NOT NULL PRIMARY KEY IDENTITY,\r\n                [Name] NVARCHAR(50) NOT NULL\r\n                )\r\n                END", false, null);
         }
 
