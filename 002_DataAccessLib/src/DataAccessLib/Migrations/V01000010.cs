@@ -71,9 +71,9 @@ namespace DataAccessLib.Migrations
             Sql(" UPDATE [dbo].[bmc_Func] SET [OrderFunctionBaseId]=o.id FROM [dbo].[bmc_Func] AS f INNER JOIN [dbo].[bmc_FuncBaseOrder] AS o ON [f].[fcid]=[o].[orid] WHERE [OrderFunctionBaseId] IS NULL");
             // Fills PermitBaseId only where it is still NULL, matching PermitId against the base
             // row's fcid.
-            Sql(" UPDATE [dbo].[Orders] SET [PermitBaseId]=tb.baseid from (SELECT fcid,[PermitId],[id] AS baseid FROM [dbo].[bmc_FuncBaseOrder])As tb WHERE [PermitId]=tb.fcid AND [PermitBaseId]IS NULL");
+            Sql(" UPDATE [dbo].[Orders] SET [PermitBaseId]=tb.baseid from (SELECT [orid] AS fcid,[id] AS baseid FROM [dbo].[bmc_FuncBaseOrder])As tb WHERE [PermitId]=tb.fcid AND [PermitBaseId]IS NULL");
             // Same rule for BalanceFacilities, matching on ReceiveFunctionId.
-            Sql(" UPDATE [dbo].[BalanceFacilities] SET [ReceiveFunctionBaseId]=tb.baseid from (SELECT fcid,[PermitId],[id] AS baseid FROM [dbo].[bmc_FuncBaseOrder])As tb WHERE [ReceiveFunctionId]=tb.fcid AND [ReceiveFunctionBaseId]IS NULL");
+            Sql(" UPDATE [dbo].[BalanceFacilities] SET [ReceiveFunctionBaseId]=tb.baseid from (SELECT [orid] AS fcid,[id] AS baseid FROM [dbo].[bmc_FuncBaseOrder])As tb WHERE [ReceiveFunctionId]=tb.fcid AND [ReceiveFunctionBaseId]IS NULL");
         }
         
         public override void Down()
@@ -93,9 +93,9 @@ namespace DataAccessLib.Migrations
             // Restores the names in reverse order of Up.
             RenameIndex(table: "dbo.bmc_Func", name: "fcnm_uni_fcid_prn", newName: "IX_FuncHierarchy");
             RenameIndex(table: "dbo.bmc_Func", name: "fcid_uni_fcnm_prn", newName: "IX_FuncLevel");
-            // Re-adds the FuncId link with cascade delete, the same form Up creates, so it is
-            // restored in that form.
-            AddForeignKey("dbo.BaseInfo", "FuncId", "dbo.bmc_Func", "id", cascadeDelete: true);
+            // Re-adds the FuncId link without cascade delete, so it is restored in the form it
+            // had before Up.
+            AddForeignKey("dbo.BaseInfo", "FuncId", "dbo.bmc_Func", "id");
         }
     }
 }
