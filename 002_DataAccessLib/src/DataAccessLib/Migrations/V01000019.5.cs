@@ -98,7 +98,6 @@ namespace DataAccessLib.Migrations
             DropTable("dbo.Unit");
             DropTable("dbo.Settings");
             DropTable("dbo.Permitions");
-            DropTable("dbo.Languages");
         }
     }
 }
