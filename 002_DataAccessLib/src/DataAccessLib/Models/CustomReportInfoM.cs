@@ -18,10 +18,10 @@ namespace DataAccessLib.Models
 	    [Column("qwertuyio4")] public int VersionRevision { get; set; }
 	    /// <summary>
 	    /// Not stored; built from the four version columns. Setting it needs a non-null value.
-	    /// Version's Build and Revision are -1 when unspecified, and the four-part constructor
-	    /// rejects negatives, so such a value cannot be read back.
+	    /// Version's Build and Revision are -1 when unspecified; such parts are left out
+	    /// when the value is read back.
 	    /// </summary>
-	    [NotMapped] public Version Version { get => new Version(VersionMajor, VersionMinor, VersionBuild, VersionRevision); set { VersionMajor = value.Major; VersionMinor = value.Minor; VersionBuild = value.Build; VersionRevision = value.Revision; } }
+	    [NotMapped] public Version Version { get => VersionBuild < 0 ? new Version(VersionMajor, VersionMinor) : VersionRevision < 0 ? new Version(VersionMajor, VersionMinor, VersionBuild) : new Version(VersionMajor, VersionMinor, VersionBuild, VersionRevision); set { VersionMajor = value.Major; VersionMinor = value.Minor; VersionBuild = value.Build; VersionRevision = value.Revision; } }
 	    [Column("qwetryuio")] public string Name { get; set; }
 	    [Column("qwetyurio")] public string Title { get; set; }
 	    [Column("qwertyrio")] public CustomReportBaseEnum CustomReportBase { get; set; }
