@@ -488,8 +488,8 @@ namespace DataAccessLib.Models {
         }
 
         /// <summary>
-        /// Navigation for MoarefID. Clone copies the entity behind this navigation rather than
-        /// sharing it; see Clone.
+        /// Navigation for MoarefID. Clone shares the entity behind this navigation rather than
+        /// copying it; see Clone.
         /// </summary>
         public HesabM Moaref {
             get {
@@ -2281,7 +2281,7 @@ namespace DataAccessLib.Models {
                 CodeEghtesadi = this.CodeEghtesadi,
                 PoorsantAfzayeshi = this.PoorsantAfzayeshi,
                 Address = this.Address,
-                Mob = this.Mob, Tel = this.Tel, Moaref = (Moaref?.Clone() as HesabM), MoarefID = this.MoarefID, SaghfeEtebar = this.SaghfeEtebar,
+                Mob = this.Mob, Tel = this.Tel, Moaref = this.Moaref, MoarefID = this.MoarefID, SaghfeEtebar = this.SaghfeEtebar,
                 MahiatHesab = this.MahiatHesab, ID = this.ID, HiddenInSearch = this.HiddenInSearch, HasChild = this.HasChild, ParentID = this.ParentID, Albaghi = this.Albaghi,
                 ConfirmedUserID = this.ConfirmedUserID, CreateDateTime = this.CreateDateTime, CreateUserID = this.CreateUserID,
                 DefaultFeeForushIndex =this.DefaultFeeForushIndex,
