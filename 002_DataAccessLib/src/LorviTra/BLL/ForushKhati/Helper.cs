@@ -113,7 +113,7 @@ namespace LorviTra.BLL.ForushKhati
             // discount item is always stored as Qty 1 with its Tot1 as the fee.
             var ff = TmpDetails.Select(s => new
             {
-                KalaID = _Kala.ID,
+                KalaID = s.Kala.ID,
                 HesabID = s.Hesab?.ID,
                 AnbarID = s.Anbar?.ID,
                 VahedTarkibiID = (s.Vahed as VahedTarkibiM)?.ID,
