@@ -52,7 +52,7 @@ namespace LorviTra.BLL.Hesab
 			{		
 				// Steps back one page at a time while the start lies at or past the end. For
 				// example, with 40 rows, 20 per page and a skip of 40, the start becomes 20.
-				while (_SkipCount >= _TotalRowCounts) // when over range page number
+				while (_TopRecords > 0 && _SkipCount >= _TotalRowCounts) // when over range page number
 				    _SkipCount -= _TopRecords;
 				// Cancellation is checked again after the page adjustment, before the summing work
 				// starts.
