@@ -79,9 +79,10 @@ namespace LorviTra.BLL.Hesab
 
             // With no start date, the earliest voucher date is used. If there are no vouchers, the
             // string stays empty and the inventory step is skipped.
-            CurrentDate = _FromDate == "" ? _db.Sanads.OrderBy(s => s.DateShamsi).FirstOrDefault()?.DateShamsi ?? string.Empty : _FromDate;
+            lock (_db) CurrentDate = _FromDate == "" ? _db.Sanads.OrderBy(s => s.DateShamsi).FirstOrDefault()?.DateShamsi ?? string.Empty : _FromDate;
 
             if ( _Parent.Code.StartsWith("55") && CurrentDate != "")
+            lock (_db)
             {
                 DateTime prevDate;
                 LorviTra.BLL.Kala.Helper kHlp = new LorviTra.BLL.Kala.Helper();
@@ -127,6 +128,7 @@ namespace LorviTra.BLL.Hesab
                 // Details from the "55" accounts are only loaded when this account's own debit and
                 // credit are both zero. That keeps them from being added on top of real postings.
                 if (vItem.V2 == 0 && vItem.V3 == 0)
+                lock (_db)
                 {
                     finallyState3RecieptAndPayCashSanadDetail = (from r_hesab in _db.Hesabs
                                                                  join r_sanadDetail in _db.SanadDetails.Where(
