@@ -32,6 +32,9 @@ namespace LorviTra.BLL.Hesab
                 if (yearID != null)
                     yearIDs.Add(yearID.Value);
             }
+            long? endYearID = endDate.GetYearFromDate(db: _db);
+            if (endYearID != null && !yearIDs.Contains(endYearID.Value))
+                yearIDs.Add(endYearID.Value);
             IEnumerable<long> accessibleYearIDs = _db.Did_GetAccessibleYearIDs().Select(t => t.ID).ToList();
             // Keeps only the years the current user may see. If none remain, the method returns
             // null.
@@ -143,10 +146,6 @@ namespace LorviTra.BLL.Hesab
                     // credit side.
                     mandehLastBedehkar += _pishFactorForushs.Where(t => t.YearID == r_year.ID).Sum(t => t.Fee - t.AmerMohasebateArzeshAflazodeh);
                     mandehLastBedehkar += _pishFactorKarids.Where(t => t.YearID == r_year.ID).Sum(t => t.Fee);
-                    // Adds every commission row to debit regardless of side. The loop below then
-                    // adds each row again on its own side.
-                    mandehLastBedehkar += _amerAndPoorsants.Where(t => t.YearID == r_year.ID).Sum(t => t.Fee);
-
                     mandehLastBestankar += _sanadDetails.Where(t => t.YearID == r_year.ID && !t.IsBedehkar).Sum(t => t.Fee);
                     mandehLastBestankar += _kosuratBarnamehs.Where(t => t.YearID == r_year.ID).Sum(t => t.Fee);
                     mandehLastBestankar += _pishFactorForushs.Where(t => t.YearID == r_year.ID).Sum(t => t.AmerMohasebateArzeshAflazodeh);
@@ -209,6 +208,9 @@ namespace LorviTra.BLL.Hesab
                 if (yearID != null)
                     yearIDs.Add(yearID.Value);
             }
+            long? endYearID = endDate.GetYearFromDate(db: _db);
+            if (endYearID != null && !yearIDs.Contains(endYearID.Value))
+                yearIDs.Add(endYearID.Value);
             IEnumerable<long> accessibleYearIDs = _db.Did_GetAccessibleYearIDs().Select(t => t.ID).ToList();
             yearIDs = yearIDs.Where(i => accessibleYearIDs.Contains(i)).ToList();
             if (yearIDs.Count > 0)
