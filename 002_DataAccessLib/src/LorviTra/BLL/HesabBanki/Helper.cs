@@ -354,8 +354,8 @@ namespace LorviTra.BLL.HesabBanki
                 First(x => x.ID == hesab.ID);
             _dbContext.Hesabs.RemoveRange(hesab.RelatedHesabs);
             _dbContext.HesabhayeBanki.Remove(hesab);
-            // Deletion runs without an explicit transaction and with no RejectChanges on failure.
-            // The removals stay pending in the context after an error.
+            // On failure the pending removals are discarded, so this long-lived context stays
+            // usable for the next call.
             try
             {
                 _dbContext.SaveChanges(_CurrentUser?.ID ?? 0);
@@ -364,6 +364,7 @@ namespace LorviTra.BLL.HesabBanki
             }
             catch (Exception ex)
             {
+                _dbContext.RejectChanges();
                 ErrorMessage = ex.Message;
                 return false;
             }
