@@ -37,7 +37,7 @@ namespace LorviTra.BLL.Kala
 					// Returns are negated so one Sum subtracts them. For example, sales of 10 and
 					// a return of 3 give 7.
 					val = val.Concat(from x in _db.BargashtAzForushDetails
-						where x.KalaID == _Kala.ID && (isKhati || x.BargashtAzForushTitleID != editableFactorID)
+						where x.KalaID == _Kala.ID
 						select new
 						{
 							Qty = -x.Qty,
@@ -65,7 +65,7 @@ namespace LorviTra.BLL.Kala
 			if (includeBargasht)
 			{
 				val3 = val3.Concat(from x in _db.BargashtAzForushDetails
-					where x.KalaID == _Kala.ID && (isKhati || x.BargashtAzForushTitleID != editableFactorID) && x.RelatedBarnamehDetailID == (long?)barnamehDetailM.ID
+					where x.KalaID == _Kala.ID && x.RelatedBarnamehDetailID == (long?)barnamehDetailM.ID
 					select new
 					{
 						Qty = -x.Qty,
