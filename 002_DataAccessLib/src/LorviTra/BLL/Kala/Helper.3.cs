@@ -4,6 +4,7 @@ using DataAccessLib;
 using DataAccessLib.Models;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
@@ -43,7 +44,7 @@ namespace LorviTra.BLL.Kala
             // SanadID_1 and the fraction digits match SanadID_2. For example 125.7 gives 125 and
             // 7. A fraction written with a trailing zero is lost by ToString, so 125.70 can also
             // come out as 125 and 7.
-            string[] shomarehResidArray = _ShomarehResid.ToString().Split('.');
+            string[] shomarehResidArray = _ShomarehResid.ToString(CultureInfo.InvariantCulture).Split('.');
             int shomaresareidDaftar = int.Parse(shomarehResidArray[0]);
             // A whole number has no fraction part, so SanadID_2 is matched against 0.
             int shomarehSanad = int.Parse(shomarehResidArray.Length > 1 ? shomarehResidArray[1] : "0");
@@ -177,7 +178,7 @@ namespace LorviTra.BLL.Kala
                     Khoruj = new KardeksKalaComplexColumnInfoM
                     {
                         Qty = o.Qty,
-                        Fee = o.Tot2 / o.Qty,
+                        Fee = (o.Qty == 0) ? 0 : (o.Tot2 / o.Qty),
                         QtyBasteBandi = o.QtyBasteBandi,
                         BasteBandi = o.BasteBandi == null ? "" : o.BasteBandi.Name,
                         Vahed = ((o.VahedTarkibi == null) ? o.Kala.Vahed.Name : (o.VahedTarkibi.Name))
