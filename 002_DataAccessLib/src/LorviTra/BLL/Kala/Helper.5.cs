@@ -66,6 +66,7 @@ namespace LorviTra.BLL.Kala
                     = _SumKhorujGhabli.QtyBasteBandi
                     = _SumKhorujGhabli.Fee
                     = _SumVorudGhabli.Qty
+                    = _SumVorudGhabli.QtyBasteBandi
                     = _SumVorudGhabli.Fee
                     = 0;
 
@@ -132,6 +133,13 @@ namespace LorviTra.BLL.Kala
                     // when something has left before it. The rows on the page keep the balance
                     // they already carry.
                     var list = kalaAmaniVorudAndKhorujKardex.Take(_SkipCount).ToList();
+
+                    _SumKhorujGhabli.Fee = list
+                                                .Where(kkd => !kkd.IsVorud)
+                                                .Select(kkd => kkd.Khoruj.Fee * kkd.Khoruj.Qty)
+                                                .DefaultIfEmpty(0)
+                                                .Sum()
+                                            / _SumKhorujGhabli.Qty;
 
                     KardeksKalaComplexColumnInfoM mojudi = new KardeksKalaComplexColumnInfoM()
                     {
