@@ -226,7 +226,7 @@ namespace LorviTra.BLL.Pardakht
                         s1 => new
                         {
                             Check = s1,
-                            LastAction = Hlpr.FindLastActionOfCheck(s1.Check.ID, -1L)
+                            LastAction = Hlpr.FindLastActionOfCheck(s1.Check.ID, q_sanad.ID == 0 ? -1L : q_sanad.ID)
                         }).Select(
                         s2 => new
                         {
