@@ -76,8 +76,18 @@ namespace LorviTra.BLL.Sanad
                     Type = TypeMojudiat.None,
                     Tozihat=item.Sharh,
                     OrderID=_OrderId++,
-                    IsBedehkar=item.Bestankar==0
+                    IsBedehkar=item.Bedehkar!=0
                 });
+                if (item.Bedehkar != 0 && item.Bestankar != 0)
+                    newSanad.Details.Add(new SanadDetailM
+                    {
+                        Fee = item.Bestankar,
+                        HesabID = item.Hesab.ID,
+                        Type = TypeMojudiat.None,
+                        Tozihat=item.Sharh,
+                        OrderID=_OrderId++,
+                        IsBedehkar=false
+                    });
             }
             _db.Sanads.Add(newSanad);
             try
@@ -93,6 +103,9 @@ namespace LorviTra.BLL.Sanad
             }
             catch (Exception ex)
             {
+                foreach (var d in newSanad.Details.ToList())
+                    _db.Entry(d).State = EntityState.Detached;
+                _db.Entry(newSanad).State = EntityState.Detached;
                 _ErrorMsg = ex.Message;
                 _SanadID = -1;
                 _shomarehSanad = "";
