@@ -19,10 +19,10 @@ namespace LorviTra.CustomControls
         }
         public new void AddRange(IEnumerable<T> items)
         {
-            base.AddRange(items);
-            // The items are enumerated twice, once to add and once for the event, so a sequence
-            // that yields different items each time reports items that differ from those added.
-            OnAdded?.Invoke(this, items.ToList());
+            var added = items.ToList();
+            base.AddRange(added);
+            // The items are enumerated once, so the event reports the same items that were added.
+            OnAdded?.Invoke(this, added);
         }
 
         public new void Insert(int index,T item)
@@ -32,8 +32,9 @@ namespace LorviTra.CustomControls
         }
         public new void InsertRange(int index,IEnumerable<T> items)
         {
-            base.InsertRange(index,items);
-            OnAdded?.Invoke(this, items.ToList());
+            var inserted = items.ToList();
+            base.InsertRange(index,inserted);
+            OnAdded?.Invoke(this, inserted);
         }
 
         public event EventHandler OnCleared;
