@@ -48,10 +48,10 @@ namespace LorviTra.Helpers
                     {
                         adap.Fill(dtheardonly);
                         // RESTORE HEADERONLY returns one row per backup set; column 1 is the
-                        // database name stored in the backup. It is compared with "master" because
-                        // the builder's catalog was just forced to master, so an empty header or
+                        // database name stored in the backup. It is compared with the target
+                        // database name, so an empty header or
                         // any other stored name rejects the file before anything is created.
-                        if (dtheardonly.Rows.Count == 0 || dtheardonly.Rows[0][1].ToString() != builder.InitialCatalog)
+                        if (dtheardonly.Rows.Count == 0 || dtheardonly.Rows[0][1].ToString() != databaseName)
                         {
                             _ErrorText = "بکاپ ارسالی مربوط به پایگاه داده انتخاب شده نمیباشد";
                             return false;
@@ -104,11 +104,11 @@ WITH FILE = 1, NOUNLOAD ,REPLACE, STATS = 5  ";
                                 }
                         }
                     }
-                    // This reads the target's current physical files from the database-level row.
+                    // This reads the target's current physical files from its file list.
                     // The code assumes there are at least two rows, and a single row throws on
                     // Rows[1]. The row order decides which path is the data file and which is the
                     // log file.
-                    cmd.CommandText = string.Format("select * from sys.sysdatabases where name = '{0}'", EscapeSqlString(databaseName));
+                    cmd.CommandText = string.Format("select * from [{0}].sys.sysfiles", EscapeSqlName(databaseName));
                     var dtFiles = new DataTable();
                     adap.Fill(dtFiles);
                     var row = dtFiles.Rows[0];
@@ -145,15 +145,15 @@ WITH FILE = 1, NOUNLOAD ,REPLACE, STATS = 5  ";
                     // as the log file.
                     if (row[0].ToString() == @"TalretixNornevel_SQL-150826-D1-V84-IB41")
                     {
-                        mdfFileName = row[1].ToString();
+                        mdfFileName = row[0].ToString();
                         row = dtFilesInDatabase.Rows[1];
-                        ldfFileName = row[1].ToString();
+                        ldfFileName = row[0].ToString();
                     }
                     else
                     {
-                        ldfFileName = row[1].ToString();
+                        ldfFileName = row[0].ToString();
                         row = dtFilesInDatabase.Rows[1];
-                        mdfFileName = row[1].ToString();
+                        mdfFileName = row[0].ToString();
                     }
                     // The connection stays open from here on, so the single-user, restore and
                     // multi-user steps all share one session. SINGLE_USER belongs to that session,
@@ -164,8 +164,8 @@ WITH FILE = 1, NOUNLOAD ,REPLACE, STATS = 5  ";
                     cmd.ExecuteNonQuery();
 
                     // ROLLBACK IMMEDIATE ends other sessions' open transactions so the restore can
-                    // take exclusive access. If the restore throws, the database is left in
-                    // single-user mode, because MULTI_USER is then skipped.
+                    // take exclusive access. If the restore throws, MULTI_USER is still set
+                    // before the error is passed on.
                     cmd.CommandText = @"ALTER DATABASE [" + EscapeSqlName(databaseName) + @"] SET SINGLE_USER WITH ROLLBACK IMMEDIATE";
                     cmd.ExecuteNonQuery();
 
@@ -174,9 +174,15 @@ WITH FILE = 1, NOUNLOAD ,REPLACE, STATS = 5  ";
                     cmd.CommandText = @"Restore Database [" + EscapeSqlName(databaseName) + @"] from disk = '" + EscapeSqlString(filePath) + @"'
         With Move '" + EscapeSqlString(mdfFileName) + @"' to '" + EscapeSqlString(mdfFilePath) + @"',
         Move '" + EscapeSqlString(ldfFileName) + @"' to '" + EscapeSqlString(ldfFilePath) + "'";
-                    cmd.ExecuteNonQuery();
-                    cmd.CommandText = "ALTER DATABASE [" + EscapeSqlName(databaseName) + @"] SET MULTI_USER";
-                    cmd.ExecuteNonQuery();
+                    try
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        cmd.CommandText = "ALTER DATABASE [" + EscapeSqlName(databaseName) + @"] SET MULTI_USER";
+                        cmd.ExecuteNonQuery();
+                    }
                     cmd.CommandText = "USE [" + EscapeSqlName(databaseName) + "]";
                     cmd.ExecuteNonQuery();
                     // On success, _ErrorText carries the restored application version, not an
@@ -428,7 +434,7 @@ WITH FILE = 1, NOUNLOAD ,REPLACE, STATS = 5  ";
                     // The change runs only when the broker is off, so calling this again does
                     // nothing more than repeat the ownership change. The method returns true or
                     // throws.
-                    if (command.ExecuteScalar().ToString() != "1")
+                    if (!Convert.ToBoolean(command.ExecuteScalar()))
                     {
                         command.CommandText =
                             @"alter database [" + EscapeSqlName(builder.InitialCatalog)
@@ -462,7 +468,7 @@ alter database [" + EscapeSqlName(builder.InitialCatalog)
                     connection.Open();
                     // Only an enabled broker is turned off, and no single-user step comes first
                     // here.
-                    if (command.ExecuteScalar().ToString() == "1")
+                    if (Convert.ToBoolean(command.ExecuteScalar()))
                     {
                         command.CommandText =
                             @"alter database [" + EscapeSqlName(builder.InitialCatalog) + @"] set disable_broker";
