@@ -51,8 +51,8 @@ namespace LorviTra.Models
                     DataSource = DataSource,
                     InitialCatalog = InitialCatalog,
                     IntegratedSecurity = IntegratedSecurity,
-                    UserID = UserID,
-                    Password = Password,
+                    UserID = UserID ?? string.Empty,
+                    Password = Password ?? string.Empty,
                     PersistSecurityInfo = true
                 };
                 return builder.ConnectionString;
