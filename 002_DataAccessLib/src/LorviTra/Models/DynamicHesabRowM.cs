@@ -120,9 +120,9 @@ public class DynamicHesabRowM : DynamicObject, ICustomTypeDescriptor, INotifyPro
 
     public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
     {
-        // Passing true bypasses this class's own ICustomTypeDescriptor methods, so the lookup
-        // cannot recurse back here.
-        return TypeDescriptor.GetProperties(this, attributes, true);
+        // Declared and dynamic properties, kept when they carry every requested attribute.
+        return new PropertyDescriptorCollection(GetProperties().Cast<PropertyDescriptor>()
+            .Where(p => attributes == null || attributes.All(a => p.Attributes.Contains(a))).ToArray());
     }
 
     public AttributeCollection GetAttributes()
