@@ -117,7 +117,9 @@ public class DynamicKalaRowM : DynamicObject, ICustomTypeDescriptor, INotifyProp
 
     public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
     {
-        return TypeDescriptor.GetProperties(this, attributes, true);
+        // Declared and dynamic properties, kept when they carry every requested attribute.
+        return new PropertyDescriptorCollection(GetProperties().Cast<PropertyDescriptor>()
+            .Where(p => attributes == null || attributes.All(a => p.Attributes.Contains(a))).ToArray());
     }
 
     public AttributeCollection GetAttributes()
