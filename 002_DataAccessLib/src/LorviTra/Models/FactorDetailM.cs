@@ -57,6 +57,7 @@ namespace LorviTra.Models
                 if (_Kala != value)
                 {
                     _Kala = value;
+                    RaisePropertyChanged("TotalFee");
                     RaisePropertyChanged("Kala");
                 }
             }
