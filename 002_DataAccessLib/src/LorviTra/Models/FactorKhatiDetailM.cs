@@ -346,6 +346,7 @@ namespace LorviTra.Models
                 // The discount percentage applies to Tot1. Example: 10 percent of Tot1 1000 gives
                 // FeeTakhfif 100, and Tot2 becomes 900.
                 FeeTakhfif = Math.Round(DarsadTakhfif / 100 * Tot1, 0);
+                _DarsadTakhfif = value;
                 RaisePropertyChanged(() => DarsadTakhfif);
             }
         }
@@ -409,6 +410,8 @@ namespace LorviTra.Models
                 // Tax is charged on the discounted amount Tot2, not on Tot1. Example: 9 percent of
                 // Tot2 900 gives 81, so Tot3 is 981.
                 FeeMaliat = Math.Round(DarsadMaliat / 100 * Tot2, 0);
+                _DarsadMaliat = value;
+                RaisePropertyChanged(() => DarsadMaliat);
             }
         }
 
@@ -456,6 +459,7 @@ namespace LorviTra.Models
                 _DarsadPoorsant = value;
                 // Commission is taken from Tot1, before discount, unlike tax and duty.
                 FeePoorsant = Math.Round(DarsadPoorsant / 100 * Tot1, 0);
+                _DarsadPoorsant = value;
                 RaisePropertyChanged(() => DarsadPoorsant);
             }
         }
@@ -497,6 +501,8 @@ namespace LorviTra.Models
                 // Duty is also charged on Tot2 and is added after tax in Tot4. Example: 3 percent
                 // of 900 gives 27, so Tot4 is 981 + 27 = 1008.
                 FeeAvarez = Math.Round(DarsadAvarez / 100 * Tot2, 0); 
+                _DarsadAvarez = value;
+                RaisePropertyChanged(() => DarsadAvarez);
             }
         }
 
