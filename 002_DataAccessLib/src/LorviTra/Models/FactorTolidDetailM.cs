@@ -40,10 +40,10 @@ namespace LorviTra.Models
         public decimal QtyMasraf { get => _QtyMasraf; set { if (_QtyMasraf != value) { _QtyMasraf = value; RaisePropertyChanged(nameof(QtyMasraf));RaisePropertyChanged(nameof(TotalFee)); } } }
         public decimal QtyTolid { get => _QtyTolid; set { if (_QtyTolid != value) { _QtyTolid = value; RaisePropertyChanged(nameof(QtyTolid)); RaisePropertyChanged(nameof(TotalFee)); } } }
         /// <summary>
-        /// No Fee notification is raised here, only TotalFee and "Forush", so bindings to Fee
-        /// itself do not refresh when it is set from code.
+        /// Fee, TotalFee and "Forush" notifications are raised here, so bindings to Fee
+        /// itself refresh when it is set from code.
         /// </summary>
-        public decimal Fee { get => _Fee; set { if (_Fee != value) { _Fee = value; RaisePropertyChanged(nameof(TotalFee)); RaisePropertyChanged("Forush"); } } }
+        public decimal Fee { get => _Fee; set { if (_Fee != value) { _Fee = value; RaisePropertyChanged(nameof(Fee)); RaisePropertyChanged(nameof(TotalFee)); RaisePropertyChanged("Forush"); } } }
         public string Tozihat { get => _Tozihat; set { if (_Tozihat != value) { _Tozihat = value; RaisePropertyChanged(nameof(Tozihat)); } } }
         public string MyTozihat { get => _MyTozihat; set { _MyTozihat = value; RaisePropertyChanged(() => MyTozihat); } }
         /// <summary>
