@@ -31,7 +31,7 @@ namespace LorviTra.Models
         /// TotalFee is notified before Qty, and it depends on Qty, so both have to be raised.
         /// </summary>
         public decimal Qty { get => _Qty; set { if (_Qty != value) { _Qty = value; RaisePropertyChanged(nameof(TotalFee)); RaisePropertyChanged(nameof(Qty)); } } }
-        public decimal Fee { get => _Fee; set { if (_Fee != value) { _Fee = value; RaisePropertyChanged(nameof(TotalFee)); RaisePropertyChanged("Forush"); } } }
+        public decimal Fee { get => _Fee; set { if (_Fee != value) { _Fee = value; RaisePropertyChanged(nameof(TotalFee)); RaisePropertyChanged(nameof(Fee)); } } }
         public string Tozihat { get => _Tozihat; set { if (_Tozihat != value) { _Tozihat = value; RaisePropertyChanged(nameof(Tozihat)); } } }
         public decimal TotalFee
         {
