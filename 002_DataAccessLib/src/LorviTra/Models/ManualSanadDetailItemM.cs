@@ -62,6 +62,10 @@ namespace LorviTra.Models
         /// </summary>
         public void BeginEdit()
         {
+            if (backup != null)
+            {
+                return;
+            }
             backup = new ManualSanadDetailItemM()
             {
                 Bedehkar = this.Bedehkar,
