@@ -741,11 +741,12 @@ namespace LorviTra.Models
         NewFactorDetailM _OrginalObject;
 
         /// <summary>
-        /// This takes a snapshot for CancelEdit. A second BeginEdit replaces the earlier snapshot.
+        /// This takes a snapshot for CancelEdit. A second BeginEdit keeps the earlier snapshot.
         /// </summary>
         public void BeginEdit()
         {
-            _OrginalObject = CopyFromThis();
+            if (_OrginalObject == null)
+                _OrginalObject = CopyFromThis();
         }
 
         public void EndEdit()
