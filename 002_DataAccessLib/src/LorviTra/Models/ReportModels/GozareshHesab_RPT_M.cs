@@ -717,12 +717,12 @@ false)]
         [Title("تشخیص"), DefaultWidth(110), ShowIndex(48), IsChecked, Filterable(33)]
         [FormulaValue(
 "(Data.SumBestankar-Data.SumBedehkar)>0?\"بس\":(Data.SumBestankar-Data.SumBedehkar<0)?\"بد\":\"--\"",
-"Sum({0},Data.SumBestankar-Data.SumBedehkar)>0?\"بس\":Sum({0},Data.SumBestankar-Data.SumBedehkar<0)?\"بد\":\"--\"",
+"Sum({0},Data.SumBestankar-Data.SumBedehkar)>0?\"بس\":Sum({0},Data.SumBestankar-Data.SumBedehkar)<0?\"بد\":\"--\"",
 null,
 null,
 null,
-"First({0},Data.SumBestankar-Data.SumBedehkar)>0?\"بس\":First({0},Data.SumBestankar-Data.SumBedehkar<0)?\"بد\":\"--\"",
-"Last({0},Data.SumBestankar-Data.SumBedehkar)>0?\"بس\":Last({0},Data.SumBestankar-Data.SumBedehkar<0)?\"بد\":\"--\"",
+"First({0},Data.SumBestankar-Data.SumBedehkar)>0?\"بس\":First({0},Data.SumBestankar-Data.SumBedehkar)<0?\"بد\":\"--\"",
+"Last({0},Data.SumBestankar-Data.SumBedehkar)>0?\"بس\":Last({0},Data.SumBestankar-Data.SumBedehkar)<0?\"بد\":\"--\"",
 true)]
         [FooterBandValueAttribute("(cSumRunning({0}, Data.SumBestankar)-cSumRunning({0}, Data.SumBedehkar))>0?\"بس\":(cSumRunning({0}, Data.SumBestankar)-cSumRunning({0}, Data.SumBedehkar)<0)?\"بد\":\"--\"")]
         public string Tashkhis { get; set; }
