@@ -169,7 +169,7 @@ namespace LorviTra.Models.ReportModels
         public decimal FeeVorud { get; set; }
 
         [IsChecked,Title("جمع کل",GroupIndex = 1), ShowIndex(24), Filterable(10), DefaultWidth(90)
-            , FormulaValue("(Data.IsVorud?Data.TotVorud.ToString(\"N0\"):\"\")", "(Sum(Data.IsVorud?Data.TotVorud:0).ToString(\"N0\")", "Avg(Data.IsVorud?Data.TotVorud:0).ToString(\"N0\")", "Min(Data.IsVorud?Data.TotVorud:0).ToString(\"N0\")", "Max(Data.IsVorud?Data.TotVorud:0).ToString(\"N0\")", "First({0},(Data.IsVorud?Data.TotVorud.ToString(\"N0\"):\"\"))", "Last({0},(Data.IsVorud?Data.TotVorud.ToString(\"N0\"):\"\"))", true), HeaderBandValue("(cSumRunning({0}, Data.TotVorud)-cSum({0}, Data.TotVorud)+Recent_Vorud_Tot).ToString(\"N0\")")
+            , FormulaValue("(Data.IsVorud?Data.TotVorud.ToString(\"N0\"):\"\")", "Sum({0},Data.IsVorud?Data.TotVorud:0).ToString(\"N0\")", "Avg({0},Data.IsVorud?Data.TotVorud:0).ToString(\"N0\")", "Min({0},Data.IsVorud?Data.TotVorud:0).ToString(\"N0\")", "Max({0},Data.IsVorud?Data.TotVorud:0).ToString(\"N0\")", "First({0},(Data.IsVorud?Data.TotVorud.ToString(\"N0\"):\"\"))", "Last({0},(Data.IsVorud?Data.TotVorud.ToString(\"N0\"):\"\"))", true), HeaderBandValue("(cSumRunning({0}, Data.TotVorud)-cSum({0}, Data.TotVorud)+Recent_Vorud_Tot).ToString(\"N0\")")
         , FooterBandValue("(cSumRunning({0}, Data.TotVorud)+Recent_Vorud_Tot).ToString(\"N0\")")]
         public decimal TotVorud { get; set; }
 
@@ -214,7 +214,7 @@ namespace LorviTra.Models.ReportModels
                 "Max({0},Data.QtyMojudi).ToString(\"f\"+Max({0},Data.Precision).ToString())", "First({0},(Data.QtyMojudi.ToString(\"f\"+Data.Precision.ToString())))",
                 "Last({0},(Data.QtyMojudi.ToString(\"f\"+Data.Precision.ToString())))"
                 , true)
-            , HeaderBandValue("(decimal.Parse(cFirst({0}, Data.QtyMojudi).ToString())-decimal.Parse(cFirst({0}, Data.QtyVorud).ToString())+decimal.Parse(cFirst({0}, Data.QtyKhoruj).ToString())).ToString(\"N0\")"),
+            , HeaderBandValue("(decimal.Parse(cFirst({0}, Data.QtyMojudi).ToString())-decimal.Parse(cFirst({0}, Data.QtyVorud).ToString())+decimal.Parse(cFirst({0}, Data.QtyKhoruj).ToString())).ToString(\"f\"+Data.Precision.ToString())"),
             FooterBandValue("(decimal.Parse(cLastRunning({0}, Data.QtyMojudi).ToString()).ToString(\"f\"+Data.Precision.ToString()))")]
         public decimal QtyMojudi { get; set; }
 
@@ -245,7 +245,7 @@ namespace LorviTra.Models.ReportModels
         /// IsVorud. The stored value of this property is not used by the formulas.
         /// </summary>
         [ShowIndex(32), DigitGroup,DefaultWidth(90), Filterable(15), Title("جمع خالص عملیات")
-            , FormulaValue("((Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)))", "Sum({0},Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Avg({0},Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Min({0},Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Max({0},Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "First({0},(Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Last({0},(Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")"
+            , FormulaValue("((Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)))", "Sum({0},Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Avg({0},Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Min({0},Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Max({0},Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "First({0},(Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\"))", "Last({0},(Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\"))"
                     , true)
             , FooterBandValue("decimal.Parse(cSumRunning({0}, (Data.IsVorud?(Data.FeeKhalesAmaliat*Data.QtyVorud):(Data.FeeKhalesAmaliat*Data.QtyKhoruj))).ToString())")]
         public decimal TotKhalesAmaliat { get; set; }
@@ -255,7 +255,7 @@ namespace LorviTra.Models.ReportModels
 
         [ShowIndex(34), DefaultWidth(90), Filterable(17), DigitGroup
             , Title("جمع ناخالص عملیات")
-            , FormulaValue("((Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)))", "Sum({0},Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Avg({0},Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Min({0},Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Max({0},Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "First({0},(Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Last({0},(Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")"
+            , FormulaValue("((Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)))", "Sum({0},Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Avg({0},Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Min({0},Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "Max({0},Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\")", "First({0},(Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\"))", "Last({0},(Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)).ToString(\"N0\"))"
                      , true)
             , FooterBandValue("decimal.Parse(cSumRunning({0}, (Data.IsVorud?(Data.FeeNaKhalesAmaliat*Data.QtyVorud):(Data.FeeNaKhalesAmaliat*Data.QtyKhoruj))).ToString())")]
         public decimal TotNaKhalesAmaliat { get; set; }
@@ -271,8 +271,8 @@ namespace LorviTra.Models.ReportModels
             , "Avg({0},Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
             , "Min({0},Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
             , "Max({0},Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
-            , "First({0},(Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
-            , "Last({0},(Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
+            , "First({0},(Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\"))"
+            , "Last({0},(Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\"))"
             ,true)
             , HeaderBandValue("(cSumRunning({0}, (Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)))-cSum({0}, (Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)))+Recent_Sud_Khales)")
             , FooterBandValue("(cSumRunning({0}, (Data.IsVorud?((Data.FeeKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)))+Recent_Sud_Khales)")
@@ -289,8 +289,8 @@ namespace LorviTra.Models.ReportModels
             , "Avg({0},Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
             , "Min({0},Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
             , "Max({0},Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
-            , "First({0},(Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
-            , "Last({0},(Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\")"
+            , "First({0},(Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\"))"
+            , "Last({0},(Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)).ToString(\"N0\"))"
             ,true)
             , HeaderBandValue("(cSumRunning({0}, (Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)))-cSum({0}, (Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)))+Recent_Sud_NaKhales)")
             , FooterBandValue("(cSumRunning({0}, (Data.IsVorud?((Data.FeeNaKhalesAmaliat*Data.QtyVorud)-Data.TotVorud):((Data.FeeNaKhalesAmaliat*Data.QtyKhoruj)-Data.TotKhoruj)))+Recent_Sud_NaKhales)")
