@@ -41,6 +41,8 @@ namespace LorviTra.Models
                 {
                     _Kala = value;
                     RaisePropertyChanged(() => Kala);
+                    // TotalFee depends on Kala, so its binding is refreshed here too.
+                    RaisePropertyChanged(() => TotalFee);
                 }
             }
         }
@@ -141,8 +143,7 @@ namespace LorviTra.Models
         {
             get
             {
-                // Kala changes do not raise TotalFee, so a binding shows the new total only after
-                // Fee or Qty changes.
+                // Kala, Fee and Qty changes all raise TotalFee, so a binding shows the new total at once.
                 if (Kala == null)
                     return 0;
                 return decimal.Round(Kala?.Vahed == null ? Fee : Fee * Qty, 0);
