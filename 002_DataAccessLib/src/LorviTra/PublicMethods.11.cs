@@ -83,9 +83,9 @@ namespace LorviTra
                 _db.UsersSettings.Add(setting);
             }
             setting.Value = _state.ToString();
-            // Index stores the delay, so the delay must print as a whole number (15 parses, 15.5
-            // throws FormatException) and the setting is not saved.
-            setting.Index = int.Parse(_delay.ToString());
+            // Index stores the delay as a whole number, so a fractional delay is rounded to the
+            // nearest whole number before it is saved.
+            setting.Index = (int)Math.Round(_delay);
 
             _db.SaveChanges(_CurrentUser?.ID ?? 0);
         }
