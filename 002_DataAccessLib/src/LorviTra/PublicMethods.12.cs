@@ -276,17 +276,17 @@ namespace LorviTra
                         _NameKala = _sp.ListValue?.Value ?? _sp.Value;
                         break;
                 }
-                // F-placeholders reach this line with _Code still 0 and _NameKala empty, so "[F2]"
-                // is replaced with "(0)". The F1..F5 value read above is never inserted. For a
-                // special value with Code 4 and Name "Red", "[S12]" becomes "(4)Red".
-                _FormulTolidName = _FormulTolidName.Replace(q, "(" + _Code + ")" + _NameKala);
+                // F-placeholders with a value set are replaced with that F1..F5 value; an unset
+                // one still becomes "(0)". For a special value with Code 4 and Name "Red",
+                // "[S12]" becomes "(4)Red".
+                _FormulTolidName = _FormulTolidName.Replace(q, q.StartsWith("[F") && _Value.HasValue ? _Value.ToString() : "(" + _Code + ")" + _NameKala);
             });
             return _FormulTolidName;
         }
 
         /// <summary>
         /// Same placeholder substitution as the product overload, but special values come from
-        /// HesabPropertyValues. F-placeholders again become "(0)".
+        /// HesabPropertyValues. F-placeholders again take the row's field value when it is set.
         /// </summary>
         public static string CalcNameOfFormul(List<KeyValuePair<PropertyTypeEnum, int>> _prop_names, DynamicHesabRowM _dynamicHesab, string _FormulTolidName)
         {
@@ -336,7 +336,7 @@ namespace LorviTra
                         _NameKala = _sp.ListValue?.Value ?? _sp.Value;
                         break;
                 }
-                _FormulTolidName = _FormulTolidName.Replace(q, "(" + _Code + ")" + _NameKala);
+                _FormulTolidName = _FormulTolidName.Replace(q, q.StartsWith("[F") && _Value.HasValue ? _Value.ToString() : "(" + _Code + ")" + _NameKala);
             });
             return _FormulTolidName;
         }
