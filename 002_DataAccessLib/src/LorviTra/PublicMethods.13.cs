@@ -54,7 +54,7 @@ namespace LorviTra
                 {
                     if (!currentRow.TryGetMember($@"Property{item.Value}", out DynamicItem))
                         return string.Empty;
-                    replaceValue = (DynamicItem as DataAccessLib.Models.HesabListPropertyItemM).Value;
+                    replaceValue = (DynamicItem as DataAccessLib.Models.HesabListPropertyItemM)?.Value ?? string.Empty;
                 }
                 else if (item.Key == DataAccessLib.Models.PropertyTypeEnum.Number || item.Key == DataAccessLib.Models.PropertyTypeEnum.String)
 
