@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Security.Cryptography;
+using System.Transactions;
 
 namespace LorviTra
 {
@@ -297,14 +298,16 @@ namespace LorviTra
         /// </summary>
         public static long ReadSerialFactorForushMarkazi(string _ConnectionString, int _CurrentUserID, bool _Increase = true)
         {
+            using (var _scope = new TransactionScope(TransactionScopeOption.Required, new TransactionOptions { IsolationLevel = System.Transactions.IsolationLevel.Serializable }))
             using (var _db = new DataContext(_ConnectionString))
             {
-                // The read and the write use two separate contexts with no lock or transaction
-                // between them, so the read-then-increment sequence is not atomic across callers.
+                // The read and the write use two separate contexts inside one serializable
+                // transaction, so two callers cannot both commit the same increment.
                 var Id = (long.TryParse(_db.CommonInfos.Find((int)SpacialItems.SerialFactorForushMarkazi).Value, out long _ID) ? _ID : 0) + (_Increase ? 1 : 0);
                 // The write opens its own context through the connection string instead of reusing
                 // _db, so the counter is saved even though this method's context is never saved.
                 if (_Increase) SetSerialFactorForushMarkazi(_ConnectionString, Id, _CurrentUserID);
+                _scope.Complete();
                 return Id;
             }
         }
