@@ -24,7 +24,13 @@ namespace SafeFarsiTextBox
             {
                 // Runs only while enabled; the assignment raises TextChanged again, which calls
                 // this method a second time.
-                Text = Text.CorrectArabicAlphabetic(); // Extension from CommonLib.Extensions
+                var corrected = Text.CorrectArabicAlphabetic(); // Extension from CommonLib.Extensions
+                if (corrected != Text)
+                {
+                    var caretIndex = SelectionStart;
+                    Text = corrected;
+                    SelectionStart = Math.Min(caretIndex, Text.Length);
+                }
             }
         }
 
