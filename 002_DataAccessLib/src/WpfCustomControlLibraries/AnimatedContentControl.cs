@@ -77,6 +77,10 @@ namespace WpfCustomControlLibraries
             }
             // The bitmap is sized from the control, not from the source, and the sizes are
             // truncated to whole pixels at 96 DPI; a zero size gives an empty image.
+            if ((int)ActualWidth <= 0 || (int)ActualHeight <= 0)
+            {
+                return Brushes.Transparent;
+            }
             var renderTarget = new RenderTargetBitmap((int)ActualWidth,
                                                       (int)ActualHeight,
                                                       96, 96, PixelFormats.Pbgra32);
