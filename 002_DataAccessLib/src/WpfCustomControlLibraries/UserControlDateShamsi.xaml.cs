@@ -166,7 +166,7 @@ namespace WpfCustomControlLibraries
             object binded_object;
             if ((binding_check = (d as UserControlDateShamsi).GetBindingExpression(DateProperty)) != null && (binded_object = binding_check.ResolvedSource) != null && !string.IsNullOrWhiteSpace(binding_check.ResolvedSourcePropertyName))
             {
-                (binded_object.GetType().GetProperty(binding_check.ResolvedSourcePropertyName)).SetValue(binded_object, (d as UserControlDateShamsi).Date);
+                (binded_object.GetType().GetProperty(binding_check.ResolvedSourcePropertyName))?.SetValue(binded_object, (d as UserControlDateShamsi).Date);
             }
 
             (d as UserControlDateShamsi).copy_is_allowed = true;
