@@ -197,6 +197,14 @@ namespace AccountsTests
                 Assert.True(helper.SaveNewManualSanad("1402/03/01", new[] { AccountsDatabase.Row(1, h[0], 10, 0), AccountsDatabase.Row(2, h[1], 0, 9) },
                     out message, out id, out _, "", null), message);
                 Assert.False(db.Sanads.Find(id).IsMovazeneh);
+
+                // A row with both amounts posts each on its own side; a save the database refuses
+                // leaves nothing behind for the next one.
+                Assert.False(helper.SaveNewManualSanad("1402/03/02", new[] { AccountsDatabase.Row(1, new HesabM { ID = -7 }, 5, 0) }, out message, out id, out _, "", null));
+                Assert.True(helper.SaveNewManualSanad("1402/03/02", new[] { AccountsDatabase.Row(1, h[0], 10, 4), AccountsDatabase.Row(2, h[1], 0, 6) },
+                    out message, out id, out _, "", null), message);
+                Assert.Equal(new[] { (h[0].ID, 10m, true), (h[0].ID, 4m, false), (h[1].ID, 6m, false) },
+                    db.SanadDetails.Where(d => d.SanadTitleID == id).OrderBy(d => d.OrderID).Select(d => new { d.HesabID, d.Fee, d.IsBedehkar }).AsEnumerable().Select(d => (d.HesabID, d.Fee, d.IsBedehkar)));
             }
         }
 
@@ -388,6 +396,7 @@ namespace AccountsTests
                 Check(6L, () => PublicMethods.Pardakht_SetDefaultHesabBankiID(6, cs, user), () => PublicMethods.Pardakht_ReadDefaultHesabBankiID(db, user));
                 Check(7L, () => PublicMethods.Daryaft_SetDefaultHesabBankiID(7, cs, user), () => PublicMethods.Daryaft_ReadDefaultHesabBankiID(db, user));
                 Check(5, () => PublicMethods.SetDefaultDaysBeforCheckDateForAlert(5, db, user), () => PublicMethods.ReadDefaultDaysBeforCheckDateForAlert(db, user));
+                Check(new KeyValuePair<bool, double>(true, 16), () => PublicMethods.SetMonitoringKardeksKalaState(true, 15.5, db, user), () => PublicMethods.ReadMonitoringKardeksKalaState(db, user));
                 Check(LorviTra.Enums.FactorForushSizeEnum.ISO_A4, () => PublicMethods.SetDefaultFactorForushPageSize(LorviTra.Enums.FactorForushSizeEnum.ISO_A4, db, user), () => PublicMethods.ReadDefaultFactorForushPageSize(db, user));
                 Check(template, () => PublicMethods.SetOlguyeChapFactorA4(1, "a.mrt", db, user), () => PublicMethods.ReadOlguyeChapFactorA4(db, user));
                 Check(template, () => PublicMethods.SetOlguyeChapFactorA5(1, "a.mrt", db, user), () => PublicMethods.ReadOlguyeChapFactorA5(db, user));
