@@ -4,34 +4,34 @@ namespace LorviTra.Models.ReportModels
 {
 	public partial class GozareshKala_RPT_M : Base_RPT_M
 	{
-        private decimal T1T3cGqnZY;
-        private decimal WAc3vcpg3J;
-        private decimal GtZ31MqHaW;
-        private decimal uJO3qad8NU;
-        private decimal Emj3FMTEFh;
-        private decimal DlN3SnQZh7;
-        private decimal eDj3hNb0Bl;
-        private decimal H8s32oyr5w;
-        private decimal s1f3Ue7L0i;
-        private decimal ssW3OjDGRZ;
-        private decimal KiB3PkfOtY;
-        private decimal Wbg3ooVujl;
-        private decimal PfAHsiASD6;
-        private decimal Pit34gPfVX;
-        private decimal J1G3pLcCra;
-        private decimal K5h3iWXR9l;
-        private decimal iay3rFrGi7;
-        private decimal tia3HcSSfK;
-        private decimal e3q33asMtj;
-        private decimal aO93Ij6cfu;
-        private decimal GvP3DHZMof;
-        private decimal QLu3dXSYQW;
-        private decimal prZ3TZsWad;
-        private decimal kik37VrIVn;
-        private decimal wYpHVUFRgo;
-        private decimal u3yHaVQX4P;
-        private decimal DLkHzyZgth;
-        private decimal DFG3jtakBn; 
+        private decimal _Fee_KhalesAvalinPishFactorForush;
+        private decimal _Fee_KhalesAkharinPishFactorForush;
+        private decimal _Fee_KhalesKamtarinPishFactorForush;
+        private decimal _Fee_KhalesBishtarinPishFactorForush;
+        private decimal _Fee_KhalesMianginPishFactorForush;
+        private decimal _Fee_KhalesAvalinPishFactorForush_Baygani;
+        private decimal _Fee_KhalesAkharinPishFactorForush_Baygani;
+        private decimal _Fee_KhalesKamtarinPishFactorForush_Baygani;
+        private decimal _Fee_KhalesBishtarinPishFactorForush_Baygani;
+        private decimal _Fee_KhalesMianginPishFactorForush_Baygani;
+        private decimal _Fee_KhalesAvalinPishFactorForush_DarJaryan;
+        private decimal _Fee_KhalesAkharinPishFactorForush_DarJaryan;
+        private decimal _Fee_KhalesAvalinForush;
+        private decimal _Fee_KhalesKamtarinPishFactorForush_DarJaryan;
+        private decimal _Fee_KhalesBishtarinPishFactorForush_DarJaryan;
+        private decimal _Fee_KhalesMianginPishFactorForush_DarJaryan;
+        private decimal _Fee_KhalesAvalinPishFactorKharid;
+        private decimal _Fee_KhalesAkharinPishFactorKharid;
+        private decimal _Fee_KhalesKamtarinPishFactorKharid;
+        private decimal _Fee_KhalesBishtarinPishFactorKharid;
+        private decimal _Fee_KhalesMianginPishFactorKharid;
+        private decimal _Fee_KhalesAvalinPishFactorKharid_Baygani;
+        private decimal _Fee_KhalesAkharinPishFactorKharid_Baygani;
+        private decimal _Fee_KhalesKamtarinPishFactorKharid_Baygani;
+        private decimal _Fee_KhalesAkharinForush;
+        private decimal _Fee_KhalesKamtarinForush;
+        private decimal _Fee_KhalesBishtarinForush;
+        private decimal _Fee_KhalesMianginForush; 
 		/// <summary>
 		/// Each column's header band shows cSumRunning minus cSum, and its footer shows cSumRunning
 		/// alone. So the header carries the total brought forward and the footer the total after
@@ -52,8 +52,8 @@ namespace LorviTra.Models.ReportModels
 			// The getter and setter only pass the value through to the field, with no range check.
 			// Negative or zero prices are stored as given, and an unset row keeps the decimal
 			// default of 0, which adds nothing to the running sums.
-			get { return this.PfAHsiASD6 ; }
-			set { this.PfAHsiASD6 = value ; }
+			get { return this._Fee_KhalesAvalinForush ; }
+			set { this._Fee_KhalesAvalinForush = value ; }
 		}
 
 		/// <summary>
@@ -70,8 +70,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesAkharinForush)-cSum({0}, Data.Fee_KhalesAkharinForush)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesAkharinForush
 		{
-			get { return this.wYpHVUFRgo ; }
-			set { this.wYpHVUFRgo = value ; }
+			get { return this._Fee_KhalesAkharinForush ; }
+			set { this._Fee_KhalesAkharinForush = value ; }
 		}
 
 		/// <summary>
@@ -87,8 +87,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesKamtarinForush)-cSum({0}, Data.Fee_KhalesKamtarinForush)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesKamtarinForush
 		{
-			get { return this.u3yHaVQX4P ; }
-			set { this.u3yHaVQX4P = value ; }
+			get { return this._Fee_KhalesKamtarinForush ; }
+			set { this._Fee_KhalesKamtarinForush = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -100,8 +100,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesBishtarinForush)-cSum({0}, Data.Fee_KhalesBishtarinForush)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesBishtarinForush
 		{
-			get { return this.DLkHzyZgth ; }
-			set { this.DLkHzyZgth = value ; }
+			get { return this._Fee_KhalesBishtarinForush ; }
+			set { this._Fee_KhalesBishtarinForush = value ; }
 		}
 
 		/// <summary>
@@ -117,8 +117,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesMianginForush)-cSum({0}, Data.Fee_KhalesMianginForush)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesMianginForush
 		{
-			get { return this.DFG3jtakBn ; }
-			set { this.DFG3jtakBn = value ; }
+			get { return this._Fee_KhalesMianginForush ; }
+			set { this._Fee_KhalesMianginForush = value ; }
 		}
 
 		/// <summary>
@@ -138,8 +138,8 @@ namespace LorviTra.Models.ReportModels
 		{
 			// The getter and setter pass the value straight through, with no conversion between
 			// the stored and shown value.
-			get { return this.T1T3cGqnZY ; }
-			set { this.T1T3cGqnZY = value ; }
+			get { return this._Fee_KhalesAvalinPishFactorForush ; }
+			set { this._Fee_KhalesAvalinPishFactorForush = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -151,8 +151,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesAkharinPishFactorForush)-cSum({0}, Data.Fee_KhalesAkharinPishFactorForush)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesAkharinPishFactorForush
 		{
-			get { return this.WAc3vcpg3J ; }
-			set { this.WAc3vcpg3J = value ; }
+			get { return this._Fee_KhalesAkharinPishFactorForush ; }
+			set { this._Fee_KhalesAkharinPishFactorForush = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -164,8 +164,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesKamtarinPishFactorForush)-cSum({0}, Data.Fee_KhalesKamtarinPishFactorForush)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesKamtarinPishFactorForush
 		{
-			get { return this.GtZ31MqHaW ; }
-			set { this.GtZ31MqHaW = value ; }
+			get { return this._Fee_KhalesKamtarinPishFactorForush ; }
+			set { this._Fee_KhalesKamtarinPishFactorForush = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -177,8 +177,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesBishtarinPishFactorForush)-cSum({0}, Data.Fee_KhalesBishtarinPishFactorForush)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesBishtarinPishFactorForush
 		{
-			get { return this.uJO3qad8NU ; }
-			set { this.uJO3qad8NU = value ; }
+			get { return this._Fee_KhalesBishtarinPishFactorForush ; }
+			set { this._Fee_KhalesBishtarinPishFactorForush = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -190,8 +190,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesMianginPishFactorForush)-cSum({0}, Data.Fee_KhalesMianginPishFactorForush)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesMianginPishFactorForush
 		{
-			get { return this.Emj3FMTEFh ; }
-			set { this.Emj3FMTEFh = value ; }
+			get { return this._Fee_KhalesMianginPishFactorForush ; }
+			set { this._Fee_KhalesMianginPishFactorForush = value ; }
 		}
 
 		/// <summary>
@@ -208,8 +208,8 @@ namespace LorviTra.Models.ReportModels
 		public decimal Fee_KhalesAvalinPishFactorForush_Baygani
 		{
 			// This is a plain pass-through; the value is kept exactly as set.
-			get { return this.DlN3SnQZh7 ; }
-			set { this.DlN3SnQZh7 = value ; }
+			get { return this._Fee_KhalesAvalinPishFactorForush_Baygani ; }
+			set { this._Fee_KhalesAvalinPishFactorForush_Baygani = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -221,8 +221,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesAkharinPishFactorForush_Baygani)-cSum({0}, Data.Fee_KhalesAkharinPishFactorForush_Baygani)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesAkharinPishFactorForush_Baygani
 		{
-			get { return this.eDj3hNb0Bl ; }
-			set { this.eDj3hNb0Bl = value ; }
+			get { return this._Fee_KhalesAkharinPishFactorForush_Baygani ; }
+			set { this._Fee_KhalesAkharinPishFactorForush_Baygani = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -234,8 +234,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesKamtarinPishFactorForush_Baygani)-cSum({0}, Data.Fee_KhalesKamtarinPishFactorForush_Baygani)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesKamtarinPishFactorForush_Baygani
 		{
-			get { return this.H8s32oyr5w ; }
-			set { this.H8s32oyr5w = value ; }
+			get { return this._Fee_KhalesKamtarinPishFactorForush_Baygani ; }
+			set { this._Fee_KhalesKamtarinPishFactorForush_Baygani = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -247,8 +247,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesBishtarinPishFactorForush_Baygani)-cSum({0}, Data.Fee_KhalesBishtarinPishFactorForush_Baygani)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesBishtarinPishFactorForush_Baygani
 		{
-			get { return this.s1f3Ue7L0i ; }
-			set { this.s1f3Ue7L0i = value ; }
+			get { return this._Fee_KhalesBishtarinPishFactorForush_Baygani ; }
+			set { this._Fee_KhalesBishtarinPishFactorForush_Baygani = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -260,8 +260,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesMianginPishFactorForush_Baygani)-cSum({0}, Data.Fee_KhalesMianginPishFactorForush_Baygani)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesMianginPishFactorForush_Baygani
 		{
-			get { return this.ssW3OjDGRZ ; }
-			set { this.ssW3OjDGRZ = value ; }
+			get { return this._Fee_KhalesMianginPishFactorForush_Baygani ; }
+			set { this._Fee_KhalesMianginPishFactorForush_Baygani = value ; }
 		}
 
 		/// <summary>
@@ -276,8 +276,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesAvalinPishFactorForush_DarJaryan)-cSum({0}, Data.Fee_KhalesAvalinPishFactorForush_DarJaryan)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesAvalinPishFactorForush_DarJaryan
 		{
-			get { return this.KiB3PkfOtY ; }
-			set { this.KiB3PkfOtY = value ; }
+			get { return this._Fee_KhalesAvalinPishFactorForush_DarJaryan ; }
+			set { this._Fee_KhalesAvalinPishFactorForush_DarJaryan = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -289,8 +289,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesAkharinPishFactorForush_DarJaryan)-cSum({0}, Data.Fee_KhalesAkharinPishFactorForush_DarJaryan)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesAkharinPishFactorForush_DarJaryan
 		{
-			get { return this.Wbg3ooVujl ; }
-			set { this.Wbg3ooVujl = value ; }
+			get { return this._Fee_KhalesAkharinPishFactorForush_DarJaryan ; }
+			set { this._Fee_KhalesAkharinPishFactorForush_DarJaryan = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -302,8 +302,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesKamtarinPishFactorForush_DarJaryan)-cSum({0}, Data.Fee_KhalesKamtarinPishFactorForush_DarJaryan)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesKamtarinPishFactorForush_DarJaryan
 		{
-			get { return this.Pit34gPfVX ; }
-			set { this.Pit34gPfVX = value ; }
+			get { return this._Fee_KhalesKamtarinPishFactorForush_DarJaryan ; }
+			set { this._Fee_KhalesKamtarinPishFactorForush_DarJaryan = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -315,8 +315,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesBishtarinPishFactorForush_DarJaryan)-cSum({0}, Data.Fee_KhalesBishtarinPishFactorForush_DarJaryan)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesBishtarinPishFactorForush_DarJaryan
 		{
-			get { return this.J1G3pLcCra ; }
-			set { this.J1G3pLcCra = value ; }
+			get { return this._Fee_KhalesBishtarinPishFactorForush_DarJaryan ; }
+			set { this._Fee_KhalesBishtarinPishFactorForush_DarJaryan = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -328,8 +328,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesMianginPishFactorForush_DarJaryan)-cSum({0}, Data.Fee_KhalesMianginPishFactorForush_DarJaryan)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesMianginPishFactorForush_DarJaryan
 		{
-			get { return this.K5h3iWXR9l ; }
-			set { this.K5h3iWXR9l = value ; }
+			get { return this._Fee_KhalesMianginPishFactorForush_DarJaryan ; }
+			set { this._Fee_KhalesMianginPishFactorForush_DarJaryan = value ; }
 		}
 
 		/// <summary>
@@ -349,8 +349,8 @@ namespace LorviTra.Models.ReportModels
 		{
 			// This is a plain pass-through; the setter does no rounding, which is left to the N0
 			// band format.
-			get { return this.iay3rFrGi7 ; }
-			set { this.iay3rFrGi7 = value ; }
+			get { return this._Fee_KhalesAvalinPishFactorKharid ; }
+			set { this._Fee_KhalesAvalinPishFactorKharid = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -362,8 +362,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesAkharinPishFactorKharid)-cSum({0}, Data.Fee_KhalesAkharinPishFactorKharid)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesAkharinPishFactorKharid
 		{
-			get { return this.tia3HcSSfK ; }
-			set { this.tia3HcSSfK = value ; }
+			get { return this._Fee_KhalesAkharinPishFactorKharid ; }
+			set { this._Fee_KhalesAkharinPishFactorKharid = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -375,8 +375,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesKamtarinPishFactorKharid)-cSum({0}, Data.Fee_KhalesKamtarinPishFactorKharid)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesKamtarinPishFactorKharid
 		{
-			get { return this.e3q33asMtj ; }
-			set { this.e3q33asMtj = value ; }
+			get { return this._Fee_KhalesKamtarinPishFactorKharid ; }
+			set { this._Fee_KhalesKamtarinPishFactorKharid = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -388,8 +388,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesBishtarinPishFactorKharid)-cSum({0}, Data.Fee_KhalesBishtarinPishFactorKharid)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesBishtarinPishFactorKharid
 		{
-			get { return this.aO93Ij6cfu ; }
-			set { this.aO93Ij6cfu = value ; }
+			get { return this._Fee_KhalesBishtarinPishFactorKharid ; }
+			set { this._Fee_KhalesBishtarinPishFactorKharid = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -401,8 +401,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesMianginPishFactorKharid)-cSum({0}, Data.Fee_KhalesMianginPishFactorKharid)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesMianginPishFactorKharid
 		{
-			get { return this.GvP3DHZMof ; }
-			set { this.GvP3DHZMof = value ; }
+			get { return this._Fee_KhalesMianginPishFactorKharid ; }
+			set { this._Fee_KhalesMianginPishFactorKharid = value ; }
 		}
 
 		/// <summary>
@@ -418,8 +418,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesAvalinPishFactorKharid_Baygani)-cSum({0}, Data.Fee_KhalesAvalinPishFactorKharid_Baygani)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesAvalinPishFactorKharid_Baygani
 		{
-			get { return this.QLu3dXSYQW ; }
-			set { this.QLu3dXSYQW = value ; }
+			get { return this._Fee_KhalesAvalinPishFactorKharid_Baygani ; }
+			set { this._Fee_KhalesAvalinPishFactorKharid_Baygani = value ; }
 		}
 		/// <summary>
 		/// This property follows the previous one with no blank line in between, but it still
@@ -434,8 +434,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesAkharinPishFactorKharid_Baygani)-cSum({0}, Data.Fee_KhalesAkharinPishFactorKharid_Baygani)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesAkharinPishFactorKharid_Baygani
 		{
-			get { return this.prZ3TZsWad ; }
-			set { this.prZ3TZsWad = value ; }
+			get { return this._Fee_KhalesAkharinPishFactorKharid_Baygani ; }
+			set { this._Fee_KhalesAkharinPishFactorKharid_Baygani = value ; }
 		}
 
 		[ DigitGroup ] 
@@ -447,8 +447,8 @@ namespace LorviTra.Models.ReportModels
 		[ HeaderBandValue( "(cSumRunning({0}, Data.Fee_KhalesKamtarinPishFactorKharid_Baygani)-cSum({0}, Data.Fee_KhalesKamtarinPishFactorKharid_Baygani)).ToString(\"N0\")" ) ] 
 		public decimal Fee_KhalesKamtarinPishFactorKharid_Baygani
 		{
-			get { return this.kik37VrIVn ; }
-			set { this.kik37VrIVn = value ; }
+			get { return this._Fee_KhalesKamtarinPishFactorKharid_Baygani ; }
+			set { this._Fee_KhalesKamtarinPishFactorKharid_Baygani = value ; }
 		}
 
 	} 

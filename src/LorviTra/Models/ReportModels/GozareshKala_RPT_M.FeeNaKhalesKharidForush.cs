@@ -4,34 +4,34 @@ namespace LorviTra.Models.ReportModels
 {
     public partial class GozareshKala_RPT_M : Base_RPT_M
     {
-        private decimal HMaHhlFIqt;
-        private decimal tLWH2FDNFl;
-        private decimal T2lHUuQACH;
-        private decimal LsdHORupbN;
-        private decimal uXxHPSpN65;
-        private decimal lPpHof8Js8;
-        private decimal o6CH4tyfSO;
-        private decimal G0OHp1Gk5b;
-        private decimal KiEHiOET8O;
-        private decimal zsvHrlgmUa;
-        private decimal n0vHHBCy3C;
-        private decimal FgoHvmC9X3;
-        private decimal gPPH3fBKjX;
-        private decimal FZJHINh1NW;
-        private decimal i8WHD9y4yA;
-        private decimal tuUHdep8nQ;
-        private decimal RJxHTNAdM3;
-        private decimal etnH7TseFJ;
-        private decimal S15Hm7lEUw;
-        private decimal cEsHu7NWpQ;
-        private decimal cDnHtmeqdi;
-        private decimal aXHHnIB3Tl;
-        private decimal Fg8HbxVmQI;
-        private decimal ytRH13d7vo;
-        private decimal LhMHR3oUb9;
-        private decimal n4KHqOqg6C;
-        private decimal jKwHF1tlPm;
-        private decimal JHBHSLtyZg;
+        private decimal _Fee_NaKhalesMianginKharid;
+        private decimal _Fee_NaKhalesAvalinForush;
+        private decimal _Fee_NaKhalesAkharinForush;
+        private decimal _Fee_NaKhalesKamtarinForush;
+        private decimal _Fee_NaKhalesBishtarinForush;
+        private decimal _Fee_NaKhalesMianginForush;
+        private decimal _Fee_NaKhalesAvalinPishFactorForush;
+        private decimal _Fee_NaKhalesAkharinPishFactorForush;
+        private decimal _Fee_NaKhalesKamtarinPishFactorForush;
+        private decimal _Fee_NaKhalesBishtarinPishFactorForush;
+        private decimal _Fee_NaKhalesMianginPishFactorForush;
+        private decimal _FeeMianginEnteghalBeAnbar;
+        private decimal _Fee_NaKhalesAvalinPishFactorForush_Baygani;
+        private decimal _Fee_NaKhalesAkharinPishFactorForush_Baygani;
+        private decimal _Fee_NaKhalesKamtarinPishFactorForush_Baygani;
+        private decimal _Fee_NaKhalesBishtarinPishFactorForush_Baygani;
+        private decimal _Fee_NaKhalesMianginPishFactorForush_Baygani;
+        private decimal _Fee_NaKhalesAvalinPishFactorForush_DarJaryan;
+        private decimal _Fee_NaKhalesAkharinPishFactorForush_DarJaryan;
+        private decimal _Fee_NaKhalesKamtarinPishFactorForush_DarJaryan;
+        private decimal _Fee_NaKhalesBishtarinPishFactorForush_DarJaryan;
+        private decimal _Fee_NaKhalesMianginPishFactorForush_DarJaryan;
+        private decimal _Fee_NaKhalesAvalinPishFactorKharid;
+        private decimal _Fee_NaKhalesAvalinKharid;
+        private decimal _Fee_NaKhalesAkharinPishFactorKharid;
+        private decimal _Fee_NaKhalesAkharinKharid;
+        private decimal _Fee_NaKhalesKamtarinKharid;
+        private decimal _Fee_NaKhalesBishtarinKharid;
         /// <summary>
         /// The header shows the running total minus the current band's sum. That is the amount
         /// carried in from earlier rows. For example, with a running total of 1,500 and 400 in this
@@ -53,8 +53,8 @@ namespace LorviTra.Models.ReportModels
         {
             // A plain backing-field accessor. The value stays 0 when no row data sets it, and that
             // 0 still adds into the running totals.
-            get => FgoHvmC9X3;
-            set => FgoHvmC9X3 = value;
+            get => _FeeMianginEnteghalBeAnbar;
+            set => _FeeMianginEnteghalBeAnbar = value;
         }
 
 
@@ -72,8 +72,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAvalinKharid
         {
-            get => ytRH13d7vo;
-            set => ytRH13d7vo = value;
+            get => _Fee_NaKhalesAvalinKharid;
+            set => _Fee_NaKhalesAvalinKharid = value;
         }
 
 
@@ -90,8 +90,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAkharinKharid
         {
-            get => n4KHqOqg6C;
-            set => n4KHqOqg6C = value;
+            get => _Fee_NaKhalesAkharinKharid;
+            set => _Fee_NaKhalesAkharinKharid = value;
         }
 
 
@@ -105,8 +105,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesKamtarinKharid
         {
-            get => jKwHF1tlPm;
-            set => jKwHF1tlPm = value;
+            get => _Fee_NaKhalesKamtarinKharid;
+            set => _Fee_NaKhalesKamtarinKharid = value;
         }
 
 
@@ -120,8 +120,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesBishtarinKharid
         {
-            get => JHBHSLtyZg;
-            set => JHBHSLtyZg = value;
+            get => _Fee_NaKhalesBishtarinKharid;
+            set => _Fee_NaKhalesBishtarinKharid = value;
         }
 
 
@@ -139,8 +139,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesMianginKharid
         {
-            get => HMaHhlFIqt;
-            set => HMaHhlFIqt = value;
+            get => _Fee_NaKhalesMianginKharid;
+            set => _Fee_NaKhalesMianginKharid = value;
         }
 
 
@@ -157,8 +157,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAvalinForush
         {
-            get => tLWH2FDNFl;
-            set => tLWH2FDNFl = value;
+            get => _Fee_NaKhalesAvalinForush;
+            set => _Fee_NaKhalesAvalinForush = value;
         }
 
 
@@ -172,8 +172,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAkharinForush
         {
-            get => T2lHUuQACH;
-            set => T2lHUuQACH = value;
+            get => _Fee_NaKhalesAkharinForush;
+            set => _Fee_NaKhalesAkharinForush = value;
         }
 
 
@@ -187,8 +187,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesKamtarinForush
         {
-            get => LsdHORupbN;
-            set => LsdHORupbN = value;
+            get => _Fee_NaKhalesKamtarinForush;
+            set => _Fee_NaKhalesKamtarinForush = value;
         }
 
 
@@ -202,8 +202,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesBishtarinForush
         {
-            get => uXxHPSpN65;
-            set => uXxHPSpN65 = value;
+            get => _Fee_NaKhalesBishtarinForush;
+            set => _Fee_NaKhalesBishtarinForush = value;
         }
 
 
@@ -220,8 +220,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesMianginForush
         {
-            get => lPpHof8Js8;
-            set => lPpHof8Js8 = value;
+            get => _Fee_NaKhalesMianginForush;
+            set => _Fee_NaKhalesMianginForush = value;
         }
 
 
@@ -240,8 +240,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAvalinPishFactorForush
         {
-            get => o6CH4tyfSO;
-            set => o6CH4tyfSO = value;
+            get => _Fee_NaKhalesAvalinPishFactorForush;
+            set => _Fee_NaKhalesAvalinPishFactorForush = value;
         }
 
 
@@ -255,8 +255,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAkharinPishFactorForush
         {
-            get => G0OHp1Gk5b;
-            set => G0OHp1Gk5b = value;
+            get => _Fee_NaKhalesAkharinPishFactorForush;
+            set => _Fee_NaKhalesAkharinPishFactorForush = value;
         }
 
 
@@ -270,8 +270,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesKamtarinPishFactorForush
         {
-            get => KiEHiOET8O;
-            set => KiEHiOET8O = value;
+            get => _Fee_NaKhalesKamtarinPishFactorForush;
+            set => _Fee_NaKhalesKamtarinPishFactorForush = value;
         }
 
 
@@ -285,8 +285,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesBishtarinPishFactorForush
         {
-            get => zsvHrlgmUa;
-            set => zsvHrlgmUa = value;
+            get => _Fee_NaKhalesBishtarinPishFactorForush;
+            set => _Fee_NaKhalesBishtarinPishFactorForush = value;
         }
 
 
@@ -300,8 +300,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesMianginPishFactorForush
         {
-            get => n0vHHBCy3C;
-            set => n0vHHBCy3C = value;
+            get => _Fee_NaKhalesMianginPishFactorForush;
+            set => _Fee_NaKhalesMianginPishFactorForush = value;
         }
 
 
@@ -318,8 +318,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAvalinPishFactorForush_Baygani
         {
-            get => gPPH3fBKjX;
-            set => gPPH3fBKjX = value;
+            get => _Fee_NaKhalesAvalinPishFactorForush_Baygani;
+            set => _Fee_NaKhalesAvalinPishFactorForush_Baygani = value;
         }
 
 
@@ -333,8 +333,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAkharinPishFactorForush_Baygani
         {
-            get => FZJHINh1NW;
-            set => FZJHINh1NW = value;
+            get => _Fee_NaKhalesAkharinPishFactorForush_Baygani;
+            set => _Fee_NaKhalesAkharinPishFactorForush_Baygani = value;
         }
 
 
@@ -348,8 +348,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesKamtarinPishFactorForush_Baygani
         {
-            get => i8WHD9y4yA;
-            set => i8WHD9y4yA = value;
+            get => _Fee_NaKhalesKamtarinPishFactorForush_Baygani;
+            set => _Fee_NaKhalesKamtarinPishFactorForush_Baygani = value;
         }
 
 
@@ -363,8 +363,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesBishtarinPishFactorForush_Baygani
         {
-            get => tuUHdep8nQ;
-            set => tuUHdep8nQ = value;
+            get => _Fee_NaKhalesBishtarinPishFactorForush_Baygani;
+            set => _Fee_NaKhalesBishtarinPishFactorForush_Baygani = value;
         }
 
 
@@ -378,8 +378,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesMianginPishFactorForush_Baygani
         {
-            get => RJxHTNAdM3;
-            set => RJxHTNAdM3 = value;
+            get => _Fee_NaKhalesMianginPishFactorForush_Baygani;
+            set => _Fee_NaKhalesMianginPishFactorForush_Baygani = value;
         }
 
 
@@ -396,8 +396,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAvalinPishFactorForush_DarJaryan
         {
-            get => etnH7TseFJ;
-            set => etnH7TseFJ = value;
+            get => _Fee_NaKhalesAvalinPishFactorForush_DarJaryan;
+            set => _Fee_NaKhalesAvalinPishFactorForush_DarJaryan = value;
         }
 
 
@@ -411,8 +411,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAkharinPishFactorForush_DarJaryan
         {
-            get => S15Hm7lEUw;
-            set => S15Hm7lEUw = value;
+            get => _Fee_NaKhalesAkharinPishFactorForush_DarJaryan;
+            set => _Fee_NaKhalesAkharinPishFactorForush_DarJaryan = value;
         }
 
 
@@ -426,8 +426,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesKamtarinPishFactorForush_DarJaryan
         {
-            get => cEsHu7NWpQ;
-            set => cEsHu7NWpQ = value;
+            get => _Fee_NaKhalesKamtarinPishFactorForush_DarJaryan;
+            set => _Fee_NaKhalesKamtarinPishFactorForush_DarJaryan = value;
         }
 
 
@@ -441,8 +441,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesBishtarinPishFactorForush_DarJaryan
         {
-            get => cDnHtmeqdi;
-            set => cDnHtmeqdi = value;
+            get => _Fee_NaKhalesBishtarinPishFactorForush_DarJaryan;
+            set => _Fee_NaKhalesBishtarinPishFactorForush_DarJaryan = value;
         }
 
 
@@ -456,8 +456,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesMianginPishFactorForush_DarJaryan
         {
-            get => aXHHnIB3Tl;
-            set => aXHHnIB3Tl = value;
+            get => _Fee_NaKhalesMianginPishFactorForush_DarJaryan;
+            set => _Fee_NaKhalesMianginPishFactorForush_DarJaryan = value;
         }
 
 
@@ -476,8 +476,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAvalinPishFactorKharid
         {
-            get => Fg8HbxVmQI;
-            set => Fg8HbxVmQI = value;
+            get => _Fee_NaKhalesAvalinPishFactorKharid;
+            set => _Fee_NaKhalesAvalinPishFactorKharid = value;
         }
 
 
@@ -495,8 +495,8 @@ namespace LorviTra.Models.ReportModels
         [DigitGroup]
         public decimal Fee_NaKhalesAkharinPishFactorKharid
         {
-            get => LhMHR3oUb9;
-            set => LhMHR3oUb9 = value;
+            get => _Fee_NaKhalesAkharinPishFactorKharid;
+            set => _Fee_NaKhalesAkharinPishFactorKharid = value;
         }
     }
 }

@@ -4,33 +4,33 @@ namespace LorviTra.Models.ReportModels
 {
     public partial class GozareshKala_RPT_M : Base_RPT_M
     {
-        private decimal IaXrO0gID7;
-        private decimal n5BrP4Ufy2;
-        private decimal iVkroVe1LH;
-        private decimal tC7r4L6ato;
-        private decimal MprrpEB3il;
-        private decimal ncqriNwPED;
-        private decimal kBPrrXINRD;
-        private decimal eXGrHP822u;
-        private decimal Ui7rhQgbfy;
-        private decimal FANr3UyGwO;
-        private decimal DdTrIxpgwB;
-        private decimal cySrDy9pp7;
-        private decimal NE0rdar1SU;
-        private decimal YxyrTLs24P;
-        private decimal zTBr7Vaye8;
-        private decimal Wtnrm5gJny;
-        private decimal e3jruvJPlO;
-        private decimal Kqtrt98vvv;
-        private decimal VTurnIp9Ov;
-        private decimal jLbr2JT177;
-        private decimal cvjrbE8XVY;
-        private decimal EnSrRM0SFH;
-        private decimal bfBr83DuFr;
-        private decimal K7crYfWqSE;
-        private decimal MNbrCxauE2;
-        private decimal bOHrEXd2kE;
-        private decimal n27rUYrSZO;
+        private decimal _QtyMianginPishFactorForush_Baygani;
+        private decimal _QtyPishFactorForush_DarJaryan;
+        private decimal _QtyAvalinPishFactorForush_DarJaryan;
+        private decimal _QtyAkharinPishFactorForush_DarJaryan;
+        private decimal _QtyKamtarinPishFactorForush_DarJaryan;
+        private decimal _QtyBishtarinPishFactorForush_DarJaryan;
+        private decimal _QtyMianginPishFactorForush_DarJaryan;
+        private decimal _QtyPishFactorKharid;
+        private decimal _QtyAkharinPishFactorForush_Baygani;
+        private decimal _QtyAvalinPishFactorKharid;
+        private decimal _QtyAkharinPishFactorKharid;
+        private decimal _QtyKamtarinPishFactorKharid;
+        private decimal _QtyBishtarinPishFactorKharid;
+        private decimal _QtyMianginPishFactorKharid;
+        private decimal _QtyPishFactorKharid_Baygani;
+        private decimal _QtyAvalinPishFactorKharid_Baygani;
+        private decimal _QtyAkharinPishFactorKharid_Baygani;
+        private decimal _QtyKamtarinPishFactorKharid_Baygani;
+        private decimal _QtyBishtarinPishFactorKharid_Baygani;
+        private decimal _QtyKamtarinPishFactorForush_Baygani;
+        private decimal _QtyMianginPishFactorKharid_Baygani;
+        private decimal _QtyPishFactorKharid_DarJaryan;
+        private decimal _QtyAvalinPishFactorKharid_DarJaryan;
+        private decimal _QtyAkharinPishFactorKharid_DarJaryan;
+        private decimal _QtyKamtarinPishFactorKharid_DarJaryan;
+        private decimal _QtyBishtarinPishFactorKharid_DarJaryan;
+        private decimal _QtyBishtarinPishFactorForush_Baygani;
         /// <summary>
         /// The header band shows cSumRunning minus cSum, the running total before this group's own
         /// rows, so a page or group header carries the amount brought forward. For example, if
@@ -51,12 +51,12 @@ namespace LorviTra.Models.ReportModels
             // the printed row and the totals together.
             get
             {
-                return Ui7rhQgbfy;
+                return _QtyAkharinPishFactorForush_Baygani;
             }
 
             set
             {
-                Ui7rhQgbfy = value;
+                _QtyAkharinPishFactorForush_Baygani = value;
             }
         }
         /// <summary>
@@ -75,12 +75,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return jLbr2JT177;
+                return _QtyKamtarinPishFactorForush_Baygani;
             }
 
             set
             {
-                jLbr2JT177 = value;
+                _QtyKamtarinPishFactorForush_Baygani = value;
             }
         }
         /// <summary>
@@ -99,12 +99,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return n27rUYrSZO;
+                return _QtyBishtarinPishFactorForush_Baygani;
             }
 
             set
             {
-                n27rUYrSZO = value;
+                _QtyBishtarinPishFactorForush_Baygani = value;
             }
         }
         /// <summary>
@@ -123,12 +123,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return IaXrO0gID7;
+                return _QtyMianginPishFactorForush_Baygani;
             }
 
             set
             {
-                IaXrO0gID7 = value;
+                _QtyMianginPishFactorForush_Baygani = value;
             }
         }
         /// <summary>
@@ -149,12 +149,12 @@ namespace LorviTra.Models.ReportModels
             // a row with no quantity holds zero and adds nothing to the running sums.
             get
             {
-                return n5BrP4Ufy2;
+                return _QtyPishFactorForush_DarJaryan;
             }
 
             set
             {
-                n5BrP4Ufy2 = value;
+                _QtyPishFactorForush_DarJaryan = value;
             }
         }
         /// <summary>
@@ -173,12 +173,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return iVkroVe1LH;
+                return _QtyAvalinPishFactorForush_DarJaryan;
             }
 
             set
             {
-                iVkroVe1LH = value;
+                _QtyAvalinPishFactorForush_DarJaryan = value;
             }
         }
         /// <summary>
@@ -197,12 +197,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return tC7r4L6ato;
+                return _QtyAkharinPishFactorForush_DarJaryan;
             }
 
             set
             {
-                tC7r4L6ato = value;
+                _QtyAkharinPishFactorForush_DarJaryan = value;
             }
         }
         /// <summary>
@@ -220,12 +220,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return MprrpEB3il;
+                return _QtyKamtarinPishFactorForush_DarJaryan;
             }
 
             set
             {
-                MprrpEB3il = value;
+                _QtyKamtarinPishFactorForush_DarJaryan = value;
             }
         }
         /// <summary>
@@ -243,12 +243,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return ncqriNwPED;
+                return _QtyBishtarinPishFactorForush_DarJaryan;
             }
 
             set
             {
-                ncqriNwPED = value;
+                _QtyBishtarinPishFactorForush_DarJaryan = value;
             }
         }
         /// <summary>
@@ -266,12 +266,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return kBPrrXINRD;
+                return _QtyMianginPishFactorForush_DarJaryan;
             }
 
             set
             {
-                kBPrrXINRD = value;
+                _QtyMianginPishFactorForush_DarJaryan = value;
             }
         }
         /// <summary>
@@ -290,12 +290,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return eXGrHP822u;
+                return _QtyPishFactorKharid;
             }
 
             set
             {
-                eXGrHP822u = value;
+                _QtyPishFactorKharid = value;
             }
         }
         /// <summary>
@@ -314,12 +314,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return FANr3UyGwO;
+                return _QtyAvalinPishFactorKharid;
             }
 
             set
             {
-                FANr3UyGwO = value;
+                _QtyAvalinPishFactorKharid = value;
             }
         }
         /// <summary>
@@ -337,12 +337,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return DdTrIxpgwB;
+                return _QtyAkharinPishFactorKharid;
             }
 
             set
             {
-                DdTrIxpgwB = value;
+                _QtyAkharinPishFactorKharid = value;
             }
         }
         /// <summary>
@@ -360,12 +360,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return cySrDy9pp7;
+                return _QtyKamtarinPishFactorKharid;
             }
 
             set
             {
-                cySrDy9pp7 = value;
+                _QtyKamtarinPishFactorKharid = value;
             }
         }
         /// <summary>
@@ -383,12 +383,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return NE0rdar1SU;
+                return _QtyBishtarinPishFactorKharid;
             }
 
             set
             {
-                NE0rdar1SU = value;
+                _QtyBishtarinPishFactorKharid = value;
             }
         }
         /// <summary>
@@ -406,12 +406,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return YxyrTLs24P;
+                return _QtyMianginPishFactorKharid;
             }
 
             set
             {
-                YxyrTLs24P = value;
+                _QtyMianginPishFactorKharid = value;
             }
         }
         /// <summary>
@@ -429,12 +429,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return zTBr7Vaye8;
+                return _QtyPishFactorKharid_Baygani;
             }
 
             set
             {
-                zTBr7Vaye8 = value;
+                _QtyPishFactorKharid_Baygani = value;
             }
         }
         /// <summary>
@@ -452,12 +452,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return Wtnrm5gJny;
+                return _QtyAvalinPishFactorKharid_Baygani;
             }
 
             set
             {
-                Wtnrm5gJny = value;
+                _QtyAvalinPishFactorKharid_Baygani = value;
             }
         }
         [HeaderBandValue("(cSumRunning({0}, Data.QtyAkharinPishFactorKharid_Baygani)-cSum({0}, Data.QtyAkharinPishFactorKharid_Baygani)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
@@ -471,12 +471,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return e3jruvJPlO;
+                return _QtyAkharinPishFactorKharid_Baygani;
             }
 
             set
             {
-                e3jruvJPlO = value;
+                _QtyAkharinPishFactorKharid_Baygani = value;
             }
         }
         /// <summary>
@@ -494,12 +494,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return Kqtrt98vvv;
+                return _QtyKamtarinPishFactorKharid_Baygani;
             }
 
             set
             {
-                Kqtrt98vvv = value;
+                _QtyKamtarinPishFactorKharid_Baygani = value;
             }
         }
         [HeaderBandValue("(cSumRunning({0}, Data.QtyBishtarinPishFactorKharid_Baygani)-cSum({0}, Data.QtyBishtarinPishFactorKharid_Baygani)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
@@ -513,12 +513,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return VTurnIp9Ov;
+                return _QtyBishtarinPishFactorKharid_Baygani;
             }
 
             set
             {
-                VTurnIp9Ov = value;
+                _QtyBishtarinPishFactorKharid_Baygani = value;
             }
         }
         /// <summary>
@@ -536,12 +536,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return cvjrbE8XVY;
+                return _QtyMianginPishFactorKharid_Baygani;
             }
 
             set
             {
-                cvjrbE8XVY = value;
+                _QtyMianginPishFactorKharid_Baygani = value;
             }
         }
         /// <summary>
@@ -559,12 +559,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return EnSrRM0SFH;
+                return _QtyPishFactorKharid_DarJaryan;
             }
 
             set
             {
-                EnSrRM0SFH = value;
+                _QtyPishFactorKharid_DarJaryan = value;
             }
         }
         /// <summary>
@@ -582,12 +582,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return bfBr83DuFr;
+                return _QtyAvalinPishFactorKharid_DarJaryan;
             }
 
             set
             {
-                bfBr83DuFr = value;
+                _QtyAvalinPishFactorKharid_DarJaryan = value;
             }
         }
         [Filterable(18)]
@@ -601,12 +601,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return K7crYfWqSE;
+                return _QtyAkharinPishFactorKharid_DarJaryan;
             }
 
             set
             {
-                K7crYfWqSE = value;
+                _QtyAkharinPishFactorKharid_DarJaryan = value;
             }
         }
         [Filterable(19)]
@@ -620,12 +620,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return MNbrCxauE2;
+                return _QtyKamtarinPishFactorKharid_DarJaryan;
             }
 
             set
             {
-                MNbrCxauE2 = value;
+                _QtyKamtarinPishFactorKharid_DarJaryan = value;
             }
         }
         /// <summary>
@@ -643,12 +643,12 @@ namespace LorviTra.Models.ReportModels
         {
             get
             {
-                return bOHrEXd2kE;
+                return _QtyBishtarinPishFactorKharid_DarJaryan;
             }
 
             set
             {
-                bOHrEXd2kE = value;
+                _QtyBishtarinPishFactorKharid_DarJaryan = value;
             }
         }
     }

@@ -4,34 +4,34 @@ namespace LorviTra.Models.ReportModels
 {
     public partial class GozareshKala_RPT_M : Base_RPT_M
     {
-        private decimal nBKikfNYZP;
-        private decimal k7siZZeyWX;
-        private decimal fHtiWUgw9F;
-        private decimal psni934aj2;
-        private decimal MduiQxNYxo;
-        private decimal XHEi6jTSt5;
-        private decimal HPIiB4Gyg5;
-        private decimal n8EiNqABhZ;
-        private decimal OJiixTUnYD;
-        private decimal vyuiAsvKM7;
-        private decimal SpJiy3wZyC;
-        private decimal rXmil66MqM;
-        private decimal NBmisug8sX;
-        private decimal tobiVINri0;
-        private decimal Vm5iaJUAm8;
-        private decimal WGLizJ9FaD;
-        private decimal ioErjaw6Iq;
-        private decimal YFOrcLjKvB;
-        private decimal XEmrvvEDM2;
-        private decimal GJur17l3so;
-        private decimal Pu5rqVV6w1;
-        private decimal HfYrFEK4u1;
-        private decimal pB5igUYnh4;
-        private decimal Mb8rSrafoG;
-        private decimal rmiiLoeRqE;
-        private decimal J2Rifmk0Qj;
-        private decimal hgXiK7cRV8;
-        private decimal wGriJob1Fx;
+        private decimal _QtyBishtarinTolid;
+        private decimal _QtyMianginTolid;
+        private decimal _QtyEnteghalAzAnbar;
+        private decimal _QtyAvalinEnteghalAzAnbar;
+        private decimal _QtyAkharinEnteghalAzAnbar;
+        private decimal _QtyKamtarinEnteghalAzAnbar;
+        private decimal _QtyBishtarinEnteghalAzAnbar;
+        private decimal _QtyMianginEnteghalAzAnbar;
+        private decimal _QtyEnteghalBeAnbar;
+        private decimal _QtyBishtarinMasraf;
+        private decimal _QtyAvalinEnteghalBeAnbar;
+        private decimal _QtyAkharinEnteghalBeAnbar;
+        private decimal _QtyKamtarinEnteghalBeAnbar;
+        private decimal _QtyBishtarinEnteghalBeAnbar;
+        private decimal _QtyMianginEnteghalBeAnbar;
+        private decimal _QtyPishFactorForush;
+        private decimal _QtyAvalinPishFactorForush;
+        private decimal _QtyAkharinPishFactorForush;
+        private decimal _QtyKamtarinPishFactorForush;
+        private decimal _QtyBishtarinPishFactorForush;
+        private decimal _QtyMianginPishFactorForush;
+        private decimal _QtyPishFactorForush_Baygani;
+        private decimal _QtyMianginMasraf;
+        private decimal _QtyAvalinPishFactorForush_Baygani;
+        private decimal _QtyTolid;
+        private decimal _QtyAvalinTolid;
+        private decimal _QtyAkharinTolid;
+        private decimal _QtyKamtarinTolid;
 		/// <summary>
 		/// The header band shows the amount carried in from before this group: the running sum up
 		/// to and including the group, minus the group's own sum. For example, a running sum of 150
@@ -47,7 +47,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinMasraf)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyBishtarinMasraf { get { return vyuiAsvKM7; } set { vyuiAsvKM7 = value; } }
+		public decimal QtyBishtarinMasraf { get { return _QtyBishtarinMasraf; } set { _QtyBishtarinMasraf = value; } }
 
 
 
@@ -62,7 +62,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginMasraf)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyMianginMasraf { get { return pB5igUYnh4; } set { pB5igUYnh4 = value; } }
+		public decimal QtyMianginMasraf { get { return _QtyMianginMasraf; } set { _QtyMianginMasraf = value; } }
 
 
 
@@ -78,7 +78,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyTolid { get { return rmiiLoeRqE; } set { rmiiLoeRqE = value; } }
+		public decimal QtyTolid { get { return _QtyTolid; } set { _QtyTolid = value; } }
 
 
 
@@ -94,7 +94,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAvalinTolid { get { return J2Rifmk0Qj; } set { J2Rifmk0Qj = value; } }
+		public decimal QtyAvalinTolid { get { return _QtyAvalinTolid; } set { _QtyAvalinTolid = value; } }
 
 
 
@@ -105,7 +105,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAkharinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAkharinTolid { get { return hgXiK7cRV8; } set { hgXiK7cRV8 = value; } }
+		public decimal QtyAkharinTolid { get { return _QtyAkharinTolid; } set { _QtyAkharinTolid = value; } }
 
 
 
@@ -120,7 +120,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyKamtarinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyKamtarinTolid { get { return wGriJob1Fx; } set { wGriJob1Fx = value; } }
+		public decimal QtyKamtarinTolid { get { return _QtyKamtarinTolid; } set { _QtyKamtarinTolid = value; } }
 
 
 
@@ -134,7 +134,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyBishtarinTolid { get { return nBKikfNYZP; } set { nBKikfNYZP = value; } }
+		public decimal QtyBishtarinTolid { get { return _QtyBishtarinTolid; } set { _QtyBishtarinTolid = value; } }
 
 
 
@@ -150,7 +150,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginTolid)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyMianginTolid { get { return k7siZZeyWX; } set { k7siZZeyWX = value; } }
+		public decimal QtyMianginTolid { get { return _QtyMianginTolid; } set { _QtyMianginTolid = value; } }
 
 
 
@@ -166,7 +166,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyEnteghalAzAnbar { get { return fHtiWUgw9F; } set { fHtiWUgw9F = value; } }
+		public decimal QtyEnteghalAzAnbar { get { return _QtyEnteghalAzAnbar; } set { _QtyEnteghalAzAnbar = value; } }
 
 
 
@@ -177,7 +177,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAvalinEnteghalAzAnbar { get { return psni934aj2; } set { psni934aj2 = value; } }
+		public decimal QtyAvalinEnteghalAzAnbar { get { return _QtyAvalinEnteghalAzAnbar; } set { _QtyAvalinEnteghalAzAnbar = value; } }
 
 
 
@@ -188,7 +188,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAkharinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAkharinEnteghalAzAnbar { get { return MduiQxNYxo; } set { MduiQxNYxo = value; } }
+		public decimal QtyAkharinEnteghalAzAnbar { get { return _QtyAkharinEnteghalAzAnbar; } set { _QtyAkharinEnteghalAzAnbar = value; } }
 
 
 
@@ -199,7 +199,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyKamtarinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyKamtarinEnteghalAzAnbar { get { return XHEi6jTSt5; } set { XHEi6jTSt5 = value; } }
+		public decimal QtyKamtarinEnteghalAzAnbar { get { return _QtyKamtarinEnteghalAzAnbar; } set { _QtyKamtarinEnteghalAzAnbar = value; } }
 
 
 
@@ -214,7 +214,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyBishtarinEnteghalAzAnbar { get { return HPIiB4Gyg5; } set { HPIiB4Gyg5 = value; } }
+		public decimal QtyBishtarinEnteghalAzAnbar { get { return _QtyBishtarinEnteghalAzAnbar; } set { _QtyBishtarinEnteghalAzAnbar = value; } }
 
 
 
@@ -225,7 +225,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginEnteghalAzAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyMianginEnteghalAzAnbar { get { return n8EiNqABhZ; } set { n8EiNqABhZ = value; } }
+		public decimal QtyMianginEnteghalAzAnbar { get { return _QtyMianginEnteghalAzAnbar; } set { _QtyMianginEnteghalAzAnbar = value; } }
 
 
 
@@ -241,7 +241,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyEnteghalBeAnbar { get { return OJiixTUnYD; } set { OJiixTUnYD = value; } }
+		public decimal QtyEnteghalBeAnbar { get { return _QtyEnteghalBeAnbar; } set { _QtyEnteghalBeAnbar = value; } }
 
 
 
@@ -252,7 +252,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAvalinEnteghalBeAnbar { get { return SpJiy3wZyC; } set { SpJiy3wZyC = value; } }
+		public decimal QtyAvalinEnteghalBeAnbar { get { return _QtyAvalinEnteghalBeAnbar; } set { _QtyAvalinEnteghalBeAnbar = value; } }
 
 
 
@@ -263,7 +263,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAkharinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAkharinEnteghalBeAnbar { get { return rXmil66MqM; } set { rXmil66MqM = value; } }
+		public decimal QtyAkharinEnteghalBeAnbar { get { return _QtyAkharinEnteghalBeAnbar; } set { _QtyAkharinEnteghalBeAnbar = value; } }
 
 
 
@@ -274,7 +274,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyKamtarinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyKamtarinEnteghalBeAnbar { get { return NBmisug8sX; } set { NBmisug8sX = value; } }
+		public decimal QtyKamtarinEnteghalBeAnbar { get { return _QtyKamtarinEnteghalBeAnbar; } set { _QtyKamtarinEnteghalBeAnbar = value; } }
 
 
 
@@ -285,7 +285,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyBishtarinEnteghalBeAnbar { get { return tobiVINri0; } set { tobiVINri0 = value; } }
+		public decimal QtyBishtarinEnteghalBeAnbar { get { return _QtyBishtarinEnteghalBeAnbar; } set { _QtyBishtarinEnteghalBeAnbar = value; } }
 
 
 
@@ -300,7 +300,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginEnteghalBeAnbar)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyMianginEnteghalBeAnbar { get { return Vm5iaJUAm8; } set { Vm5iaJUAm8 = value; } }
+		public decimal QtyMianginEnteghalBeAnbar { get { return _QtyMianginEnteghalBeAnbar; } set { _QtyMianginEnteghalBeAnbar = value; } }
 
 
 
@@ -317,7 +317,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyPishFactorForush { get { return WGLizJ9FaD; } set { WGLizJ9FaD = value; } }
+		public decimal QtyPishFactorForush { get { return _QtyPishFactorForush; } set { _QtyPishFactorForush = value; } }
 
 
 
@@ -328,7 +328,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAvalinPishFactorForush { get { return ioErjaw6Iq; } set { ioErjaw6Iq = value; } }
+		public decimal QtyAvalinPishFactorForush { get { return _QtyAvalinPishFactorForush; } set { _QtyAvalinPishFactorForush = value; } }
 
 
 
@@ -339,7 +339,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAkharinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAkharinPishFactorForush { get { return YFOrcLjKvB; } set { YFOrcLjKvB = value; } }
+		public decimal QtyAkharinPishFactorForush { get { return _QtyAkharinPishFactorForush; } set { _QtyAkharinPishFactorForush = value; } }
 
 
 
@@ -350,7 +350,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyKamtarinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyKamtarinPishFactorForush { get { return XEmrvvEDM2; } set { XEmrvvEDM2 = value; } }
+		public decimal QtyKamtarinPishFactorForush { get { return _QtyKamtarinPishFactorForush; } set { _QtyKamtarinPishFactorForush = value; } }
 
 
 
@@ -361,7 +361,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyBishtarinPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyBishtarinPishFactorForush { get { return GJur17l3so; } set { GJur17l3so = value; } }
+		public decimal QtyBishtarinPishFactorForush { get { return _QtyBishtarinPishFactorForush; } set { _QtyBishtarinPishFactorForush = value; } }
 
 
 
@@ -372,7 +372,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyMianginPishFactorForush)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyMianginPishFactorForush { get { return Pu5rqVV6w1; } set { Pu5rqVV6w1 = value; } }
+		public decimal QtyMianginPishFactorForush { get { return _QtyMianginPishFactorForush; } set { _QtyMianginPishFactorForush = value; } }
 
 
 
@@ -388,7 +388,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyPishFactorForush_Baygani)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyPishFactorForush_Baygani { get { return HfYrFEK4u1; } set { HfYrFEK4u1 = value; } }
+		public decimal QtyPishFactorForush_Baygani { get { return _QtyPishFactorForush_Baygani; } set { _QtyPishFactorForush_Baygani = value; } }
 
 
 
@@ -403,7 +403,7 @@ namespace LorviTra.Models.ReportModels
 		[FooterBandValue("(cSumRunning({0}, Data.QtyAvalinPishFactorForush_Baygani)).ToString(\"f\"+Max({0},Data.Precision).ToString())")]
 		[Precistion(false, 0, "Precision")]
 		[DefaultWidth(70)]
-		public decimal QtyAvalinPishFactorForush_Baygani { get { return Mb8rSrafoG; } set { Mb8rSrafoG = value; } }
+		public decimal QtyAvalinPishFactorForush_Baygani { get { return _QtyAvalinPishFactorForush_Baygani; } set { _QtyAvalinPishFactorForush_Baygani = value; } }
 
 
     }
