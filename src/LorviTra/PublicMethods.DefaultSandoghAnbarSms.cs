@@ -199,14 +199,14 @@ namespace LorviTra {
         }
 
         /// <summary>
-        /// Days of warning before a cheque due date come from key 53. A missing or unparsable value
-        /// defaults to 1 day, not 0.
+        /// Days of warning before a cheque due date come from the key the setter writes. A missing
+        /// or unparsable value defaults to 1 day, not 0.
         /// </summary>
         public static int ReadDefaultDaysBeforCheckDateForAlert(DataAccessLib.DataContext _db,
             DataAccessLib.Models.UserM _CurrentUser) {
             int day;
             return int.TryParse(
-                _db.UsersSettings.FirstOrDefault(x => x.UserID == _CurrentUser.ID && x.Key == 53)?.Value ?? "", out day)
+                _db.UsersSettings.FirstOrDefault(x => x.UserID == _CurrentUser.ID && x.Key == (int)Enums.UserSettingsEnums.کنترل_کردن_تاریخ_در_هشدار_انقضای_کالا)?.Value ?? "", out day)
                 ? day
                 : 1;
         }
