@@ -35,13 +35,11 @@ namespace DataAccessLib.Migrations
             AlterColumn("dbo.LogPaymentSale", "SrvcCode", c => c.Int());
             AlterColumn("dbo.GoodsTypes", "TafsiliIncrese_AutoId", c => c.Int());
             AlterColumn("dbo.GoodsTypes", "TafsiliDecrese_AutoId", c => c.Int());
-            // Tafsili_ID is first set to nullable int here and set again to nullable int further down.
-            // Alters run in sequence, so the later call decides the column's final shape.
+            // Tafsili_ID is set to nullable int here and again further down.
             AlterColumn("dbo.GoodsTypes", "Tafsili_ID", c => c.Int());
             AlterColumn("dbo.GoodsTypes", "Tafsili_AutoId", c => c.Int());
             AlterColumn("dbo.GoodsTypes", "Parent_PuritnId", c => c.Int());
-            // GoodTypeMali_Id goes through the same two steps as Tafsili_ID, first nullable int here
-            // and then nullable int below. The later alter wins.
+            // GoodTypeMali_Id goes through the same two steps as Tafsili_ID.
             AlterColumn("dbo.GoodsTypes", "GoodTypeMali_Id", c => c.Int());
             AlterColumn("dbo.@Form", "SrvcCode", c => c.Int());
             AlterColumn("dbo._Form", "SrvcCode", c => c.Int());
