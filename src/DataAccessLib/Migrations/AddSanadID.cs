@@ -15,8 +15,9 @@ namespace DataAccessLib.Migrations
             // document number and code; RowNO copies removable.
             Sql("UPDATE V SET SanadID = ISNULL(O.ID, 0), OldDocNo =  O.OldDocNo, OldDocCode =  O.DocCode, RowNO =  V.removable  FROM dbo.SanadhesabDari V LEFT join Sanad O on V.OldID = O.OldID and O.Flag = V.Flag AND V.OldDocName = O.OldDocName WHERE V.oldID > 0; Update dbo.SanadhesabDari SET OldDocNo = OldID, OldDocCode = OwnerCode WHERE SanadID = 0");
             // These unique indexes are created only after the fill; if the filled values repeat,
-            // index creation fails.
-            CreateIndex("dbo.SanadhesabDari", new[] { "SanadID", "RowNO" }, unique: true, name: "IX_OldIDFlag");
+            // index creation fails. Rows left with SanadID 0 belong to no voucher, so the first
+            // index leaves them out.
+            Sql("CREATE UNIQUE INDEX IX_OldIDFlag ON dbo.SanadhesabDari (SanadID, RowNO) WHERE SanadID <> 0");
             CreateIndex("dbo.SanadhesabDari", "OldDocNo", unique: true, name: "IX_OldDocNameCode");
         }
         

@@ -39,13 +39,16 @@ namespace DataAccessLib.Migrations
                 })
                 .PrimaryKey(t => t.Code);
             
-            // This table is created with the same columns as the other after-sale log tables.
-            // Further down, Up adds and drops calibration columns on it.
+            // This table is created with the same columns as the other after-sale log tables, plus
+            // the three calibration columns that Up drops further down, after adding the new ones.
             CreateTable(
                 "dbo.CalibrationLogTable",
                 c => new
                 {
                     Code = c.Long(nullable: false, identity: true),
+                    CalibrationUnitCode = c.Long(nullable: false),
+                    ValidityPeriodOfCalibration = c.Int(nullable: false),
+                    InstrumentModelCode = c.Long(nullable: false),
                     SystemId = c.Long(nullable: false),
                     AfterSaleCode = c.Long(nullable: false),
                     CustomerCode = c.Long(nullable: false),

@@ -11,7 +11,7 @@ namespace DataAccessLib.Migrations
 
         string IMigrationMetadata.Id
         {
-            get { return "20221013142132_ChangeP1"; }
+            get { return "202210131421320_ChangeP1"; }
         }
 
         string IMigrationMetadata.Source

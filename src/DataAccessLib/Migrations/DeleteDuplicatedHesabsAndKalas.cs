@@ -270,7 +270,7 @@ namespace DataAccessLib.Migrations
             AlterColumn("dbo.Table_168_ShakhsiInfo", "F_112_Sh_mobile", c => c.String(maxLength: 20));
             // Index creation runs after the AddColumn and AlterColumn steps because an index can
             // only be built on a column that already exists.
-            CreateIndex("dbo.Table_068_PersonInfo", "F_172_CalculatorMethod");
+            CreateIndex("dbo.Table_068_PersonInfo", "F_173_CalculatorMethod");
             CreateIndex("dbo.Table_068_PersonInfo", "F_187_DocumentCode");
             CreateIndex("dbo.Table_190_DidgahInfo", "F_167_SabtenoeAvaliyeh");
             CreateIndex("dbo.Table_190_DidgahInfo", "F_170_TypeSherkatTypeCode");
@@ -536,7 +536,7 @@ namespace DataAccessLib.Migrations
             DropIndex("dbo.Table_190_DidgahInfo", new[] { "F_170_TypeSherkatTypeCode" });
             DropIndex("dbo.Table_190_DidgahInfo", new[] { "F_167_SabtenoeAvaliyeh" });
             DropIndex("dbo.Table_068_PersonInfo", new[] { "F_187_DocumentCode" });
-            DropIndex("dbo.Table_068_PersonInfo", new[] { "F_172_CalculatorMethod" });
+            DropIndex("dbo.Table_068_PersonInfo", new[] { "F_173_CalculatorMethod" });
             // These AlterColumn calls restore the earlier types and lengths. Narrowing from 500 to
             // 100 or 50 characters, or from 50 back from 20, fails on longer stored values.
             // Changing decimal back to int fails on values outside int range.

@@ -32,7 +32,7 @@ namespace DataAccessLib.Migrations
                         Mobile = c.String(maxLength: 100),
                         Uid = c.String(maxLength: 300),
                         NumberOfDay = c.Byte(nullable: false),
-                        FingerPrint = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "rowversion"),
+                        FingerPrint = c.Binary(nullable: false),
                         LeftLifeTime = c.Long(),
                     })
                 .PrimaryKey(t => t.Id);
@@ -41,7 +41,7 @@ namespace DataAccessLib.Migrations
                 "dbo.TblAccessControllExitEntery",
                 c => new
                     {
-                        IdAccessControllExitEntery = c.Byte(nullable: false, identity: true),
+                        IdAccessControllExitEntery = c.Long(nullable: false, identity: true),
                         Uid = c.String(maxLength: 100),
                         Enter = c.Int(nullable: false),
                         Time = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "rowversion"),

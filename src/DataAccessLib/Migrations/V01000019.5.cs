@@ -76,7 +76,7 @@ namespace DataAccessLib.Migrations
                     {
                         Guid = c.Guid(nullable: false),
                         UserName = c.String(maxLength: 500),
-                        Password = c.String(maxLength: 11),
+                        Password = c.String(maxLength: 500),
                         Access = c.Int(nullable: false),
                         UpdateTime = c.DateTime(nullable: false),
                         SyncCode = c.Int(),

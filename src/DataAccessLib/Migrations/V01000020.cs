@@ -16,7 +16,7 @@ namespace DataAccessLib.Migrations
         
         string IMigrationMetadata.Id
         {
-            get { return "1000020_AddSettingForgetHowUserGet-"; }
+            get { return "000000001000020_AddSettingForgetHowUserGet-"; }
         }
         
         string IMigrationMetadata.Source

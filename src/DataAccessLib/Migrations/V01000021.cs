@@ -16,7 +16,7 @@ namespace DataAccessLib.Migrations
         
         string IMigrationMetadata.Id
         {
-            get { return "1000021_fixId"; }
+            get { return "000000001000021_fixId"; }
         }
         
         string IMigrationMetadata.Source

@@ -24,7 +24,7 @@ namespace DataAccessLib.Migrations
                         x64vdfb_name = c.String(maxLength: 500),
                         x64vdfc_name = c.String(maxLength: 500),
                         x64vdnational_code = c.String(maxLength: 11),
-                        x64vdacc_no_shaba = c.String(maxLength: 11),
+                        x64vdacc_no_shaba = c.String(maxLength: 26),
                         x64vdnamayande_moshtari = c.String(maxLength: 500),
                         x64vdzolnamayandegan = c.Binary(nullable: false, fixedLength: true, timestamp: true),
                         x64vdttag_amaliat = c.DateTime(nullable: false),
