@@ -219,11 +219,12 @@ WITH FILE = 1, NOUNLOAD ,REPLACE, STATS = 5  ";
                 Directory.Delete(Path, true);
             Directory.CreateDirectory(Path);
 
-            // Everyone is given read, write and delete rights, inherited by new files. The SQL
-            // Server service account writes the .bak files, not this process.
+            // The service processes (NT SERVICE\ALL SERVICES, S-1-5-80-0), not every user, are
+            // given read, write and delete rights, inherited by new files. The SQL Server service
+            // account writes the .bak files, not this process.
             var directorySecurity = Directory.GetAccessControl(Path);
-            var everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-            directorySecurity.AddAccessRule(new FileSystemAccessRule(everyone,
+            var services = new SecurityIdentifier("S-1-5-80-0");
+            directorySecurity.AddAccessRule(new FileSystemAccessRule(services,
                 FileSystemRights.ReadData
                 | FileSystemRights.WriteData
                 | FileSystemRights.AppendData
