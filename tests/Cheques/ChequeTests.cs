@@ -281,6 +281,10 @@ namespace ChequeTests
                 Assert.Contains(depositedID, helper.GetAsnadeDarJaryaneVosul(db).Select(v => v.Check.ID).ToList());
                 Assert.Contains(ownID, helper.GetAsnadePardakhtani(db).Select(v => v.Check.ID).ToList());
                 Assert.Contains(ownID, helper.GetAsnadePardakhti(db).Select(v => v.Check.ID).ToList());
+                // With no cheque set given, these lists start from all cheques.
+                Assert.Contains(inHandID, helper.GetAsnadeGhabeleVagozari(db).Select(v => v.Check.ID).ToList());
+                Assert.Equal(new[] { inHandID }, helper.GetAsnadeGhabeleEsterdadYaOudat(db, false, customer).Select(v => v.Check.ID).ToArray());
+                Assert.Equal(new[] { ownID }, helper.GetAsnadeGhabeleEsterdadYaOudat(db, true, supplier).Select(v => v.Check.ID).ToArray());
                 Assert.Equal(new[] { depositedID, ownID, inHandID }, helper.GetCheckhayeNazdikBeTarikhSarResid(0).Select(v => v.Check.ID).Where(i => i == inHandID || i == depositedID || i == ownID).ToArray());
                 var history = helper.GetKoleAsnad(db, true, db.Checks.Where(c => c.ID == depositedID)).ToList();
                 Assert.Equal(new[] { data.DarJaryanID, customer.ID }, history.Select(v => v.TarafHesab.ID).ToArray());

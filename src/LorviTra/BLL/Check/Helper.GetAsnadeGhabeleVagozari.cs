@@ -21,7 +21,8 @@ namespace LorviTra.BLL.Check
             // Endorsable cheques are the union of three sets: receivable cheques and
             // customer-bounced cheques whose account holder is not the business itself, plus the
             // business's own reclaimed cheques. Each part is materialized before concatenation.
-            // _Checks is dereferenced here, so the null default cannot be used.
+            // Without _Checks, all cheques are the source.
+            _Checks = _Checks ?? _db.Checks;
             return GetAsnadeDaryaftani(_db, _Checks: _Checks.Where(u => u.SahebHesab.IsMySelf == false))
                 .ToList()
                 .Concat(GetAsnadeBargashtiMoshteri(_db,
@@ -38,7 +39,8 @@ namespace LorviTra.BLL.Check
             IQueryable<CheckM> _Checks = null)
         {
             // Reclaim works from issued cheques; return works from received cheques. Both keep
-            // only cheques deposited to _HesabM.
+            // only cheques deposited to _HesabM. Without _Checks, all cheques are the source.
+            _Checks = _Checks ?? _db.Checks;
             if (_IsEsterdad)
             {
                 // A cheque qualifies only if it is in the source set, is tied to the account, and
