@@ -97,6 +97,9 @@ namespace LorviTra.BLL.Kala
             // With no invoice being edited, the stored per-warehouse snapshot is enough.
             if (_FactorInEdit == null)
                 return CalcMojudi(_KalaID, _AnbarID, _db, _DateShamsi);
+            // An empty date means today, as in the other overloads.
+            if (_DateShamsi == "")
+                _DateShamsi = CommonLib.DateHelper.GetCurrentDateShamsi();
 
             Helper h = new Helper();
             KardeksKalaComplexColumnInfoM Vorud = new KardeksKalaComplexColumnInfoM();

@@ -58,9 +58,8 @@ namespace LorviTra.BLL.Kala.Mojudi
 
         public static List<ba<KalaM, az<KalaM, decimal, decimal>>> NumberOfKalaInGroupByPage(DataAccessLib.DataContext _db, string tarikh1, int page, int pageSize, out int totalCount, bool zirgorohhaNamayesh)
         {
-            tarikh1 = StaticMethods._ShamsiStringToGeorgianString(tarikh1);
             totalCount = 0;
-            // tarikh1 is converted here and then again inside NumberOfKalaByPage.
+            // tarikh1 stays Shamsi here; NumberOfKalaByPage converts it.
             var _join = NumberOfKala(_db, tarikh1).Where(w1 => CommonStaticMethods.GetTypeGroup(w1.Kala) == TypeGroupKala.Normal)
                 .Select(r_kala => new ba<KalaM, az<KalaM, decimal, decimal>>(r_kala.Kala, r_kala));
 
@@ -74,7 +73,6 @@ namespace LorviTra.BLL.Kala.Mojudi
 
         public static List<ba<KalaM, az<KalaM, decimal, decimal>>> NumberOfKalaInGroup(DataAccessLib.DataContext _db, string tarikh1, bool zirgorohhaNamayesh)
         {
-            tarikh1 = StaticMethods._ShamsiStringToGeorgianString(tarikh1);
             var _join = NumberOfKala(_db, tarikh1).Where(w1 => CommonStaticMethods.GetTypeGroup(w1.Kala) == TypeGroupKala.Normal)
                 .Select(r_kala => new ba<KalaM, az<KalaM, decimal, decimal>>(r_kala.Kala, r_kala));
 
