@@ -82,6 +82,8 @@ namespace CommonLib
 
         private void BgWeight_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A worker replaced by a restart leaves the current one alone.
+            if (sender != bgWeight) return;
             var isSuccess = e.Error != null;
             this.OnDisconnected?.Invoke();
             NetworkSettings.IsRunning = false;
@@ -113,6 +115,9 @@ namespace CommonLib
         /// </summary>
         private void BgWeight_DoWork(object sender, DoWorkEventArgs e)
         {
+            // Each loop reports to and checks the cancellation of its own worker, not the one
+            // that a restart has put in the field.
+            var bgWeight = (BackgroundWorker)sender;
             while (true)
             {
                 if (bgWeight.CancellationPending) { return; }

@@ -123,6 +123,7 @@ namespace Tests.Scale
                 int values = 0;
                 helper.ValueChanged += w => Interlocked.Increment(ref values);
                 helper.StartReadingWeight();
+                Assert.True(SpinWait.SpinUntil(() => values >= 1, Wait));
                 var sent = new ManualResetEventSlim();
                 object[] result = null;
                 // No list: the send worker fails with an exception.
@@ -132,6 +133,12 @@ namespace Tests.Scale
                 // The stopped worker can still deliver one value; a restarted one keeps going.
                 Interlocked.Exchange(ref values, 0);
                 Assert.True(SpinWait.SpinUntil(() => values >= 2, Wait));
+                // Once stopped, neither worker reads on nor starts again.
+                helper.StopReadingWeight();
+                Thread.Sleep(3000);
+                Interlocked.Exchange(ref values, 0);
+                Thread.Sleep(1000);
+                Assert.Equal(0, values);
                 helper.Dispose();
             }
         }
