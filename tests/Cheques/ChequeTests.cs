@@ -326,6 +326,11 @@ namespace ChequeTests
                 Assert.Equal(0, db.RasCheckTitles.Count(t => t.ID == checkTitleID) + db.RasCheckDetails.Count(d => d.RasCheckTitleID == checkTitleID));
                 Assert.Equal(0, db.RasFactorTitles.Count(t => t.ID == factorTitleID) + db.RasFactorDetails.Count(d => d.RasFactorTitleID == factorTitleID));
             }
+            // Deleting one that is gone gives false and a message.
+            Assert.False(helper.DeleteRasCheck(checkTitleID, out error, data.ConnectionString, data.User));
+            Assert.NotEqual("", error);
+            Assert.False(helper.DeleteRasFactor(factorTitleID, out error, data.ConnectionString, data.User));
+            Assert.NotEqual("", error);
         }
     }
 }

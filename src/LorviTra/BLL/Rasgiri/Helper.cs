@@ -19,12 +19,13 @@ namespace LorviTra.BLL.Rasgiri
         {
             using (DataContext db = new DataContext(_ConnectionString, false))
             {
-                // Details are queued for removal before the title, so both deletes go out together
-                // in the one SaveChanges call below.
-                db.RasCheckDetails.RemoveRange(db.RasCheckDetails.Where(a => a.RasCheckTitleID == ID));
-                db.RasCheckTitles.Remove(db.RasCheckTitles.FirstOrDefault(a => a.ID == ID));
                 try
                 {
+                    // Details are queued for removal before the title, so both deletes go out
+                    // together in the one SaveChanges call below. A title that is gone makes
+                    // Remove throw, which gives false like a failed save.
+                    db.RasCheckDetails.RemoveRange(db.RasCheckDetails.Where(a => a.RasCheckTitleID == ID));
+                    db.RasCheckTitles.Remove(db.RasCheckTitles.FirstOrDefault(a => a.ID == ID));
                     // SaveChanges takes the current user's ID. Exceptions here become false plus
                     // their message instead of propagating.
                     db.SaveChanges(_CurrentUser.ID);
@@ -45,10 +46,10 @@ namespace LorviTra.BLL.Rasgiri
         {
             using (DataContext db = new DataContext(_ConnectionString, false))
             {
-                db.RasFactorDetails.RemoveRange(db.RasFactorDetails.Where(a => a.RasFactorTitleID == ID));
-                db.RasFactorTitles.Remove(db.RasFactorTitles.FirstOrDefault(a => a.ID == ID));
                 try
                 {
+                    db.RasFactorDetails.RemoveRange(db.RasFactorDetails.Where(a => a.RasFactorTitleID == ID));
+                    db.RasFactorTitles.Remove(db.RasFactorTitles.FirstOrDefault(a => a.ID == ID));
                     db.SaveChanges(_CurrentUser.ID);
                     err = "";
                     return true;
