@@ -18,9 +18,7 @@ namespace PublicWcfService
         [OperationContract]
         List<KardeksHesabM> GetKardeks(string CodeHesab, string Tarikh, bool _IsPoorsantForushInDetails, bool _IsPoorsantBargashtAzForushInDetails, bool _IsBuyInDetails, bool _IsSaleInDetails, bool _IsDaryaftInDetails, bool _IsPardakhtInDetails, bool _IsManualSanadInDetails, bool _IsBargashtAzForushInDetails, bool _IsBargashtAzKharidInDetails, bool _IsAnbarGardaniInDetails, bool _IsKosuratBarnamehInDetails, System.ComponentModel.ListSortDirection _SortDirection, string _fromDate, string _toDate, int _PageRowsCount, int _PageIndex, out decimal _SumBedehiGhabli, out decimal _SumBestaniGhabli, out int _TotalRowsCount, string _ConnectionString);
 
-        /// <summary>
-        /// This member lacks [OperationContract], so WCF does not expose it to clients.
-        /// </summary>
+        [OperationContract]
         List<HesabPropertyItemM> GetHesabProperties(string _ConnectionString);
     }
 }

@@ -108,7 +108,6 @@ namespace Tests.Wcf
         [Fact]
         public void GetHesabProperties_ReturnsEachPropertyWithItsListValues()
         {
-            // The contract gives this method no [OperationContract], so it is called on the service class.
             var property = new DataAccessLib.Models.HesabPropertyItemM { Name = "رنگ", ValueType = PropertyTypeEnum.ListOfStrings, Length = 10 };
             property.Items.Add(new DataAccessLib.Models.HesabListPropertyItemM { Value = "سبز", OrderIndex = 1, HesabPropertyItem = property });
             using (var ctx = new DataContext(f.ConnectionString))
@@ -117,7 +116,7 @@ namespace Tests.Wcf
                 ctx.SaveChanges(1);
             }
 
-            var read = new HesabSVC().GetHesabProperties(f.ConnectionString).Single(x => x.ID == property.ID);
+            var read = f.Hesab.GetHesabProperties(f.ConnectionString).Single(x => x.ID == property.ID);
             Assert.Equal("رنگ", read.Name);
             Assert.Equal((byte)PropertyTypeEnum.ListOfStrings, read.ValueType);
             Assert.Equal("سبز", read.Items.Single().Value);
