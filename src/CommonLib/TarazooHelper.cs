@@ -255,8 +255,8 @@ namespace CommonLib
         }
 
         /// <summary>
-        /// Result layout is { success, message }. Brand 1 is refused, and any other brand only
-        /// stores the success result.
+        /// Result layout is { success, message }. Brand 1 is refused, brand 2 keeps its connection
+        /// until reading is stopped, and any other brand only stores the success result.
         /// </summary>
         private void BgInvoice_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -285,6 +285,9 @@ namespace CommonLib
                             e.Result = new object[] { false, startResult.ToString() };
                             return;
                         }
+                        // The connection stays open, raising receipts, until reading is stopped.
+                        while (!((BackgroundWorker)sender).CancellationPending) Thread.Sleep(TimeSpan.FromMilliseconds(300));
+                        workstation.Dispose();
                         break;
                     }
             }

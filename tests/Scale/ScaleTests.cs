@@ -107,9 +107,16 @@ namespace Tests.Scale
                 var received = new ManualResetEventSlim();
                 string qr = null, line = null;
                 helper.OnInvoiceReceived += (source, header, lines) => { qr = header.QRCode; line = lines.Single().productName + lines.Single().RowId; received.Set(); };
+                int disconnects = 0;
+                helper.OnDisconnected += () => Interlocked.Increment(ref disconnects);
                 helper.StartReadingInvoice();
                 Assert.True(received.Wait(Wait));
                 Assert.Equal(("12,345,3,2,150000", "پنیر1"), (qr, line));
+                // The connection stays open while reading, and goes once reading is stopped.
+                Thread.Sleep(1000);
+                Assert.Equal(0, disconnects);
+                helper.StopReadingInvoice();
+                Assert.True(SpinWait.SpinUntil(() => disconnects == 1, Wait));
                 helper.Dispose();
             }
         }
