@@ -156,6 +156,7 @@ namespace WpfCustomControlLibraries
             get => (bool)GetValue(IsShowDialogProperty);
             set => SetValue(IsShowDialogProperty, value);
         }
+        private ContentControl lastDialogContent;
         //构造器
         public UCShowDialog()
         {
@@ -219,10 +220,13 @@ namespace WpfCustomControlLibraries
             container.Children.Add(background);
 
             //弹出窗口
+            // An element has one parent only, so the last overlay's host lets go of the content first.
+            lastDialogContent?.ClearValue(ContentControl.ContentProperty);
             ContentControl dialogContent = new ContentControl()
             {
                 Focusable = false
             };
+            lastDialogContent = dialogContent;
             dialogContent.SetBinding(ContentControl.ContentProperty, new Binding("DialogContent")
             {
                 Source = this,
