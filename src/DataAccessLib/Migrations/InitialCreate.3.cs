@@ -18,7 +18,7 @@ namespace DataAccessLib.Migrations
                         Enabled = c.Boolean(nullable: false),
                         AdminMode = c.Boolean(nullable: false),
                         Password = c.String(maxLength: 300),
-                        Permissions = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "rowversion"),
+                        Permissions = c.Binary(nullable: false),
                         Id = c.Int(),
                     })
                 .PrimaryKey(t => t.IdAccessControl);
@@ -44,7 +44,7 @@ namespace DataAccessLib.Migrations
                         IdAccessControllExitEntery = c.Long(nullable: false, identity: true),
                         Uid = c.String(maxLength: 100),
                         Enter = c.Int(nullable: false),
-                        Time = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "rowversion"),
+                        Time = c.DateTime(nullable: false),
                     })
                 .PrimaryKey(t => t.IdAccessControllExitEntery);
             
@@ -55,7 +55,7 @@ namespace DataAccessLib.Migrations
                         IdAccessMachineInfo = c.Long(nullable: false),
                         IpAddress = c.String(maxLength: 300),
                         Password = c.String(),
-                        LastSent = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "rowversion"),
+                        LastSent = c.DateTime(nullable: false),
                     })
                 .PrimaryKey(t => t.IdAccessMachineInfo);
             
@@ -65,7 +65,7 @@ namespace DataAccessLib.Migrations
                     {
                         MsgId = c.Long(nullable: false, identity: true),
                         MessageText = c.String(maxLength: 100),
-                        FromDate = c.Binary(nullable: false, fixedLength: true, timestamp: true, storeType: "rowversion"),
+                        FromDate = c.DateTime(nullable: false),
                     })
                 .PrimaryKey(t => t.MsgId);
             
